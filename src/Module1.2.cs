@@ -1097,8 +1097,8 @@ internal partial class Module1
         if (hasStorage)
         {
             Module1.evo((std._Container_base0*) self);
-            Module1.dzh(self, (void*) (*((int *) self)), (void*) (*((int *) ((int) self + 4))));
-            Module1.dzi((std.dz *) ((int) self + 12), (void*) (*((int *) self)), (uint) (*((int *) ((int) self + 8)) - *((int *) self)) / 136U);
+            Module1.dzh(self, (bec.MenuItem*) (*((int *) self)), (bec.MenuItem*) (*((int *) ((int) self + 4))));
+            Module1.dzi((std.dz *) ((int) self + 12), (bec.MenuItem*) (*((int *) self)), (uint) (*((int *) ((int) self + 8)) - *((int *) self)) / 136U);
         }
         *((int *) self) = 0;
         *((int *) ((int) self + 4)) = 0;

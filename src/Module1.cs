@@ -1,15 +1,9 @@
 using System;
 using System.Text;
-using MySQL.Utilities.workbench;
-using MySQL.Utilities.base_ui;
 using Microsoft.VisualC;
-using std = Std;
-using grt = Grt;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using boost = Boost;
-using MForms;
 
 internal partial class Module1
 {

@@ -1,0 +1,6 @@
+internal static class Program
+{
+    static void Main()
+    {
+    }
+}
