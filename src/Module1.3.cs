@@ -25,7 +25,7 @@ internal partial class Module1
             // Recomputes the element index of _Val before any growth, because growing the buffer
             // can reallocate it and leave _Val pointing into freed memory. With 136-byte elements,
             // an address 408 bytes past the start gives index 3.
-            uint val = (uint)(int)(((long)Module1.ecw(_Val) - *(int*)self) / 136);
+            uint val = (uint)(int)(((int)Module1.ecw(_Val) - *(int*)self) / 136);
             // The list is full when last equals the capacity end at offset 8, so one more slot is
             // reserved before the element is built.
             if (*(int*)((long)self + (long)4) == *(int*)((long)self + (long)8))
