@@ -26,7 +26,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void bwg(std.fc.@internal* a, std.et._Node.@internal* _Pnode)
   {
-    bvv(blv(_Pnode), blv(_Pnode) + 1, null);
+    bvv(blv(_Pnode), (std.at.@internal*)((int)blv(_Pnode) + 28), null);
   }
   internal static unsafe std.fa.@internal* bwe(std.fa.@internal* a, std.ed.@internal* b)
   {
@@ -262,8 +262,8 @@ internal partial class Module1
         *bsj(head) = _Newnode;
       ++*(int*)((int)self + 8);
     }
-    std.hb position;
-    edw(result, bsw(&position, at, (std.hk*)self), &inserted);
+    int position;
+    edw(result, bsw((std.hb*)&position, at, (std.hk*)self), &inserted);
     return result;
   }
   /// <summary>
@@ -271,8 +271,8 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.hb* eds(std.ha* self, std.hb* result, std.bg _Where, std.hj._Node* _Newnode)
   {
-    std.hx pair;
-    edr(self, &pair, _Newnode, false);
+    long pair;
+    edr(self, (std.hx*)&pair, _Newnode, false);
     *(int*)result = *(int*)&pair;
     return result;
   }
