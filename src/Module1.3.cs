@@ -339,7 +339,7 @@ internal partial class Module1
 
     internal static unsafe void eay(boost.signals2.detail.ga* self, std.gc* key)
     {
-        // The key at offset 96 is copied out into key.
+        // The group key at offset 96 of the connection body is assigned from key.
         Module1.clf((std.gc*)((long)self + (long)96), key);
     }
 
@@ -786,13 +786,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Advances the iterator to the in-order successor and returns it.
+    /// Steps the iterator back to the next smaller key (the tree's decrement) and returns it.
     /// </summary>
     internal static unsafe std.hn* edy(std.hn* self)
     {
         std.hj._Node* _Node;
-        // Reaching the nil head moves the iterator to the right link of the head, which wraps the
-        // walk around.
+        // From the nil head the iterator moves to the head's right link, the largest node. With a
+        // left subtree it moves to that subtree's largest node.
         if (*Module1.bsg((std.hj._Node*)(*(int*)self)) != 0)
         {
             *(int*)self = *(int*)Module1.bsj((std.hj._Node*)(*(int*)self));
@@ -803,8 +803,8 @@ internal partial class Module1
         }
         else
         {
-            // With no right subtree, the walk climbs while the current node is its parent's right
-            // child. The first parent reached from a left child is the successor.
+            // With no left subtree, the walk climbs while the current node is its parent's left
+            // child. The first parent reached from a right child is the next smaller key.
             while (true)
             {
                 _Node = (std.hj._Node*)(*(int*)Module1.bsi((std.hj._Node*)(*(int*)self)));
@@ -814,8 +814,8 @@ internal partial class Module1
                 }
                 *(int*)self = (int)_Node;
             }
-            // A nil current node is not replaced by the parent, so the iterator stays at the head
-            // (end).
+            // A non-nil node moves to that parent; from the smallest node the climb ends at the
+            // root, whose parent is the head (end).
             if (*Module1.bsg((std.hj._Node*)(*(int*)self)) == 0)
             {
                 *(int*)self = (int)_Node;
