@@ -102,7 +102,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dzp(boost.eu* self)
     {
-        // Reports whether the shared count at offset 4 says the object is still in use.
+        // Reports whether the shared count at offset 4 is the only owner (use count 1).
         bool flag = Module1.cyo((boost.detail.shared_count*)((long)self + (long)4));
         return flag;
     }
