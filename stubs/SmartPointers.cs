@@ -147,10 +147,7 @@ internal partial class Module1
   internal static unsafe void eey(boost.signals2.connection* a, boost.signals2.connection* _Right)
   {
     *(int*)a = *(int*)_Right;
-    var pi = *(boost.detail.sp_counted_base**)((int)_Right + 4);
-    *(boost.detail.sp_counted_base**)((int)a + 4) = pi;
-    if (pi != null)
-      cfi(pi);
+    cfj((boost.detail.weak_count*)((int)a + 4), (boost.detail.shared_count*)((int)_Right + 4));
   }
   internal static unsafe void czg(boost.signals2.connection* a)
   {
