@@ -1003,7 +1003,7 @@ internal partial class Module1
 
     internal static unsafe std.ep *ListBegin(std.dg *self, std.ep *iterator)
     {
-        Module1.bnu(iterator, *((int *) self), (std.eq *) self);
+        Module1.bnu(iterator, *((int *) (*((int *) self))), (std.eq *) self);
         std.ep *result = iterator;
         return result;
     }

@@ -87,7 +87,7 @@ public unsafe class ListTests
         Assert.Equal(-1, *((int*)value + 1));
         Assert.Equal(8u, *(uint*)GetHeadNode((std.fw*)&made));
         ListBegin((std.dg*)list, (std.ep*)&begin);
-        Assert.Equal(*(int*)list, begin);
+        Assert.Equal(**(int**)list, begin);
         Assert.False(dzq((std.dg*)list));
         bmr((std.dg.@internal*)list);
         Assert.Empty(Ring(list));
