@@ -327,6 +327,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe boost.qg *AssignFunctionBase(boost.qg *self, boost.qg *source)
     {
+        if (self == source)
+        {
+            return self;
+        }
         Module1.cfb((boost.function_base *) self);
         Module1.dqt(self, source);
         return self;
@@ -872,6 +876,10 @@ internal partial class Module1
 
     internal static unsafe boost.qh *AssignFunctionBaseE(boost.qh *self, boost.qh *source)
     {
+        if (self == source)
+        {
+            return self;
+        }
         Module1.cfb((boost.function_base *) self);
         Module1.dvc(self, source);
         return self;
@@ -879,6 +887,10 @@ internal partial class Module1
 
     internal static unsafe boost.qi *AssignFunctionBaseF(boost.qi *self, boost.qi *source)
     {
+        if (self == source)
+        {
+            return self;
+        }
         Module1.cfb((boost.function_base *) self);
         Module1.dvd(self, source);
         return self;

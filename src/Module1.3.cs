@@ -567,6 +567,10 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe boost.gl* ecf(boost.gl* self, boost.gl* f)
     {
+        if (self == f)
+        {
+            return self;
+        }
         // The current target is cleared before f is assigned, so an earlier target is not left in
         // place.
         Module1.cfb((boost.function_base*)self);
@@ -1036,6 +1040,10 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe boost.gb* efl(boost.gb* self, boost.gb* f)
     {
+        if (self == f)
+        {
+            return self;
+        }
         // The current target is cleared before f is assigned.
         Module1.cfb((boost.function_base*)self);
         Module1.efm(self, f);

@@ -570,6 +570,10 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe boost.ts* AssignFunction(boost.ts* function, boost.ts* f)
     {
+        if (function == f)
+        {
+            return function;
+        }
         cfb((boost.function_base*)function);
         enf(function, f);
         return function;

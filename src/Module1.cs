@@ -438,12 +438,14 @@ internal partial class Module1
     delete(((void*)(&*_Ptr)));
   }
   /// <summary>
-  /// The existing target is cleared by cfb before bmn copies from f, so assigning a holder to
-  /// itself goes through a clear first.
+  /// The existing target is cleared by cfb before bmn copies from f. Assigning a holder to itself
+  /// leaves it as it is.
   /// </summary>
   [SpecialName]
   internal static unsafe boost.db.@internal* bkq(boost.db.@internal* a, boost.db.@internal* f)
   {
+    if (a == f)
+      return a;
     cfb(((boost.function_base.@internal*)(&*a)));
     bmn(a, f);
     return a;
@@ -820,6 +822,8 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe boost.ds.@internal* bmj(boost.ds.@internal* a, boost.ds.@internal* f)
   {
+    if (a == f)
+      return a;
     cfb(((boost.function_base.@internal*)(&*a)));
     bnt(a, f);
     return a;
@@ -1051,6 +1055,8 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe boost.dl.@internal* bnl(boost.dl.@internal* a, boost.dl.@internal* f)
   {
+    if (a == f)
+      return a;
     cfb(((boost.function_base.@internal*)(&*a)));
     bou(a, f);
     return a;
@@ -1066,6 +1072,8 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe boost.dm.@internal* bnn(boost.dm.@internal* a, boost.dm.@internal* f)
   {
+    if (a == f)
+      return a;
     cfb(((boost.function_base.@internal*)(&*a)));
     bov(a, f);
     return a;
@@ -1081,6 +1089,8 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe boost.dn.@internal* bnp(boost.dn.@internal* a, boost.dn.@internal* f)
   {
+    if (a == f)
+      return a;
     cfb(((boost.function_base.@internal*)(&*a)));
     bow(a, f);
     return a;
@@ -1096,6 +1106,8 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe boost.dp.@internal* bnr(boost.dp.@internal* a, boost.dp.@internal* f)
   {
+    if (a == f)
+      return a;
     cfb(((boost.function_base.@internal*)(&*a)));
     box(a, f);
     return a;

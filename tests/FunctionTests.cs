@@ -59,7 +59,7 @@ public unsafe class FunctionTests
     };
 
     [Fact]
-    public void EveryAssignFormClonesANonTrivialFunctorCopiesATrivialOneAsBytesAndEmptiesTheTargetForAnEmptySource()
+    public void EveryAssignFormClonesANonTrivialFunctorCopiesATrivialOneAsBytesAndEmptiesTheTargetForAnEmptySourceButNotForItself()
     {
         int table = (int)Table(&Module1.dtl);
         foreach (Assign assign in AssignForms)
@@ -83,6 +83,11 @@ public unsafe class FunctionTests
             assign(target, Holder(0, 0x1234));
             Assert.Equal(0, *(int*)target);
             Assert.NotEqual(0x1234, *(int*)(target + 8));
+
+            target = Holder(table, 0x1234);
+            assign(target, target);
+            Assert.Equal(table, *(int*)target);
+            Assert.Equal(0x1234, *(int*)(target + 8));
         }
     }
 
