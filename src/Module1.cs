@@ -29,26 +29,19 @@ internal partial class Module1
   /// </summary>
   internal static unsafe string biq(std.at.@internal* str)
   {
-    var tmp2 = default(string);
-    var tmp3 = default(string);
+    // An empty native string becomes "" without reading the data pointer or length, so it never
+    // builds a zero-length string from native memory.
+    if (bja(str) == 0u)
+      return "";
+    else if (bjc(str, (sbyte)13, 0u) == uint.MaxValue) 
     {
-      // An empty native string becomes "" without reading the data pointer or length, so it never
-      // builds a zero-length string from native memory.
-      if (bja(str) == 0u)
-        tmp2 = "";
-      else if (bjc(str, (sbyte)13, 0u) == uint.MaxValue) 
-      {
-        // The native bytes are decoded as UTF-8 over the length that che reports. The int cast
-        // wraps if that length is above int.MaxValue.
-        tmp3 = new string(cgr(str), 0, unchecked((int)(che(str))), System.Text.Encoding.UTF8);
-        // Replace runs on the decoded string, so a multi-byte UTF-8 sequence can never be split by
-        // the line-ending change.
-        tmp2 = tmp3.Replace("\n", "\r\n");
-      }
-      else
-        tmp2 = new string(cgr(str), 0, unchecked((int)(che(str))), System.Text.Encoding.UTF8);
-      return tmp2;
+      // The native bytes are decoded as UTF-8 over the length that che reports. The int cast
+      // wraps if that length is above int.MaxValue. Replace runs on the decoded string, so a
+      // multi-byte UTF-8 sequence can never be split by the line-ending change.
+      return new string(cgr(str), 0, unchecked((int)(che(str))), System.Text.Encoding.UTF8).Replace("\n", "\r\n");
     }
+    else
+      return new string(cgr(str), 0, unchecked((int)(che(str))), System.Text.Encoding.UTF8);
   }
   /// <summary>
   /// Same as biq but without any line-ending change: empty gives "", otherwise the bytes are
@@ -56,14 +49,10 @@ internal partial class Module1
   /// </summary>
   internal static unsafe string bir(std.at.@internal* str)
   {
-    var tmp4 = default(string);
-    {
-      if (bja(str) == 0u)
-        tmp4 = "";
-      else
-        tmp4 = new string(cgr(str), 0, unchecked((int)(che(str))), System.Text.Encoding.UTF8);
-      return tmp4;
-    }
+    if (bja(str) == 0u)
+      return "";
+    else
+      return new string(cgr(str), 0, unchecked((int)(che(str))), System.Text.Encoding.UTF8);
   }
   /// <summary>
   /// Runs cleanup for the value reference, then frees the object only when bit 0 of b is set. The
@@ -71,25 +60,17 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void* biv(grt.ValueRef.@internal* a, uint b)
   {
-    var tmp5 = default(void*);
-    {
-      euw(a);
-      if ((b & 1u) != 0u)
-        delete(((void*)(&*a)));
-      tmp5 = ((void*)(&*a));
-      return tmp5;
-    }
+    euw(a);
+    if ((b & 1u) != 0u)
+      delete(((void*)(&*a)));
+    return ((void*)(&*a));
   }
   /// <summary>
   /// Returns its input unchanged.
   /// </summary>
   internal static int biw(int input)
   {
-    var output = default(int);
-    {
-      output = input;
-      return output;
-    }
+    return input;
   }
   internal static unsafe void bix(boost.cp.@internal* a)
   {
@@ -104,13 +85,9 @@ internal partial class Module1
   /// </summary>
   internal static unsafe uint bja(std.at.@internal* a)
   {
-    var _Size = default(uint);
-    {
-      // The 32-bit length is read at byte offset 16 of the native string and widened to uint.
-      // Callers treat 0 as empty and use it as the bound for every search.
-      _Size = unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16))));
-      return _Size;
-    }
+    // The 32-bit length is read at byte offset 16 of the native string and widened to uint.
+    // Callers treat 0 as empty and use it as the bound for every search.
+    return unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16))));
   }
   /// <summary>
   /// True only when the stored length at offset 16 is zero.
@@ -118,45 +95,29 @@ internal partial class Module1
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bjb(std.at.@internal* a)
   {
-    var tmp6 = default(bool);
-    {
-      tmp6 = unchecked((*(int*)unchecked(&*((sbyte*)(a)) + 16))) == 0;
-      return tmp6;
-    }
+    return unchecked((*(int*)unchecked(&*((sbyte*)(a)) + 16))) == 0;
   }
   /// <summary>
   /// Returns a position at the first element, tied to this vector's proxy.
   /// </summary>
   internal static unsafe std.bd.@internal* bje(std.cg.@internal* a, std.bd.@internal* b)
   {
-    var tmp7 = default(std.bd.@internal*);
-    {
-      blz(b, *(std.at.@internal**)a, &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-      tmp7 = b;
-      return tmp7;
-    }
+    blz(b, *(std.at.@internal**)a, &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+    return b;
   }
   /// <summary>
   /// Returns a position at the last pointer (offset 4), one past the final element.
   /// </summary>
   internal static unsafe std.bd.@internal* bjf(std.cg.@internal* a, std.bd.@internal* b)
   {
-    var tmp8 = default(std.bd.@internal*);
-    {
-      blz(b, *(std.at.@internal**)unchecked(&*((sbyte*)(a)) + 4), &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-      tmp8 = b;
-      return tmp8;
-    }
+    blz(b, *(std.at.@internal**)unchecked(&*((sbyte*)(a)) + 4), &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+    return b;
   }
   internal static unsafe uint bjg(std.cg.@internal* a)
   {
-    var tmp9 = default(uint);
-    {
-      // The count is the distance between the first and last pointers divided by the 28-byte
-      // element size. For pointers 140 bytes apart this gives 5.
-      tmp9 = unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 4) - *(int*)a) / 28));
-      return tmp9;
-    }
+    // The count is the distance between the first and last pointers divided by the 28-byte
+    // element size. For pointers 140 bytes apart this gives 5.
+    return unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 4) - *(int*)a) / 28));
   }
   [SpecialName]
   internal static unsafe boost.ax.@internal* bjh(boost.ax.@internal* a, boost.ax.@internal* f)
@@ -170,57 +131,33 @@ internal partial class Module1
   }
   internal static unsafe std.de.@internal* bjj(std.dd.@internal* a, std.de.@internal* b)
   {
-    var tmp10 = default(std.de.@internal*);
-    {
-      ble(b, *(int**)a, &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-      tmp10 = b;
-      return tmp10;
-    }
+    ble(b, *(int**)a, &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+    return b;
   }
   internal static unsafe std.ao.@internal* bjj(std.dd.@internal* a, std.ao.@internal* b)
   {
-    var tmp11 = default(std.ao.@internal*);
-    {
-      blf(b, *(int**)a, &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-      tmp11 = b;
-      return tmp11;
-    }
+    blf(b, *(int**)a, &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+    return b;
   }
   internal static unsafe std.ao.@internal* bjk(std.dd.@internal* a, std.ao.@internal* b)
   {
-    var tmp12 = default(std.ao.@internal*);
-    {
-      blf(b, *(int**)unchecked(&*((sbyte*)(a)) + 4), &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-      tmp12 = b;
-      return tmp12;
-    }
+    blf(b, *(int**)unchecked(&*((sbyte*)(a)) + 4), &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+    return b;
   }
   internal static unsafe uint bjl(std.dd.@internal* a)
   {
-    var tmp13 = default(uint);
-    {
-      // The elements here are 4 bytes, so the byte distance is shifted right by 2. A 20-byte span
-      // gives 5.
-      tmp13 = unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 4) - *(int*)a) >> 2));
-      return tmp13;
-    }
+    // The elements here are 4 bytes, so the byte distance is shifted right by 2. A 20-byte span
+    // gives 5.
+    return unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 4) - *(int*)a) >> 2));
   }
   internal static unsafe int* bjn(std.ao.@internal* a)
   {
-    var tmp14 = default(int*);
-    {
-      tmp14 = *(int**)a;
-      return tmp14;
-    }
+    return *(int**)a;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bjo(std.ao.@internal* a, std.ao.@internal* _Right)
   {
-    var tmp15 = default(bool);
-    {
-      tmp15 = !blh(a, _Right);
-      return tmp15;
-    }
+    return !blh(a, _Right);
   }
   internal static unsafe void bjp(boost.dh.@internal* a)
   {
@@ -239,11 +176,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.at.@internal* bjs(grt.ce.@internal* a)
   {
-    var tmp16 = default(std.at.@internal*);
-    {
-      tmp16 = evl(blo(a));
-      return tmp16;
-    }
+    return evl(blo(a));
   }
   /// <summary>
   /// Tests the referenced object against the class name klass.
@@ -251,28 +184,16 @@ internal partial class Module1
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bjt(grt.ce.@internal* a, std.at.@internal* klass)
   {
-    var tmp17 = default(bool);
-    {
-      tmp17 = evk(blo(a), klass);
-      return tmp17;
-    }
+    return evk(blo(a), klass);
   }
   internal static unsafe std.at.@internal* bjx(std.ba.@internal* a)
   {
-    var tmp18 = default(std.at.@internal*);
-    {
-      tmp18 = blv(*(std.et._Node.@internal**)a);
-      return tmp18;
-    }
+    return blv(*(std.et._Node.@internal**)a);
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bjz(std.ba.@internal* a, std.ba.@internal* _Right)
   {
-    var tmp19 = default(bool);
-    {
-      tmp19 = !blx(a, _Right);
-      return tmp19;
-    }
+    return !blx(a, _Right);
   }
   internal static unsafe void bka(boost.di.@internal* a)
   {
@@ -280,20 +201,12 @@ internal partial class Module1
   }
   internal static unsafe std.at.@internal* bkb(std.bd.@internal* a)
   {
-    var tmp20 = default(std.at.@internal*);
-    {
-      tmp20 = *(std.at.@internal**)a;
-      return tmp20;
-    }
+    return *(std.at.@internal**)a;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bkd(std.bd.@internal* a, std.bd.@internal* _Right)
   {
-    var tmp21 = default(bool);
-    {
-      tmp21 = !bma(a, _Right);
-      return tmp21;
-    }
+    return !bma(a, _Right);
   }
   internal static unsafe void bke(boost.dl.@internal* a)
   {
@@ -333,70 +246,54 @@ internal partial class Module1
   /// </summary>
   internal static unsafe uint bjc(std.at.@internal* a, sbyte* _Ptr, uint _Off, uint _Count)
   {
-    var tmp22 = default(uint);
+    var _Size1 = default(uint);
+    var matchAt = default(sbyte*);
+    var scanFrom = default(sbyte*);
+    var foundAt = default(uint);
+    // An empty pattern matches at _Off whenever _Off is not past the end, including _Off equal
+    // to the length. Past the end it is not found.
+    if (_Count == 0u && _Off <= unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16))))) 
     {
-      var _Size1 = default(uint);
-      var tmp23 = default(sbyte*);
-      var tmp24 = default(sbyte*);
-      var tmp25 = default(uint);
+      foundAt = _Off;
+    }
+    else 
+    {
+      foundAt = uint.MaxValue;
+      // An offset at or beyond the length, or a pattern longer than the rest of the text,
+      // skips the scan and keeps the not-found result.
+      if (_Off < unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16))))) 
       {
-        // An empty pattern matches at _Off whenever _Off is not past the end, including _Off equal
-        // to the length. Past the end it is not found.
-        if (_Count == 0u && _Off <= unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16))))) 
+        _Size1 = unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16)))) - _Off;
+        if (_Count <= _Size1) 
         {
-          tmp25 = _Off;
-        }
-        else 
-        {
-          tmp25 = uint.MaxValue;
-          // An offset at or beyond the length, or a pattern longer than the rest of the text,
-          // skips the scan and keeps the not-found result.
-          if (_Off < unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16))))) 
+          // Only starts that leave room for the whole pattern are scanned. For length 10, _Off
+          // 2 and _Count 3, 8 bytes remain, so 6 start positions are tried.
+          _Size1 = _Size1 - unchecked((_Count - 1u));
+          scanFrom = cgq(a) + ((int)_Off);
+          // cfd looks for the pattern's first byte within the remaining window. Each hit is
+          // then checked in full by cfc, so a first-byte match alone is never reported.
+          while ((matchAt = cfd(scanFrom, _Size1, _Ptr)) != null) 
           {
-            _Size1 = unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 16)))) - _Off;
-            if (_Count <= _Size1) 
+            if (cfc(matchAt, _Ptr, _Count) == 0) 
             {
-              // Only starts that leave room for the whole pattern are scanned. For length 10, _Off
-              // 2 and _Count 3, 8 bytes remain, so 6 start positions are tried.
-              _Size1 = _Size1 - unchecked((_Count - 1u));
-              tmp24 = cgq(a) + ((int)_Off);
-              // cfd looks for the pattern's first byte within the remaining window. Each hit is
-              // then checked in full by cfc, so a first-byte match alone is never reported.
-              while ((tmp23 = cfd(tmp24, _Size1, _Ptr)) != null) 
-              {
-                if (cfc(tmp23, _Ptr, _Count) == 0) 
-                {
-                  // The result is the distance from the start of the data, not from _Off.
-                  tmp25 = unchecked((uint)(tmp23 - cgq(a)));
-                  break;
-                }
-                // After a failed full compare, the window shrinks by the bytes consumed up to and
-                // including the hit. Scanning then resumes one byte after it, which stops the same
-                // spot from being found again.
-                _Size1 = unchecked((uint)((((int)_Size1) - ((((int)tmp23)) - ((int)tmp24) + 1))));
-                tmp24 = unchecked((sbyte*)((((int)tmp23) + 1)));
-              }
+              // The result is the distance from the start of the data, not from _Off.
+              foundAt = unchecked((uint)(matchAt - cgq(a)));
+              break;
             }
+            // After a failed full compare, the window shrinks by the bytes consumed up to and
+            // including the hit. Scanning then resumes one byte after it, which stops the same
+            // spot from being found again.
+            _Size1 = unchecked((uint)((((int)_Size1) - ((((int)matchAt)) - ((int)scanFrom) + 1))));
+            scanFrom = unchecked((sbyte*)((((int)matchAt) + 1)));
           }
         }
-        tmp22 = tmp25;
-        return tmp22;
       }
     }
+    return foundAt;
   }
   internal static unsafe void bkl(std.cg.@internal* a, std.at.@internal* _First, std.at.@internal* _Last)
   {
-    var tmp26 = default(int);
-    var tmp27 = default(std.du.@internal*);
-    var tmp28 = default(int);
-    var tmp29 = default(int);
-    {
-      tmp26 = ((int)a);
-      tmp27 = unchecked((std.du.@internal*)((tmp26 + 12)));
-      tmp28 = ((int)tmp27);
-      tmp29 = ((int)_First);
-      bvv((std.at.@internal*)((tmp29)), (std.at.@internal*)((((int)_Last))), (std.du.@internal*)((tmp28)));
-    }
+    bvv(_First, _Last, unchecked((std.du.@internal*)((((int)a) + 12))));
   }
   /// <summary>
   /// Releases a vector whose elements are 28 bytes each. Elements in [first, last) are destroyed
@@ -405,21 +302,19 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void bkm(std.cg.@internal* a)
   {
+    if (*(std.cg.@internal**)a != null) 
     {
-      if (*(std.cg.@internal**)a != null) 
-      {
-        // The iterator proxy is cleared before the storage goes away, so no iterator keeps
-        // pointing into freed memory.
-        evo(&((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-        bkl(a, *(std.at.@internal**)a, *(std.at.@internal**)unchecked(&*((sbyte*)(a)) + 4));
-        // Capacity is passed in elements: (end-of-storage minus first) / 28. For 84 bytes of
-        // storage this gives 3.
-        bkp(unchecked((std.du.@internal*)((((int)a) + 12))), *(std.at.@internal**)a, unchecked((uint)((((int)(*(std.cg.@internal**)unchecked(&*((sbyte*)(a)) + 8))) - ((int)(*(std.cg.@internal**)a))) / 28u)));
-      }
-      *(std.cg.@internal**)a = null;
-      *(std.cg.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
-      *(std.cg.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
+      // The iterator proxy is cleared before the storage goes away, so no iterator keeps
+      // pointing into freed memory.
+      evo(&((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+      bkl(a, *(std.at.@internal**)a, *(std.at.@internal**)unchecked(&*((sbyte*)(a)) + 4));
+      // Capacity is passed in elements: (end-of-storage minus first) / 28. For 84 bytes of
+      // storage this gives 3.
+      bkp(unchecked((std.du.@internal*)((((int)a) + 12))), *(std.at.@internal**)a, unchecked((uint)((((int)(*(std.cg.@internal**)unchecked(&*((sbyte*)(a)) + 8))) - ((int)(*(std.cg.@internal**)a))) / 28u)));
     }
+    *(std.cg.@internal**)a = null;
+    *(std.cg.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
+    *(std.cg.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
   }
   internal static unsafe void bkn(std.el.@internal* a)
   {
@@ -457,13 +352,11 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void bkr(boost.db.@internal* a)
   {
+    if (*(boost.db.@internal**)a != null) 
     {
-      if (*(boost.db.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          bnw(bmm(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.db.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        bnw(bmm(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.db.@internal**)a = null;
     }
   }
   [SpecialName]
@@ -473,38 +366,22 @@ internal partial class Module1
   }
   internal static unsafe uint bkt(std.dd.@internal* a)
   {
-    var tmp30 = default(uint);
-    {
-      // Capacity uses the end-of-storage pointer at offset 8 rather than the last pointer at
-      // offset 4, so it is never less than the count from bjl.
-      tmp30 = unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 8) - *(int*)a) >> 2));
-      return tmp30;
-    }
+    // Capacity uses the end-of-storage pointer at offset 8 rather than the last pointer at
+    // offset 4, so it is never less than the count from bjl.
+    return unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 8) - *(int*)a) >> 2));
   }
   internal static unsafe std.de.@internal* bjk(std.dd.@internal* a, std.de.@internal* b)
   {
-    var tmp31 = default(std.de.@internal*);
-    {
-      ble(b, *(int**)unchecked(&*((sbyte*)(a)) + 4), &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-      tmp31 = b;
-      return tmp31;
-    }
+    ble(b, *(int**)unchecked(&*((sbyte*)(a)) + 4), &((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+    return b;
   }
   internal static unsafe uint bku(std.dd.@internal* a)
   {
-    var tmp32 = default(uint);
-    {
-      tmp32 = bmp(unchecked((std.eb.@internal*)((((int)a) + 12))));
-      return tmp32;
-    }
+    return bmp(unchecked((std.eb.@internal*)((((int)a) + 12))));
   }
   internal static unsafe void bkw(std.dd.@internal* a, int* _First, int* _Last)
   {
-    var tmp33 = default(std.eb.@internal*);
-    {
-      tmp33 = unchecked((std.eb.@internal*)((((int)a) + 12)));
-      bvx(_First, _Last, tmp33);
-    }
+    bvx(_First, _Last, unchecked((std.eb.@internal*)((((int)a) + 12))));
   }
   /// <summary>
   /// Same release order as bkm for 4-byte elements: clear iterators, destroy the range, free the
@@ -512,17 +389,15 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void bkx(std.dd.@internal* a)
   {
+    if (*(std.dd.@internal**)a != null) 
     {
-      if (*(std.dd.@internal**)a != null) 
-      {
-        evo(&((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-        bkw(a, *(int**)a, *(int**)unchecked(&*((sbyte*)(a)) + 4));
-        blc(unchecked((std.eb.@internal*)((((int)a) + 12))), *(int**)a, unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 8) - *(int*)a) >> 2)));
-      }
-      *(std.dd.@internal**)a = null;
-      *(std.dd.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
-      *(std.dd.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
+      evo(&((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+      bkw(a, *(int**)a, *(int**)unchecked(&*((sbyte*)(a)) + 4));
+      blc(unchecked((std.eb.@internal*)((((int)a) + 12))), *(int**)a, unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 8) - *(int*)a) >> 2)));
     }
+    *(std.dd.@internal**)a = null;
+    *(std.dd.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
+    *(std.dd.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
   }
   /// <summary>
   /// The allocator is taken first, and then all three buffer pointers start null, so an empty
@@ -530,15 +405,11 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.en.@internal* bkz(std.en.@internal* a, std.eb.@internal* _Al)
   {
-    var tmp34 = default(std.eb.@internal*);
-    {
-      tmp34 = unchecked((std.eb.@internal*)((((int)a) + 12)));
-      blb(tmp34, _Al);
-      *(std.en.@internal**)a = null;
-      *(std.en.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
-      *(std.en.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
-      return a;
-    }
+    blb(unchecked((std.eb.@internal*)((((int)a) + 12))), _Al);
+    *(std.en.@internal**)a = null;
+    *(std.en.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
+    *(std.en.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
+    return a;
   }
   internal static unsafe void bla(std.en.@internal* a)
   {
@@ -554,11 +425,7 @@ internal partial class Module1
   }
   internal static unsafe int* bld(std.eb.@internal* a, uint _Count)
   {
-    var tmp35 = default(int*);
-    {
-      tmp35 = bvy(_Count, 0);
-      return tmp35;
-    }
+    return bvy(_Count, 0);
   }
   internal static unsafe std.de.@internal* ble(std.de.@internal* a, int* _Parg, std._Container_base0.@internal* _Pvector)
   {
@@ -567,23 +434,17 @@ internal partial class Module1
   }
   internal static unsafe std.ao.@internal* blf(std.ao.@internal* a, int* _Parg, std._Container_base0.@internal* _Pvector)
   {
-    {
-      *(std.ao.@internal**)a = ((std.ao.@internal*)(_Parg));
-      chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Pvector)));
-      return a;
-    }
+    *(std.ao.@internal**)a = ((std.ao.@internal*)(_Parg));
+    chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Pvector)));
+    return a;
   }
   /// <summary>
   /// Advancing moves forward by one 4-byte element and has no bound check.
   /// </summary>
   internal static unsafe std.ao.@internal* blg(std.ao.@internal* a)
   {
-    var tmp37 = default(std.ao.@internal*);
-    {
-      ++(*(int**)a);
-      tmp37 = a;
-      return tmp37;
-    }
+    ++(*(int**)a);
+    return a;
   }
   /// <summary>
   /// bmq does nothing in this build, so equality is only a comparison of the raw element pointers.
@@ -591,21 +452,13 @@ internal partial class Module1
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool blh(std.ao.@internal* a, std.ao.@internal* _Right)
   {
-    var tmp38 = default(bool);
-    {
-      bmq(a, _Right);
-      tmp38 = *(int*)a == *(int*)_Right;
-      return tmp38;
-    }
+    bmq(a, _Right);
+    return *(int*)a == *(int*)_Right;
   }
   internal static unsafe std.ep.@internal* bli(std.dg.@internal* a, std.ep.@internal* b)
   {
-    var tmp39 = default(std.ep.@internal*);
-    {
-      bnu(b, *(std.ez._Node.@internal**)bms(*(std.ez._Node.@internal**)a), ((std.eq.@internal*)(&*a)));
-      tmp39 = b;
-      return tmp39;
-    }
+    bnu(b, *(std.ez._Node.@internal**)bms(*(std.ez._Node.@internal**)a), ((std.eq.@internal*)(&*a)));
+    return b;
   }
   internal static unsafe void blj(std.dg.@internal* a)
   {
@@ -622,13 +475,11 @@ internal partial class Module1
   }
   internal static unsafe void bln(boost.dh.@internal* a)
   {
+    if (*(boost.dh.@internal**)a != null) 
     {
-      if (*(boost.dh.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          bnx(bmx(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.dh.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        bnx(bmx(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.dh.@internal**)a = null;
     }
   }
   /// <summary>
@@ -644,20 +495,12 @@ internal partial class Module1
   /// </summary>
   internal static unsafe grt.@internal.Object.@internal* blo(grt.ce.@internal* a)
   {
-    var tmp40 = default(grt.@internal.Object.@internal*);
-    {
-      tmp40 = *(grt.@internal.Object.@internal**)a;
-      return tmp40;
-    }
+    return *(grt.@internal.Object.@internal**)a;
   }
   internal static unsafe std.er.@internal* blq(std.ch.@internal* a, std.er.@internal* b)
   {
-    var tmp41 = default(std.er.@internal*);
-    {
-      bng(b, *(std.et._Node.@internal**)a, ((std.es.@internal*)(&*a)));
-      tmp41 = b;
-      return tmp41;
-    }
+    bng(b, *(std.et._Node.@internal**)a, ((std.es.@internal*)(&*a)));
+    return b;
   }
   internal static unsafe void blr(std.ch.@internal* a)
   {
@@ -689,40 +532,28 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.ba.@internal* bjy(std.ba.@internal* a)
   {
-    var tmp42 = default(std.ba.@internal*);
-    {
-      *(std.et._Node.@internal**)a = *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a);
-      tmp42 = a;
-      return tmp42;
-    }
+    *(std.et._Node.@internal**)a = *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a);
+    return a;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool blx(std.ba.@internal* a, std.ba.@internal* _Right)
   {
-    var tmp43 = default(bool);
-    {
-      tmp43 = *(std.et._Node.@internal**)a == *(std.et._Node.@internal**)_Right;
-      return tmp43;
-    }
+    return *(std.et._Node.@internal**)a == *(std.et._Node.@internal**)_Right;
   }
   internal static unsafe void bly(boost.di.@internal* a)
   {
+    if (*(boost.di.@internal**)a != null) 
     {
-      if (*(boost.di.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          bny(bni(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.di.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        bny(bni(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.di.@internal**)a = null;
     }
   }
   internal static unsafe std.bd.@internal* blz(std.bd.@internal* a, std.at.@internal* _Parg, std._Container_base0.@internal* _Pvector)
   {
-    {
-      *(std.bd.@internal**)a = ((std.bd.@internal*)(_Parg));
-      chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Pvector)));
-      return a;
-    }
+    *(std.bd.@internal**)a = ((std.bd.@internal*)(_Parg));
+    chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Pvector)));
+    return a;
   }
   /// <summary>
   /// Advancing moves forward by one 28-byte element. No end check is made, so callers must compare
@@ -730,12 +561,8 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.bd.@internal* bkc(std.bd.@internal* a)
   {
-    var tmp45 = default(std.bd.@internal*);
-    {
-      *(int*)a += 28;
-      tmp45 = a;
-      return tmp45;
-    }
+    *(int*)a += 28;
+    return a;
   }
   /// <summary>
   /// bnj does nothing, so two positions are equal exactly when they point at the same 28-byte
@@ -744,12 +571,8 @@ internal partial class Module1
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bma(std.bd.@internal* a, std.bd.@internal* _Right)
   {
-    var tmp46 = default(bool);
-    {
-      bnj(a, _Right);
-      tmp46 = *(std.at.@internal**)a == *(std.at.@internal**)_Right;
-      return tmp46;
-    }
+    bnj(a, _Right);
+    return *(std.at.@internal**)a == *(std.at.@internal**)_Right;
   }
   [SpecialName]
   internal static unsafe boost.ck.@internal* bmb(boost.ck.@internal* a, boost.ck.@internal* f)
@@ -759,13 +582,11 @@ internal partial class Module1
   }
   internal static unsafe void bmc(boost.dl.@internal* a)
   {
+    if (*(boost.dl.@internal**)a != null) 
     {
-      if (*(boost.dl.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          bnz(bnk(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.dl.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        bnz(bnk(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.dl.@internal**)a = null;
     }
   }
   [SpecialName]
@@ -776,13 +597,11 @@ internal partial class Module1
   }
   internal static unsafe void bme(boost.dm.@internal* a)
   {
+    if (*(boost.dm.@internal**)a != null) 
     {
-      if (*(boost.dm.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          boa(bnm(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.dm.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        boa(bnm(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.dm.@internal**)a = null;
     }
   }
   [SpecialName]
@@ -793,13 +612,11 @@ internal partial class Module1
   }
   internal static unsafe void bmg(boost.dn.@internal* a)
   {
+    if (*(boost.dn.@internal**)a != null) 
     {
-      if (*(boost.dn.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          bob(bno(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.dn.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        bob(bno(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.dn.@internal**)a = null;
     }
   }
   [SpecialName]
@@ -810,13 +627,11 @@ internal partial class Module1
   }
   internal static unsafe void bmi(boost.dp.@internal* a)
   {
+    if (*(boost.dp.@internal**)a != null) 
     {
-      if (*(boost.dp.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          boc(bnq(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.dp.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        boc(bnq(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.dp.@internal**)a = null;
     }
   }
   [SpecialName]
@@ -830,13 +645,11 @@ internal partial class Module1
   }
   internal static unsafe void bmk(boost.ds.@internal* a)
   {
+    if (*(boost.ds.@internal**)a != null) 
     {
-      if (*(boost.ds.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          bod(bns(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.ds.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        bod(bns(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.ds.@internal**)a = null;
     }
   }
   /// <summary>
@@ -845,41 +658,27 @@ internal partial class Module1
   /// </summary>
   internal static unsafe uint bml(std.du.@internal* a)
   {
-    var _Ok = default(uint);
-    var tmp47 = default(uint);
-    {
-      _Ok = 153391689u;
-      if (0u < _Ok)
-        tmp47 = _Ok;
-      else
-        tmp47 = 1u;
-      return tmp47;
-    }
+    uint _Ok = 153391689u;
+    if (0u < _Ok)
+      return _Ok;
+    else
+      return 1u;
   }
   internal static unsafe boost.detail.function.ex.@internal* bmm(boost.db.@internal* a)
   {
-    var tmp48 = default(boost.detail.function.ex.@internal*);
-    {
-      // Clears bit 0 of the stored word to get the manager pointer. For 0x1001 this gives 0x1000.
-      tmp48 = unchecked((boost.detail.function.ex.@internal*)((*(int*)a & -2)));
-      return tmp48;
-    }
+    // Clears bit 0 of the stored word to get the manager pointer. For 0x1001 this gives 0x1000.
+    return unchecked((boost.detail.function.ex.@internal*)((*(int*)a & -2)));
   }
   /// <summary>
   /// Same fixed-limit pattern as bml: the constant is positive, so it is always returned.
   /// </summary>
   internal static unsafe uint bmp(std.eb.@internal* a)
   {
-    var _Ok = default(uint);
-    var tmp49 = default(uint);
-    {
-      _Ok = 1073741823u;
-      if (0u < _Ok)
-        tmp49 = _Ok;
-      else
-        tmp49 = 1u;
-      return tmp49;
-    }
+    uint _Ok = 1073741823u;
+    if (0u < _Ok)
+      return _Ok;
+    else
+      return 1u;
   }
   internal static unsafe void bmq(std.ao.@internal* a, std.ao.@internal* b)
   {
@@ -891,23 +690,19 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void bmr(std.dg.@internal* a)
   {
-    var _Tmplist = default(std.ez._Node.@internal*);
-    var _Pnext = default(std.ez._Node.@internal*);
+    var _Tmplist = *(std.ez._Node.@internal**)bms(*(std.ez._Node.@internal**)a);
+    *(std.ez._Node.@internal**)bms(*(std.ez._Node.@internal**)a) = *(std.ez._Node.@internal**)a;
+    *(std.ez._Node.@internal**)bmt(*(std.ez._Node.@internal**)a) = *(std.ez._Node.@internal**)a;
+    *(int*)unchecked(&*((sbyte*)(a)) + 4) = 0;
+    // The walk stops when it returns to the sentinel, which is never freed here.
+    while (!(_Tmplist == *(std.ez._Node.@internal**)a)) 
     {
-      _Tmplist = *(std.ez._Node.@internal**)bms(*(std.ez._Node.@internal**)a);
-      *(std.ez._Node.@internal**)bms(*(std.ez._Node.@internal**)a) = *(std.ez._Node.@internal**)a;
-      *(std.ez._Node.@internal**)bmt(*(std.ez._Node.@internal**)a) = *(std.ez._Node.@internal**)a;
-      *(int*)unchecked(&*((sbyte*)(a)) + 4) = 0;
-      // The walk stops when it returns to the sentinel, which is never freed here.
-      while (!(_Tmplist == *(std.ez._Node.@internal**)a)) 
-      {
-        // The next link is saved before the node is destroyed and freed, because it cannot be read
-        // afterwards.
-        _Pnext = *(std.ez._Node.@internal**)bms(_Tmplist);
-        bwd(unchecked((std.fa.@internal*)((((int)a) + 8))), _Tmplist);
-        bmv(unchecked((std.fa.@internal*)((((int)a) + 8))), _Tmplist, 1u);
-        _Tmplist = _Pnext;
-      }
+      // The next link is saved before the node is destroyed and freed, because it cannot be read
+      // afterwards.
+      var _Pnext = *(std.ez._Node.@internal**)bms(_Tmplist);
+      bwd(unchecked((std.fa.@internal*)((((int)a) + 8))), _Tmplist);
+      bmv(unchecked((std.fa.@internal*)((((int)a) + 8))), _Tmplist, 1u);
+      _Tmplist = _Pnext;
     }
   }
   internal static unsafe std.ez._Node.@internal** bms(std.ez._Node.@internal* _Pnode)
@@ -923,13 +718,9 @@ internal partial class Module1
   }
   internal static unsafe std.ez.@internal* bmu(std.ez.@internal* a, std.ed.@internal* _Al)
   {
-    var tmp50 = default(std.ed.@internal*);
-    {
-      bwe(unchecked((std.fa.@internal*)((((int)a) + 8))), _Al);
-      tmp50 = unchecked((std.ed.@internal*)((((int)a) + 9)));
-      blm(tmp50, _Al);
-      return a;
-    }
+    bwe(unchecked((std.fa.@internal*)((((int)a) + 8))), _Al);
+    blm(unchecked((std.ed.@internal*)((((int)a) + 9))), _Al);
+    return a;
   }
   internal static unsafe void bmv(std.fa.@internal* a, std.ez._Node.@internal* _Ptr, uint __unnamed001)
   {
@@ -937,37 +728,21 @@ internal partial class Module1
   }
   internal static unsafe std.ez._Node.@internal* bmw(std.fa.@internal* a, uint _Count)
   {
-    var tmp51 = default(std.ez._Node.@internal*);
-    {
-      tmp51 = bwf(_Count, 0);
-      return tmp51;
-    }
+    return bwf(_Count, 0);
   }
   internal static unsafe boost.detail.function.fb.@internal* bmx(boost.dh.@internal* a)
   {
-    var tmp52 = default(boost.detail.function.fb.@internal*);
-    {
-      tmp52 = unchecked((boost.detail.function.fb.@internal*)((*(int*)a & -2)));
-      return tmp52;
-    }
+    return unchecked((boost.detail.function.fb.@internal*)((*(int*)a & -2)));
   }
   internal static unsafe std.er.@internal* bmy(std.ch.@internal* a, std.er.@internal* b)
   {
-    var tmp53 = default(std.er.@internal*);
-    {
-      bng(b, *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a), ((std.es.@internal*)(&*a)));
-      tmp53 = b;
-      return tmp53;
-    }
+    bng(b, *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a), ((std.es.@internal*)(&*a)));
+    return b;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bmz(std.ch.@internal* a)
   {
-    var tmp54 = default(bool);
-    {
-      tmp54 = *(int*)unchecked(&*((sbyte*)(a)) + 4) == 0;
-      return tmp54;
-    }
+    return *(int*)unchecked(&*((sbyte*)(a)) + 4) == 0;
   }
   /// <summary>
   /// Same clearing order as bmr for the other list type: relink the sentinel, zero the size, then
@@ -975,20 +750,16 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void bna(std.ch.@internal* a)
   {
-    var _Tmplist = default(std.et._Node.@internal*);
-    var _Pnext = default(std.et._Node.@internal*);
+    var _Tmplist = *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a);
+    *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a) = *(std.et._Node.@internal**)a;
+    *(std.et._Node.@internal**)bnc(*(std.et._Node.@internal**)a) = *(std.et._Node.@internal**)a;
+    *(int*)unchecked(&*((sbyte*)(a)) + 4) = 0;
+    while (!(_Tmplist == *(std.et._Node.@internal**)a)) 
     {
-      _Tmplist = *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a);
-      *(std.et._Node.@internal**)blu(*(std.et._Node.@internal**)a) = *(std.et._Node.@internal**)a;
-      *(std.et._Node.@internal**)bnc(*(std.et._Node.@internal**)a) = *(std.et._Node.@internal**)a;
-      *(int*)unchecked(&*((sbyte*)(a)) + 4) = 0;
-      while (!(_Tmplist == *(std.et._Node.@internal**)a)) 
-      {
-        _Pnext = *(std.et._Node.@internal**)blu(_Tmplist);
-        bwg(unchecked((std.fc.@internal*)((((int)a) + 8))), _Tmplist);
-        bne(unchecked((std.fc.@internal*)((((int)a) + 8))), _Tmplist, 1u);
-        _Tmplist = _Pnext;
-      }
+      var _Pnext = *(std.et._Node.@internal**)blu(_Tmplist);
+      bwg(unchecked((std.fc.@internal*)((((int)a) + 8))), _Tmplist);
+      bne(unchecked((std.fc.@internal*)((((int)a) + 8))), _Tmplist, 1u);
+      _Tmplist = _Pnext;
     }
   }
   internal static unsafe std.et._Node.@internal** bnc(std.et._Node.@internal* _Pnode)
@@ -1000,13 +771,9 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.et.@internal* bnd(std.et.@internal* a, std.du.@internal* _Al)
   {
-    var tmp55 = default(std.du.@internal*);
-    {
-      bwj(unchecked((std.fc.@internal*)((((int)a) + 8))), _Al);
-      tmp55 = unchecked((std.du.@internal*)((((int)a) + 9)));
-      bko(tmp55, _Al);
-      return a;
-    }
+    bwj(unchecked((std.fc.@internal*)((((int)a) + 8))), _Al);
+    bko(unchecked((std.du.@internal*)((((int)a) + 9))), _Al);
+    return a;
   }
   internal static unsafe void bne(std.fc.@internal* a, std.et._Node.@internal* _Ptr, uint __unnamed001)
   {
@@ -1014,11 +781,7 @@ internal partial class Module1
   }
   internal static unsafe std.et._Node.@internal* bnf(std.fc.@internal* a, uint _Count)
   {
-    var tmp56 = default(std.et._Node.@internal*);
-    {
-      tmp56 = bwk(_Count, 0);
-      return tmp56;
-    }
+    return bwk(_Count, 0);
   }
   internal static unsafe std.er.@internal* bng(std.er.@internal* a, std.et._Node.@internal* _Pnode, std.es.@internal* _Plist)
   {
@@ -1027,30 +790,20 @@ internal partial class Module1
   }
   internal static unsafe std.fd.@internal* bnh(std.fd.@internal* a, std.et._Node.@internal* _Pnode, std.es.@internal* _Plist)
   {
-    {
-      *(std.et._Node.@internal**)a = ((std.et._Node.@internal*)(_Pnode));
-      chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Plist)));
-      return a;
-    }
+    *(std.et._Node.@internal**)a = ((std.et._Node.@internal*)(_Pnode));
+    chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Plist)));
+    return a;
   }
   internal static unsafe boost.detail.function.fe.@internal* bni(boost.di.@internal* a)
   {
-    var tmp58 = default(boost.detail.function.fe.@internal*);
-    {
-      tmp58 = unchecked((boost.detail.function.fe.@internal*)((*(int*)a & -2)));
-      return tmp58;
-    }
+    return unchecked((boost.detail.function.fe.@internal*)((*(int*)a & -2)));
   }
   internal static unsafe void bnj(std.bd.@internal* a, std.bd.@internal* b)
   {
   }
   internal static unsafe boost.detail.function.ff.@internal* bnk(boost.dl.@internal* a)
   {
-    var tmp59 = default(boost.detail.function.ff.@internal*);
-    {
-      tmp59 = unchecked((boost.detail.function.ff.@internal*)((*(int*)a & -2)));
-      return tmp59;
-    }
+    return unchecked((boost.detail.function.ff.@internal*)((*(int*)a & -2)));
   }
   [SpecialName]
   internal static unsafe boost.dl.@internal* bnl(boost.dl.@internal* a, boost.dl.@internal* f)
@@ -1063,11 +816,7 @@ internal partial class Module1
   }
   internal static unsafe boost.detail.function.fg.@internal* bnm(boost.dm.@internal* a)
   {
-    var tmp60 = default(boost.detail.function.fg.@internal*);
-    {
-      tmp60 = unchecked((boost.detail.function.fg.@internal*)((*(int*)a & -2)));
-      return tmp60;
-    }
+    return unchecked((boost.detail.function.fg.@internal*)((*(int*)a & -2)));
   }
   [SpecialName]
   internal static unsafe boost.dm.@internal* bnn(boost.dm.@internal* a, boost.dm.@internal* f)
@@ -1080,11 +829,7 @@ internal partial class Module1
   }
   internal static unsafe boost.detail.function.fh.@internal* bno(boost.dn.@internal* a)
   {
-    var tmp61 = default(boost.detail.function.fh.@internal*);
-    {
-      tmp61 = unchecked((boost.detail.function.fh.@internal*)((*(int*)a & -2)));
-      return tmp61;
-    }
+    return unchecked((boost.detail.function.fh.@internal*)((*(int*)a & -2)));
   }
   [SpecialName]
   internal static unsafe boost.dn.@internal* bnp(boost.dn.@internal* a, boost.dn.@internal* f)
@@ -1097,11 +842,7 @@ internal partial class Module1
   }
   internal static unsafe boost.detail.function.fi.@internal* bnq(boost.dp.@internal* a)
   {
-    var tmp62 = default(boost.detail.function.fi.@internal*);
-    {
-      tmp62 = unchecked((boost.detail.function.fi.@internal*)((*(int*)a & -2)));
-      return tmp62;
-    }
+    return unchecked((boost.detail.function.fi.@internal*)((*(int*)a & -2)));
   }
   [SpecialName]
   internal static unsafe boost.dp.@internal* bnr(boost.dp.@internal* a, boost.dp.@internal* f)
@@ -1114,11 +855,7 @@ internal partial class Module1
   }
   internal static unsafe boost.detail.function.fl.@internal* bns(boost.ds.@internal* a)
   {
-    var tmp63 = default(boost.detail.function.fl.@internal*);
-    {
-      tmp63 = unchecked((boost.detail.function.fl.@internal*)((*(int*)a & -2)));
-      return tmp63;
-    }
+    return unchecked((boost.detail.function.fl.@internal*)((*(int*)a & -2)));
   }
   internal static unsafe std.ep.@internal* bnu(std.ep.@internal* a, std.ez._Node.@internal* _Pnode, std.eq.@internal* _Plist)
   {
@@ -1127,46 +864,32 @@ internal partial class Module1
   }
   internal static unsafe std.az.@internal* bnv(std.az.@internal* a, std.ez._Node.@internal* _Pnode, std.eq.@internal* _Plist)
   {
-    {
-      boy(((std.fw.@internal*)(&*a)), _Pnode, _Plist);
-      return a;
-    }
+    boy(((std.fw.@internal*)(&*a)), _Pnode, _Plist);
+    return a;
   }
   /// <summary>
   /// Same pattern: clean up the callback holder, and free it only when bit 0 of b is set.
   /// </summary>
   internal static unsafe void* boe(boost.ax.@internal* a, uint b)
   {
-    var tmp65 = default(void*);
-    {
-      bim(a);
-      if ((b & 1u) != 0u)
-        delete(((void*)(&*a)));
-      tmp65 = ((void*)(&*a));
-      return tmp65;
-    }
+    bim(a);
+    if ((b & 1u) != 0u)
+      delete(((void*)(&*a)));
+    return ((void*)(&*a));
   }
   internal static unsafe void* bof(boost.ay.@internal* a, uint b)
   {
-    var tmp66 = default(void*);
-    {
-      biy(a);
-      if ((b & 1u) != 0u)
-        delete(((void*)(&*a)));
-      tmp66 = ((void*)(&*a));
-      return tmp66;
-    }
+    biy(a);
+    if ((b & 1u) != 0u)
+      delete(((void*)(&*a)));
+    return ((void*)(&*a));
   }
   internal static unsafe void* bog(boost.bc.@internal* a, uint b)
   {
-    var tmp67 = default(void*);
-    {
-      boi(a);
-      if ((b & 1u) != 0u)
-        delete(((void*)(&*a)));
-      tmp67 = ((void*)(&*a));
-      return tmp67;
-    }
+    boi(a);
+    if ((b & 1u) != 0u)
+      delete(((void*)(&*a)));
+    return ((void*)(&*a));
   }
   internal static unsafe void boh(std.fp.@internal* a)
   {
@@ -1178,72 +901,44 @@ internal partial class Module1
   }
   internal static unsafe std.fq.@internal* bol(std.fq.@internal* a)
   {
-    var tmp68 = default(std.fq.@internal*);
-    {
-      bpm(((std.bo.@internal*)(&*a)));
-      tmp68 = a;
-      return tmp68;
-    }
+    bpm(((std.bo.@internal*)(&*a)));
+    return a;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bom(std.bo.@internal* a, std.bo.@internal* _Right)
   {
-    var tmp69 = default(bool);
-    {
-      tmp69 = !bpn(a, _Right);
-      return tmp69;
-    }
+    return !bpn(a, _Right);
   }
   internal static unsafe std.bb.@internal* bon(std.fu.@internal* a, std.bb.@internal* b)
   {
-    var tmp70 = default(std.bb.@internal*);
-    {
-      bpp(b, *(std.gn._Node.@internal**)bpo(*(std.gn._Node.@internal**)a), ((std.gm.@internal*)(&*a)));
-      tmp70 = b;
-      return tmp70;
-    }
+    bpp(b, *(std.gn._Node.@internal**)bpo(*(std.gn._Node.@internal**)a), ((std.gm.@internal*)(&*a)));
+    return b;
   }
   internal static unsafe std.bb.@internal* boo(std.bb.@internal* a)
   {
-    var tmp71 = default(std.bb.@internal*);
-    {
-      bpr(((std.bh.@internal*)(&*a)));
-      tmp71 = a;
-      return tmp71;
-    }
+    bpr(((std.bh.@internal*)(&*a)));
+    return a;
   }
   internal static unsafe std.bh.@internal* bop(std.bh.@internal* a)
   {
-    {
-      bps(((std.go.@internal*)(&*a)));
-      return a;
-    }
+    bps(((std.go.@internal*)(&*a)));
+    return a;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool boq(std.bh.@internal* a, std.bh.@internal* _Right)
   {
-    var tmp73 = default(bool);
-    {
-      tmp73 = *(std.gn._Node.@internal**)a == *(std.gn._Node.@internal**)_Right;
-      return tmp73;
-    }
+    return *(std.gn._Node.@internal**)a == *(std.gn._Node.@internal**)_Right;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bor(std.bh.@internal* a, std.bh.@internal* _Right)
   {
-    var tmp74 = default(bool);
-    {
-      tmp74 = !boq(a, _Right);
-      return tmp74;
-    }
+    return !boq(a, _Right);
   }
   internal static unsafe std.fw.@internal* boy(std.fw.@internal* a, std.ez._Node.@internal* _Pnode, std.eq.@internal* _Plist)
   {
-    {
-      *(std.ez._Node.@internal**)a = ((std.ez._Node.@internal*)(_Pnode));
-      chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Plist)));
-      return a;
-    }
+    *(std.ez._Node.@internal**)a = ((std.ez._Node.@internal*)(_Pnode));
+    chf(((std._Iterator_base0.@internal*)(&*a)), ((void*)(&*_Plist)));
+    return a;
   }
   internal static unsafe void boz(boost.gb.@internal* a)
   {
@@ -1263,12 +958,8 @@ internal partial class Module1
   }
   internal static unsafe std.fq.@internal* bpf(std.fr.@internal* a, std.fq.@internal* b)
   {
-    var tmp76 = default(std.fq.@internal*);
-    {
-      bqo(b, *(std.gn._Node.@internal**)bqf(*(std.gn._Node.@internal**)a), ((std.gj.@internal*)(&*a)));
-      tmp76 = b;
-      return tmp76;
-    }
+    bqo(b, *(std.gn._Node.@internal**)bqf(*(std.gn._Node.@internal**)a), ((std.gj.@internal*)(&*a)));
+    return b;
   }
   internal static unsafe void bpg(std.fr.@internal* a)
   {
@@ -1287,36 +978,22 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.bo.@internal* bpk(std.bo.@internal* a)
   {
-    {
-      bqp(((std.gy.@internal*)(&*a)));
-      return a;
-    }
+    bqp(((std.gy.@internal*)(&*a)));
+    return a;
   }
   internal static unsafe boost.ft.@internal* bpl(std.bo.@internal* a)
   {
-    var tmp78 = default(boost.ft.@internal*);
-    {
-      tmp78 = bqg(*(std.gn._Node.@internal**)a);
-      return tmp78;
-    }
+    return bqg(*(std.gn._Node.@internal**)a);
   }
   internal static unsafe std.bo.@internal* bpm(std.bo.@internal* a)
   {
-    var tmp79 = default(std.bo.@internal*);
-    {
-      *(std.gn._Node.@internal**)a = *(std.gn._Node.@internal**)bqf(*(std.gn._Node.@internal**)a);
-      tmp79 = a;
-      return tmp79;
-    }
+    *(std.gn._Node.@internal**)a = *(std.gn._Node.@internal**)bqf(*(std.gn._Node.@internal**)a);
+    return a;
   }
   [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool bpn(std.bo.@internal* a, std.bo.@internal* _Right)
   {
-    var tmp80 = default(bool);
-    {
-      tmp80 = *(std.gn._Node.@internal**)a == *(std.gn._Node.@internal**)_Right;
-      return tmp80;
-    }
+    return *(std.gn._Node.@internal**)a == *(std.gn._Node.@internal**)_Right;
   }
   internal static unsafe std.gn._Node.@internal** bpo(std.gn._Node.@internal* _Pnode)
   {
@@ -1329,38 +1006,24 @@ internal partial class Module1
   }
   internal static unsafe boost.fv.@internal* bpq(std.bh.@internal* a)
   {
-    var tmp81 = default(boost.fv.@internal*);
-    {
-      tmp81 = bqs(*(std.gn._Node.@internal**)a);
-      return tmp81;
-    }
+    return bqs(*(std.gn._Node.@internal**)a);
   }
   internal static unsafe std.bh.@internal* bpr(std.bh.@internal* a)
   {
-    var tmp82 = default(std.bh.@internal*);
-    {
-      *(std.gn._Node.@internal**)a = *(std.gn._Node.@internal**)bpo(*(std.gn._Node.@internal**)a);
-      tmp82 = a;
-      return tmp82;
-    }
+    *(std.gn._Node.@internal**)a = *(std.gn._Node.@internal**)bpo(*(std.gn._Node.@internal**)a);
+    return a;
   }
   /// <summary>
   /// A default-made node position holds null and refers to no list.
   /// </summary>
   internal static unsafe std.go.@internal* bps(std.go.@internal* a)
   {
-    {
-      *(std.gn._Node.@internal**)a = null;
-      return a;
-    }
+    *(std.gn._Node.@internal**)a = null;
+    return a;
   }
   internal static unsafe std.et._Node.@internal* bpv(std.fd.@internal* a)
   {
-    var tmp84 = default(std.et._Node.@internal*);
-    {
-      tmp84 = *(std.et._Node.@internal**)a;
-      return tmp84;
-    }
+    return *(std.et._Node.@internal**)a;
   }
   internal static unsafe void bpw(boost.gp.@internal* a)
   {
@@ -1368,13 +1031,11 @@ internal partial class Module1
   }
   internal static unsafe void bpx(boost.gb.@internal* a)
   {
+    if (*(boost.gb.@internal**)a != null) 
     {
-      if (*(boost.gb.@internal**)a != null) 
-      {
-        if (!cfa(((boost.function_base.@internal*)(&*a)))) 
-          brd(bqw(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
-        *(boost.gb.@internal**)a = null;
-      }
+      if (!cfa(((boost.function_base.@internal*)(&*a)))) 
+        brd(bqw(a), ((boost.detail.function.function_buffer.@internal*)(&*unchecked((sbyte*)((((int)a) + 8))))));
+      *(boost.gb.@internal**)a = null;
     }
   }
   /// <summary>
@@ -1384,13 +1045,11 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe boost.fy.@internal* bpy(boost.fy.@internal* a, boost.fy.@internal* b)
   {
-    {
-      *(boost.detail.sp_counted_base.@internal**)a = *(boost.detail.sp_counted_base.@internal**)b;
-      // Offset 4 holds the shared count, so reference counting stays with the count object and is
-      // not done by copying raw words.
-      cfh(((boost.detail.shared_count.@internal*)(&*unchecked((boost.detail.sp_counted_base.@internal**)((((int)a) + 4))))), ((boost.detail.shared_count.@internal*)(&*unchecked((boost.detail.sp_counted_base.@internal**)((((int)b) + 4))))));
-      return a;
-    }
+    *(boost.detail.sp_counted_base.@internal**)a = *(boost.detail.sp_counted_base.@internal**)b;
+    // Offset 4 holds the shared count, so reference counting stays with the count object and is
+    // not done by copying raw words.
+    cfh(((boost.detail.shared_count.@internal*)(&*unchecked((boost.detail.sp_counted_base.@internal**)((((int)a) + 4))))), ((boost.detail.shared_count.@internal*)(&*unchecked((boost.detail.sp_counted_base.@internal**)((((int)b) + 4))))));
+    return a;
   }
   /// <summary>
   /// Same release order with 8-byte elements, so capacity is the byte span shifted right by 3. For
@@ -1398,17 +1057,15 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void bpz(std.gi.@internal* a)
   {
+    if (*(std.gi.@internal**)a != null) 
     {
-      if (*(std.gi.@internal**)a != null) 
-      {
-        evo(&((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
-        ceq(a, *(boost.gp.@internal**)a, *(boost.gp.@internal**)unchecked(&*((sbyte*)(a)) + 4));
-        cej(unchecked((std.hz.@internal*)((((int)a) + 12))), *(boost.gp.@internal**)a, unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 8) - *(int*)a) >> 3)));
-      }
-      *(std.gi.@internal**)a = null;
-      *(std.gi.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
-      *(std.gi.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
+      evo(&((std._Container_base0.@internal*)(&*a))[unchecked((int)(0u))]);
+      ceq(a, *(boost.gp.@internal**)a, *(boost.gp.@internal**)unchecked(&*((sbyte*)(a)) + 4));
+      cej(unchecked((std.hz.@internal*)((((int)a) + 12))), *(boost.gp.@internal**)a, unchecked((uint)((*(int*)unchecked(&*((sbyte*)(a)) + 8) - *(int*)a) >> 3)));
     }
+    *(std.gi.@internal**)a = null;
+    *(std.gi.@internal**)unchecked(&*((sbyte*)(a)) + 4) = null;
+    *(std.gi.@internal**)unchecked(&*((sbyte*)(a)) + 8) = null;
   }
   internal static unsafe void bqa(std.gr.@internal* a)
   {
