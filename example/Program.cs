@@ -16,12 +16,12 @@ internal static unsafe class Program
     Marshal.Copy(bytes, 0, (IntPtr)text, bytes.Length);
     *(int*)(text + 16) = bytes.Length;
     *(int*)(text + 20) = 15;
-    string converted = Module1.StdStringToManaged((std.at*)text);
-    Console.WriteLine("native text of " + Module1.bja((std.at*)text) + " bytes -> " + converted.Replace("\r", "\\r").Replace("\n", "\\n"));
+    string converted = Module1.StdStringToManaged((std.@string*)text);
+    Console.WriteLine("native text of " + Module1.StringLength((std.@string*)text) + " bytes -> " + converted.Replace("\r", "\\r").Replace("\n", "\\n"));
 
     // A node-id vector, started empty, after five appends.
-    var vector = (std.ar*)Module1.@new(16u);
-    Module1.InitVectorStorage((std.pt*)vector, null);
+    var vector = (std.vector_node_id*)Module1.@new(16u);
+    Module1.InitVectorStorage((std.vector_val_node_id*)vector, null);
     for (int id = 1; id <= 5; id++)
       Module1.VectorPushBack(vector, (bec.NodeId*)&id);
     Console.Write("node ids:");

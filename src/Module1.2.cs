@@ -2,71 +2,71 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe void VisitActionListStorage(boost._bi.rn *self, boost.signals2.detail.tracked_objects_visitor *visitor)
+    internal static unsafe void VisitActionListStorage(boost._bi.storage1_action_list *self, boost.signals2.detail.tracked_objects_visitor *visitor)
     {
-        Module1.VisitActionListValue(visitor, (boost._bi.pj *) self, 0);
+        Module1.VisitActionListValue(visitor, (boost._bi.value_action_list_pointer *) self, 0);
     }
 
-    internal static unsafe void VisitStringValue(boost.signals2.detail.tracked_objects_visitor *visitor, boost._bi.pi *target, int unused)
+    internal static unsafe void VisitStringValue(boost.signals2.detail.tracked_objects_visitor *visitor, boost._bi.value_char_pointer *target, int unused)
     {
         Module1.VisitStringArgument(visitor, Module1.UnwrapStringValue(target), 0);
     }
 
-    internal static unsafe sbyte **UnwrapStringValue(boost._bi.pi *value)
+    internal static unsafe sbyte **UnwrapStringValue(boost._bi.value_char_pointer *value)
     {
         sbyte **result = (sbyte **) value;
         return result;
     }
 
-    internal static unsafe boost._mfi.pk *IdentityMemberFn(boost._mfi.pk *function, int unused)
+    internal static unsafe boost._mfi.mf_action_list *IdentityMemberFn(boost._mfi.mf_action_list *function, int unused)
     {
-        boost._mfi.pk *result = function;
+        boost._mfi.mf_action_list *result = function;
         return result;
     }
 
-    internal static unsafe void VisitActionListValue(boost.signals2.detail.tracked_objects_visitor *visitor, boost._bi.pj *target, int unused)
+    internal static unsafe void VisitActionListValue(boost.signals2.detail.tracked_objects_visitor *visitor, boost._bi.value_action_list_pointer *target, int unused)
     {
         Module1.VisitActionListArgument(visitor, Module1.UnwrapActionListForVisit(target), 0);
     }
 
     internal static unsafe void VisitStringArgument(boost.signals2.detail.tracked_objects_visitor *visitor, sbyte **target, int unused)
     {
-        Module1.doo(visitor, target);
+        Module1.VisitStringReference(visitor, target);
     }
 
-    internal static unsafe ActionList **SelectActionListArgument(boost._bi.rs *self, boost._bi.pj *value)
+    internal static unsafe ActionList **SelectActionListArgument(boost._bi.list_action_list_char_pointer *self, boost._bi.value_action_list_pointer *value)
     {
         ActionList **result = Module1.UnwrapActionListValue(value);
         return result;
     }
 
-    internal static unsafe sbyte **SelectStringArgument(boost._bi.rs *self, boost._bi.pi *value)
+    internal static unsafe sbyte **SelectStringArgument(boost._bi.list_action_list_char_pointer *self, boost._bi.value_char_pointer *value)
     {
         sbyte **result = Module1.UnwrapStringForSelect(value);
         return result;
     }
 
-    internal static unsafe ActionList **UnwrapActionListValue(boost._bi.pj *value)
+    internal static unsafe ActionList **UnwrapActionListValue(boost._bi.value_action_list_pointer *value)
     {
         ActionList **result = (ActionList **) value;
         return result;
     }
 
-    internal static unsafe ActionList **UnwrapActionListForVisit(boost._bi.pj *value)
+    internal static unsafe ActionList **UnwrapActionListForVisit(boost._bi.value_action_list_pointer *value)
     {
         ActionList **result = (ActionList **) value;
         return result;
     }
 
-    internal static unsafe sbyte **UnwrapStringForSelect(boost._bi.pi *value)
+    internal static unsafe sbyte **UnwrapStringForSelect(boost._bi.value_char_pointer *value)
     {
         sbyte **result = (sbyte **) value;
         return result;
     }
 
-    internal static unsafe boost._bi.pl *IdentityBindList(boost._bi.pl *value, int unused)
+    internal static unsafe boost._bi.bind_t_action_list *IdentityBindList(boost._bi.bind_t_action_list *value, int unused)
     {
-        boost._bi.pl *result = value;
+        boost._bi.bind_t_action_list *result = value;
         return result;
     }
 
@@ -74,54 +74,54 @@ internal partial class Module1
     /// Stores the pointer in the first 32-bit word. This assumes pointers are 4 bytes wide, as all
     /// of these word-offset layouts do.
     /// </summary>
-    internal static unsafe boost.detail.ru *StoreBindListPointer(boost.detail.ru *self, boost._bi.pl *value)
+    internal static unsafe boost.detail.addr_impl_ref_bind_t_action_list *StoreBindListPointer(boost.detail.addr_impl_ref_bind_t_action_list *self, boost._bi.bind_t_action_list *value)
     {
         *((int *) self) = (int) value;
         return self;
     }
 
-    internal static unsafe boost._bi.pl *LoadBindListPointer(boost.detail.ru *self)
+    internal static unsafe boost._bi.bind_t_action_list *LoadBindListPointer(boost.detail.addr_impl_ref_bind_t_action_list *self)
     {
-        boost._bi.pl *result = (boost._bi.pl *) (*((int *) self));
+        boost._bi.bind_t_action_list *result = (boost._bi.bind_t_action_list *) (*((int *) self));
         return result;
     }
 
     internal static unsafe void VisitActionListArgument(boost.signals2.detail.tracked_objects_visitor *visitor, ActionList **target, int unused)
     {
-        Module1.dot(visitor, target);
+        Module1.VisitActionListReference(visitor, target);
     }
 
-    internal static unsafe boost._mfi.pk *IdentityMemberFnHolder(boost._mfi.pk *value, int unused)
+    internal static unsafe boost._mfi.mf_action_list *IdentityMemberFnHolder(boost._mfi.mf_action_list *value, int unused)
     {
-        boost._mfi.pk *result = value;
+        boost._mfi.mf_action_list *result = value;
         return result;
     }
 
-    internal static unsafe boost.detail.rv *StoreMemberFnPointer(boost.detail.rv *self, boost._mfi.pk *value)
+    internal static unsafe boost.detail.addr_impl_ref_mf_action_list *StoreMemberFnPointer(boost.detail.addr_impl_ref_mf_action_list *self, boost._mfi.mf_action_list *value)
     {
         *((int *) self) = (int) value;
         return self;
     }
 
-    internal static unsafe boost._mfi.pk *LoadMemberFnPointer(boost.detail.rv *self)
+    internal static unsafe boost._mfi.mf_action_list *LoadMemberFnPointer(boost.detail.addr_impl_ref_mf_action_list *self)
     {
-        boost._mfi.pk *result = (boost._mfi.pk *) (*((int *) self));
+        boost._mfi.mf_action_list *result = (boost._mfi.mf_action_list *) (*((int *) self));
         return result;
     }
 
-    internal static unsafe void VisitMemberFnPointer(boost.signals2.detail.tracked_objects_visitor *visitor, boost._mfi.pk **target, boost.mpl.bn *unused)
+    internal static unsafe void VisitMemberFnPointer(boost.signals2.detail.tracked_objects_visitor *visitor, boost._mfi.mf_action_list **target, boost.mpl.true_ *unused)
     {
         // Reads the stored 32-bit pointer and hands it to VisitRawPointer, which does nothing with
         // it, so no object is tracked.
         Module1.VisitRawPointer(visitor, (void *) (*((int *) target)));
     }
 
-    internal static unsafe void VisitStringPointer(boost.signals2.detail.tracked_objects_visitor *visitor, sbyte **target, boost.mpl.bn *unused)
+    internal static unsafe void VisitStringPointer(boost.signals2.detail.tracked_objects_visitor *visitor, sbyte **target, boost.mpl.true_ *unused)
     {
         Module1.VisitRawPointer(visitor, (void *) (*((int *) target)));
     }
 
-    internal static unsafe void VisitActionListPointer(boost.signals2.detail.tracked_objects_visitor *visitor, ActionList **target, boost.mpl.bn *unused)
+    internal static unsafe void VisitActionListPointer(boost.signals2.detail.tracked_objects_visitor *visitor, ActionList **target, boost.mpl.true_ *unused)
     {
         Module1.VisitRawPointer(visitor, (void *) (*((int *) target)));
     }
@@ -135,12 +135,12 @@ internal partial class Module1
     /// "a\nb" becomes "a\r\nb". A string that already holds any '\r' is decoded unchanged, so its
     /// line ends are not doubled into "\r\r\n".
     /// </summary>
-    internal static unsafe string StdStringToManaged(std.at *str)
+    internal static unsafe string StdStringToManaged(std.@string *str)
     {
         string result;
 
         string text = null;
-        if (Module1.bja(str) == 0U)
+        if (Module1.StringLength(str) == 0U)
         {
             result = "";
         }
@@ -148,20 +148,20 @@ internal partial class Module1
         {
             // The search starts at index 0 for character 13 ('\r'). uint.MaxValue is the not-found
             // result, so this is true only when no '\r' occurs anywhere in the string.
-            bool hasNoCarriageReturn = Module1.bjc(str, 13, 0U) == uint.MaxValue;
+            bool hasNoCarriageReturn = Module1.StringFind(str, 13, 0U) == uint.MaxValue;
             if (hasNoCarriageReturn)
             {
                 // The byte count, not a character count, is passed as the length. UTF-8 decoding
                 // then takes the exact byte span, and embedded zero bytes do not cut the text
                 // short.
-                text = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                text = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
                 // Only the no-'\r' branch does this replacement. The input "x\r\ny\nz" is returned
                 // as is, mixed line ends and all.
                 result = text.Replace("\n", "\r\n");
             }
             else
             {
-                result = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                result = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
             }
         }
         return result;
@@ -173,61 +173,61 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe boost.cm *InitSlotFunction(boost.cm *self)
+    internal static unsafe boost.function_slot *InitSlotFunction(boost.function_slot *self)
     {
-        Module1.InitFunction((boost.dn *) self);
+        Module1.InitFunction((boost.function_n_slot *) self);
         return self;
     }
 
-    internal static unsafe VarGridModel *LoadGridModelPointer(boost.oz *self)
+    internal static unsafe VarGridModel *LoadGridModelPointer(boost.shared_ptr_var_grid_model *self)
     {
         VarGridModel *result = (VarGridModel *) (*((int *) self));
         return result;
     }
 
-    internal static unsafe boost.dn *InitFunction(boost.dn *self)
+    internal static unsafe boost.function_n_slot *InitFunction(boost.function_n_slot *self)
     {
-        Module1.cfb((boost.function_base *) self);
+        Module1.ResetFunctionManager((boost.function_base *) self);
         return self;
     }
 
     internal static unsafe void ManageFunctionPointerA(boost.detail.function.function_buffer *in_buffer, boost.detail.function.function_buffer *out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.dpw(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerA(in_buffer, out_buffer, op);
     }
 
     /// <summary>
     /// Has the same body as StdStringToManaged. Any change to the newline rule has to be made in
     /// every copy to keep the displayed text consistent.
     /// </summary>
-    internal static unsafe string StdStringToManaged2(std.at *str)
+    internal static unsafe string StdStringToManaged2(std.@string *str)
     {
         string result;
 
         string text = null;
-        if (Module1.bja(str) == 0U)
+        if (Module1.StringLength(str) == 0U)
         {
             result = "";
         }
         else
         {
-            bool hasNoCarriageReturn = Module1.bjc(str, 13, 0U) == uint.MaxValue;
+            bool hasNoCarriageReturn = Module1.StringFind(str, 13, 0U) == uint.MaxValue;
             if (hasNoCarriageReturn)
             {
-                text = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                text = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
                 result = text.Replace("\n", "\r\n");
             }
             else
             {
-                result = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                result = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
             }
         }
         return result;
     }
 
-    internal static unsafe System.Collections.Generic.List<int> ToManaged(std.dd *input)
+    internal static unsafe System.Collections.Generic.List<int> ToManaged(std.vector_int *input)
     {
-        System.Collections.Generic.List<int> result = Module1.dqw(input);
+        System.Collections.Generic.List<int> result = Module1.CopyIntVectorToList(input);
         return result;
     }
 
@@ -237,25 +237,25 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyCallbackA(boost.sj *self)
+    internal static unsafe void DestroyCallbackA(boost.function_a *self)
     {
-        Module1.ClearFunction((boost.sk *) self);
+        Module1.ClearFunction((boost.function_n_a *) self);
     }
 
     /// <summary>
     /// The iterator starts at the first word (begin). VectorEnd reads the word at +4.
     /// </summary>
-    internal static unsafe std.dq *VectorBegin(std.ar *self, std.dq *iterator)
+    internal static unsafe std.vector_node_id_const_iterator *VectorBegin(std.vector_node_id *self, std.vector_node_id_const_iterator *iterator)
     {
         Module1.InitIterator(iterator, (bec.NodeId*) (*((int *) self)), (std._Container_base0 *) self);
-        std.dq *result = iterator;
+        std.vector_node_id_const_iterator *result = iterator;
         return result;
     }
 
-    internal static unsafe std.dq *VectorEnd(std.ar *self, std.dq *iterator)
+    internal static unsafe std.vector_node_id_const_iterator *VectorEnd(std.vector_node_id *self, std.vector_node_id_const_iterator *iterator)
     {
         Module1.InitIterator(iterator, (bec.NodeId*) (*((int *) ((int) self + 4))), (std._Container_base0 *) self);
-        std.dq *result = iterator;
+        std.vector_node_id_const_iterator *result = iterator;
         return result;
     }
 
@@ -263,57 +263,57 @@ internal partial class Module1
     /// The end minus begin distance, shifted right by 2 because each NodeId slot is 4 bytes. A
     /// 12-byte span gives 3.
     /// </summary>
-    internal static unsafe uint VectorSize(std.ar *self)
+    internal static unsafe uint VectorSize(std.vector_node_id *self)
     {
         uint result = (uint) (*((int *) ((int) self + 4)) - *((int *) self)) >> 2;
         return result;
     }
 
-    internal static unsafe bec.NodeId *IteratorDeref(std.dq *self)
+    internal static unsafe bec.NodeId *IteratorDeref(std.vector_node_id_const_iterator *self)
     {
         bec.NodeId *result = (bec.NodeId *) (*((int *) self));
         return result;
     }
 
-    internal static unsafe bool IteratorNotEqual(std.dq *self, std.dq *_Right)
+    internal static unsafe bool IteratorNotEqual(std.vector_node_id_const_iterator *self, std.vector_node_id_const_iterator *_Right)
     {
         bool notEqual = !Module1.IteratorEqual(self, _Right);
         bool result = notEqual;
         return result;
     }
 
-    internal static unsafe boost.pd *AssignFunction(boost.pd *self, boost.pd *source)
+    internal static unsafe boost.function_d *AssignFunction(boost.function_d *self, boost.function_d *source)
     {
-        Module1.AssignFunctionBase((boost.qg *) self, (boost.qg *) source);
+        Module1.AssignFunctionBase((boost.function_n_d *) self, (boost.function_n_d *) source);
         return self;
     }
 
-    internal static unsafe void ClearFunction(boost.sk *self)
+    internal static unsafe void ClearFunction(boost.function_n_a *self)
     {
         Module1.ClearFunctionCore(self);
     }
 
-    internal static unsafe std.dq *InitIterator(std.dq *self, bec.NodeId *_Parg, std._Container_base0 *_Pvector)
+    internal static unsafe std.vector_node_id_const_iterator *InitIterator(std.vector_node_id_const_iterator *self, bec.NodeId *_Parg, std._Container_base0 *_Pvector)
     {
         *((int *) self) = (int) _Parg;
-        Module1.chf((std._Iterator_base0 *) self, _Pvector);
+        Module1.AttachIteratorToContainer((std._Iterator_base0 *) self, _Pvector);
         return self;
     }
 
     /// <summary>
     /// Advances by one 4-byte element. This must match the element stride that VectorSize uses.
     /// </summary>
-    internal static unsafe std.dq *IteratorIncrement(std.dq *self)
+    internal static unsafe std.vector_node_id_const_iterator *IteratorIncrement(std.vector_node_id_const_iterator *self)
     {
         *((int *) self) += 4;
-        std.dq *result = self;
+        std.vector_node_id_const_iterator *result = self;
         return result;
     }
 
     /// <summary>
     /// Iterators are equal when they hold the same element address.
     /// </summary>
-    internal static unsafe bool IteratorEqual(std.dq *self, std.dq *_Right)
+    internal static unsafe bool IteratorEqual(std.vector_node_id_const_iterator *self, std.vector_node_id_const_iterator *_Right)
     {
         Module1.CheckIteratorsCompatible(self, _Right);
         bool equal = *((int *) self) == *((int *) _Right);
@@ -325,14 +325,14 @@ internal partial class Module1
     /// The target is reset before the source is copied in, so it never keeps an old functor when
     /// the copy replaces it.
     /// </summary>
-    internal static unsafe boost.qg *AssignFunctionBase(boost.qg *self, boost.qg *source)
+    internal static unsafe boost.function_n_d *AssignFunctionBase(boost.function_n_d *self, boost.function_n_d *source)
     {
         if (self == source)
         {
             return self;
         }
-        Module1.cfb((boost.function_base *) self);
-        Module1.dqt(self, source);
+        Module1.ResetFunctionManager((boost.function_base *) self);
+        Module1.CopyCallbackD(self, source);
         return self;
     }
 
@@ -341,30 +341,30 @@ internal partial class Module1
     /// done. When the stored target is not trivial, the manager destroys the buffer at offset 8.
     /// The word is reset to 0 afterwards in every case, so a second clear does nothing.
     /// </summary>
-    internal static unsafe void ClearFunctionCore(boost.sk *self)
+    internal static unsafe void ClearFunctionCore(boost.function_n_a *self)
     {
         bool hasManager = *((int *) self) != 0;
         if (hasManager)
         {
-            bool isNotTrivial = !Module1.cfa((boost.function_base *) self);
+            bool isNotTrivial = !Module1.HasTrivialFunctor((boost.function_base *) self);
             if (isNotTrivial)
             {
-                Module1.dqv(Module1.GetFunctionManager(self), (boost.detail.function.function_buffer *) ((int) self + 8));
+                Module1.DestroyCallbackAFunctor(Module1.GetFunctionManager(self), (boost.detail.function.function_buffer *) ((int) self + 8));
             }
             *((int *) self) = 0;
         }
     }
 
-    internal static unsafe void CheckIteratorsCompatible(std.dq *self, std.dq *other)
+    internal static unsafe void CheckIteratorsCompatible(std.vector_node_id_const_iterator *self, std.vector_node_id_const_iterator *other)
     { }
 
     /// <summary>
     /// The low bit of the stored manager word is a flag, not part of the address. It is masked off
     /// with -2 (~1) before the word is used as a pointer.
     /// </summary>
-    internal static unsafe boost.detail.function.sl *GetFunctionManager(boost.sk *self)
+    internal static unsafe boost.detail.function.basic_vtable_a *GetFunctionManager(boost.function_n_a *self)
     {
-        boost.detail.function.sl *result = (boost.detail.function.sl *) (*((int *) self) & -2);
+        boost.detail.function.basic_vtable_a *result = (boost.detail.function.basic_vtable_a *) (*((int *) self) & -2);
         return result;
     }
 
@@ -374,7 +374,7 @@ internal partial class Module1
     /// back after the reserve. Elements are 4 bytes wide: the first word is begin, +4 is end, +8 is
     /// the capacity end and +12 is the allocator.
     /// </summary>
-    internal static unsafe void VectorPushBack(std.ar *self, bec.NodeId *_Val)
+    internal static unsafe void VectorPushBack(std.vector_node_id *self, bec.NodeId *_Val)
     {
         bool isInside = Module1.VectorContains(self, (bec.NodeId*) _Val);
         if (isInside)
@@ -391,7 +391,7 @@ internal partial class Module1
             Module1.VectorOrphanRange(self, (bec.NodeId*) (*((int *) ((int) self + 4))), (bec.NodeId*) (*((int *) ((int) self + 4))));
             // The source is rebuilt from the possibly new begin plus index*4, never from _Val,
             // which may now point into freed memory.
-            Module1.ConstructNodeCopy((std.pv *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), (bec.NodeId*) (*((int *) self) + (int) (index * 4U)));
+            Module1.ConstructNodeCopy((std.allocator_node_id *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), (bec.NodeId*) (*((int *) self) + (int) (index * 4U)));
             *((int *) ((int) self + 4)) += 4;
         }
         else
@@ -402,20 +402,20 @@ internal partial class Module1
                 Module1.VectorReserveFor(self, 1U);
             }
             Module1.VectorOrphanRange(self, (bec.NodeId*) (*((int *) ((int) self + 4))), (bec.NodeId*) (*((int *) ((int) self + 4))));
-            Module1.ConstructNode((std.pv *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), _Val);
+            Module1.ConstructNode((std.allocator_node_id *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), _Val);
             *((int *) ((int) self + 4)) += 4;
         }
     }
 
-    internal static unsafe uint VectorCapacity(std.ar *self)
+    internal static unsafe uint VectorCapacity(std.vector_node_id *self)
     {
         uint result = (uint) (*((int *) ((int) self + 8)) - *((int *) self)) >> 2;
         return result;
     }
 
-    internal static unsafe uint VectorMaxSize(std.ar *self)
+    internal static unsafe uint VectorMaxSize(std.vector_node_id *self)
     {
-        uint result = Module1.AllocatorMaxSize((std.pv *) ((int) self + 12));
+        uint result = Module1.AllocatorMaxSize((std.allocator_node_id *) ((int) self + 12));
         return result;
     }
 
@@ -424,7 +424,7 @@ internal partial class Module1
     /// capacity, counts as outside. The comparison is unsigned so that high addresses order
     /// correctly.
     /// </summary>
-    internal static unsafe bool VectorContains(std.ar *self, bec.NodeId *_Ptr)
+    internal static unsafe bool VectorContains(std.vector_node_id *self, bec.NodeId *_Ptr)
     {
         bool isOutside = (uint) _Ptr >= (uint) (*((int *) ((int) self + 4))) || (uint) (*((int *) self)) > (uint) _Ptr;
         bool result = !isOutside;
@@ -435,7 +435,7 @@ internal partial class Module1
     /// Makes room for _Count more elements. The length limit is checked as max - _Count &lt; size
     /// instead of size + _Count &gt; max, so the addition cannot wrap.
     /// </summary>
-    internal static unsafe void VectorReserveFor(std.ar *self, uint _Count)
+    internal static unsafe void VectorReserveFor(std.vector_node_id *self, uint _Count)
     {
         uint size = Module1.VectorSize(self);
         bool isTooLong = Module1.VectorMaxSize(self) - _Count < size;
@@ -443,7 +443,7 @@ internal partial class Module1
         {
             // This branch is taken when the requested length would pass VectorMaxSize, and no
             // growth is attempted.
-            Module1.drl(self);
+            Module1.ThrowNodeIdVectorTooLong(self);
         }
         else
         {
@@ -451,40 +451,40 @@ internal partial class Module1
             bool needsGrowth = size > Module1.VectorCapacity(self);
             if (needsGrowth)
             {
-                Module1.dre(self, Module1.VectorGrowTo(self, size));
+                Module1.NodeIdVectorReallocate(self, Module1.VectorGrowTo(self, size));
             }
         }
     }
 
-    internal static unsafe void VectorOrphanRange(std.ar *self, bec.NodeId *first, bec.NodeId *last)
+    internal static unsafe void VectorOrphanRange(std.vector_node_id *self, bec.NodeId *first, bec.NodeId *last)
     { }
 
     /// <summary>
     /// Starts the vector empty, with begin, end and capacity end all null. The allocator at +12 is
     /// set up first.
     /// </summary>
-    internal static unsafe std.pt *InitVectorStorage(std.pt *self, std.pv *_Al)
+    internal static unsafe std.vector_val_node_id *InitVectorStorage(std.vector_val_node_id *self, std.allocator_node_id *_Al)
     {
-        Module1.InitNodeAllocator((std.pv *) ((int) self + 12), _Al);
+        Module1.InitNodeAllocator((std.allocator_node_id *) ((int) self + 12), _Al);
         *((int *) self) = 0;
         *((int *) ((int) self + 4)) = 0;
         *((int *) ((int) self + 8)) = 0;
         return self;
     }
 
-    internal static unsafe std.pv *InitNodeAllocator(std.pv *self)
+    internal static unsafe std.allocator_node_id *InitNodeAllocator(std.allocator_node_id *self)
     {
         return self;
     }
 
-    internal static unsafe std.pv *InitNodeAllocator(std.pv *self, std.pv *other)
+    internal static unsafe std.allocator_node_id *InitNodeAllocator(std.allocator_node_id *self, std.allocator_node_id *other)
     {
         return self;
     }
 
-    internal static unsafe bec.NodeId *AllocateNodes(std.pv *self, uint _Count)
+    internal static unsafe bec.NodeId *AllocateNodes(std.allocator_node_id *self, uint _Count)
     {
-        bec.NodeId *result = Module1.dsk((uint) _Count, 0);
+        bec.NodeId *result = Module1.AllocateNodeIds((uint) _Count, 0);
         return result;
     }
 
@@ -492,7 +492,7 @@ internal partial class Module1
     /// The move form of VectorPushBack has the same self-reference rule. An element inside the
     /// buffer is found again by its index after any reallocation before it is moved from.
     /// </summary>
-    internal static unsafe void VectorPushBackMove(std.ar *self, bec.NodeId *_Val)
+    internal static unsafe void VectorPushBackMove(std.vector_node_id *self, bec.NodeId *_Val)
     {
         bool isInside = Module1.VectorContains(self, (bec.NodeId*) _Val);
         if (isInside)
@@ -504,7 +504,7 @@ internal partial class Module1
                 Module1.VectorReserveFor(self, 1U);
             }
             Module1.VectorOrphanRange(self, (bec.NodeId*) (*((int *) ((int) self + 4))), (bec.NodeId*) (*((int *) ((int) self + 4))));
-            Module1.ConstructNodeMove((std.pv *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), Module1.MoveNode((bec.NodeId*) (*((int *) self) + (int) (index * 4U))));
+            Module1.ConstructNodeMove((std.allocator_node_id *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), Module1.MoveNode((bec.NodeId*) (*((int *) self) + (int) (index * 4U))));
             *((int *) ((int) self + 4)) += 4;
         }
         else
@@ -515,29 +515,29 @@ internal partial class Module1
                 Module1.VectorReserveFor(self, 1U);
             }
             Module1.VectorOrphanRange(self, (bec.NodeId*) (*((int *) ((int) self + 4))), (bec.NodeId*) (*((int *) ((int) self + 4))));
-            Module1.ConstructNodeMove((std.pv *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), Module1.MoveNode((bec.NodeId*) _Val));
+            Module1.ConstructNodeMove((std.allocator_node_id *) ((int) self + 12), (bec.NodeId*) (*((int *) ((int) self + 4))), Module1.MoveNode((bec.NodeId*) _Val));
             *((int *) ((int) self + 4)) += 4;
         }
     }
 
-    internal static unsafe std.sm *VectorBegin(std.ar *self, std.sm *iterator)
+    internal static unsafe std.vector_node_id_iterator *VectorBegin(std.vector_node_id *self, std.vector_node_id_iterator *iterator)
     {
         Module1.InitNodeIterator(iterator, (bec.NodeId*) (*((int *) self)), (std._Container_base0 *) self);
-        std.sm *result = iterator;
+        std.vector_node_id_iterator *result = iterator;
         return result;
     }
 
-    internal static unsafe std.sm *VectorEnd(std.ar *self, std.sm *iterator)
+    internal static unsafe std.vector_node_id_iterator *VectorEnd(std.vector_node_id *self, std.vector_node_id_iterator *iterator)
     {
         Module1.InitNodeIterator(iterator, (bec.NodeId*) (*((int *) ((int) self + 4))), (std._Container_base0 *) self);
-        std.sm *result = iterator;
+        std.vector_node_id_iterator *result = iterator;
         return result;
     }
 
-    internal static unsafe std.pv *GetAllocator(std.ar *self, std.pv *allocator)
+    internal static unsafe std.allocator_node_id *GetAllocator(std.vector_node_id *self, std.allocator_node_id *allocator)
     {
-        Module1.InitNodeAllocator(allocator, (std.pv *) ((int) self + 12));
-        std.pv *result = allocator;
+        Module1.InitNodeAllocator(allocator, (std.allocator_node_id *) ((int) self + 12));
+        std.allocator_node_id *result = allocator;
         return result;
     }
 
@@ -546,7 +546,7 @@ internal partial class Module1
     /// _Count. If adding half would pass the maximum size, the growth drops to 0 and the result is
     /// exactly _Count.
     /// </summary>
-    internal static unsafe uint VectorGrowTo(std.ar *self, uint _Count)
+    internal static unsafe uint VectorGrowTo(std.vector_node_id *self, uint _Count)
     {
         uint capacity = Module1.VectorCapacity(self);
         int grown;
@@ -575,7 +575,7 @@ internal partial class Module1
     /// The maximum element count for 4-byte elements is 1073741823 (0x3FFFFFFF), so the byte size
     /// still fits in 32 bits. The branch only keeps the result at least 1.
     /// </summary>
-    internal static unsafe uint AllocatorMaxSize(std.pv *self)
+    internal static unsafe uint AllocatorMaxSize(std.allocator_node_id *self)
     {
         uint maxCount = 1073741823U;
         uint count;
@@ -592,34 +592,34 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe bec.NodeId *NodeIteratorDeref(std.sm *self)
+    internal static unsafe bec.NodeId *NodeIteratorDeref(std.vector_node_id_iterator *self)
     {
-        bec.NodeId *result = Module1.IteratorDeref((std.dq *) self);
+        bec.NodeId *result = Module1.IteratorDeref((std.vector_node_id_const_iterator *) self);
         return result;
     }
 
-    internal static unsafe std.sm *NodeIteratorIncrement(std.sm *self)
+    internal static unsafe std.vector_node_id_iterator *NodeIteratorIncrement(std.vector_node_id_iterator *self)
     {
-        Module1.IteratorIncrement((std.dq *) self);
-        std.sm *result = self;
+        Module1.IteratorIncrement((std.vector_node_id_const_iterator *) self);
+        std.vector_node_id_iterator *result = self;
         return result;
     }
 
-    internal static unsafe std.sm *InitNodeIterator(std.sm *self, bec.NodeId *_Parg, std._Container_base0 *_Pvector)
+    internal static unsafe std.vector_node_id_iterator *InitNodeIterator(std.vector_node_id_iterator *self, bec.NodeId *_Parg, std._Container_base0 *_Pvector)
     {
-        Module1.InitIterator((std.dq *) self, _Parg, _Pvector);
+        Module1.InitIterator((std.vector_node_id_const_iterator *) self, _Parg, _Pvector);
         return self;
     }
 
-    internal static unsafe std.ar *ForwardVector(std.ar *_Arg)
+    internal static unsafe std.vector_node_id *ForwardVector(std.vector_node_id *_Arg)
     {
-        std.ar *result = _Arg;
+        std.vector_node_id *result = _Arg;
         return result;
     }
 
-    internal static unsafe bec.NodeId *VectorUninitializedCopy(std.ar *self, bec.NodeId *_First, bec.NodeId *_Last, bec.NodeId *_Ptr)
+    internal static unsafe bec.NodeId *VectorUninitializedCopy(std.vector_node_id *self, bec.NodeId *_First, bec.NodeId *_Last, bec.NodeId *_Ptr)
     {
-        bec.NodeId *result = Module1.UninitializedCopyNodes((bec.NodeId*) _First, (bec.NodeId*) _Last, (bec.NodeId*) _Ptr, (std.pv *) ((int) self + 12));
+        bec.NodeId *result = Module1.UninitializedCopyNodes((bec.NodeId*) _First, (bec.NodeId*) _Last, (bec.NodeId*) _Ptr, (std.allocator_node_id *) ((int) self + 12));
         return result;
     }
 
@@ -629,17 +629,17 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructNodeCopy(std.pv *_Alval, bec.NodeId *_Pdest, bec.NodeId *_Src)
+    internal static unsafe void ConstructNodeCopy(std.allocator_node_id *_Alval, bec.NodeId *_Pdest, bec.NodeId *_Src)
     {
-        Module1.dsv(_Alval, _Pdest, Module1.ForwardNodeArg((bec.NodeId*) _Src));
+        Module1.ConstructCopiedNodeIdAt(_Alval, _Pdest, Module1.ForwardNodeArg((bec.NodeId*) _Src));
     }
 
-    internal static unsafe void ConstructNode(std.pv *_Alval, bec.NodeId *_Pdest, bec.NodeId *_Src)
+    internal static unsafe void ConstructNode(std.allocator_node_id *_Alval, bec.NodeId *_Pdest, bec.NodeId *_Src)
     {
         Module1.ConstructNodeAt(_Alval, _Pdest, Module1.ForwardNodeValue((bec.NodeId*) _Src));
     }
 
-    internal static unsafe bool AllocatorsNotEqual(std.pv *_Left, std.pv *_Right)
+    internal static unsafe bool AllocatorsNotEqual(std.allocator_node_id *_Left, std.allocator_node_id *_Right)
     {
         bool notEqual = !Module1.AllocatorsEqual(_Left, _Right);
         bool result = notEqual;
@@ -658,31 +658,31 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructNodeMove(std.pv *_Alval, bec.NodeId *_Pdest, bec.NodeId *_Src)
+    internal static unsafe void ConstructNodeMove(std.allocator_node_id *_Alval, bec.NodeId *_Pdest, bec.NodeId *_Src)
     {
-        Module1.fjh(_Alval, _Pdest, Module1.MoveNode((bec.NodeId*) _Src));
+        Module1.ConstructMovedNodeIdAt(_Alval, _Pdest, Module1.MoveNode((bec.NodeId*) _Src));
     }
 
     internal static unsafe bec.NodeId *CopyNodes(bec.NodeId *_First, bec.NodeId *_Last, bec.NodeId *_Dest)
     {
         bec.NodeId *result;
 
-        std._Nonscalar_ptr_iterator_tag _Ptag = Module1.dkj((bec.NodeId*) _First, (bec.NodeId*) _Dest);
+        std._Nonscalar_ptr_iterator_tag _Ptag = Module1.NodeIdPointerCategory((bec.NodeId*) _First, (bec.NodeId*) _Dest);
         result = Module1.CopyNodes(_First, _Last, _Dest, _Ptag);
         return result;
     }
 
-    internal static unsafe void ConstructNodeAt(std.pv *self, bec.NodeId *_Ptr, bec.NodeId *_Val)
+    internal static unsafe void ConstructNodeAt(std.allocator_node_id *self, bec.NodeId *_Ptr, bec.NodeId *_Val)
     {
-        Module1.dsy(_Ptr, _Val);
+        Module1.CopyConstructNodeId(_Ptr, _Val);
     }
 
-    internal static unsafe bec.NodeId *UninitializedCopyNodes(bec.NodeId *_First, bec.NodeId *_Last, bec.NodeId *_Dest, std.pv *_Al)
+    internal static unsafe bec.NodeId *UninitializedCopyNodes(bec.NodeId *_First, bec.NodeId *_Last, bec.NodeId *_Dest, std.allocator_node_id *_Al)
     {
         bec.NodeId *result;
 
-        std._Nonscalar_ptr_iterator_tag _Ptag = Module1.dkj((bec.NodeId*) _First, (bec.NodeId*) _Dest);
-        result = Module1.dtu(_First, _Last, _Dest, _Al, Module1.NodeValueCategory((bec.NodeId*) _First), _Ptag);
+        std._Nonscalar_ptr_iterator_tag _Ptag = Module1.NodeIdPointerCategory((bec.NodeId*) _First, (bec.NodeId*) _Dest);
+        result = Module1.UninitializedCopyNodeIdsByCategory(_First, _Last, _Dest, _Al, Module1.NodeValueCategory((bec.NodeId*) _First), _Ptag);
         return result;
     }
 
@@ -698,7 +698,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe bool AllocatorsEqual(std.pv *left, std.pv *right)
+    internal static unsafe bool AllocatorsEqual(std.allocator_node_id *left, std.allocator_node_id *right)
     {
         bool result = true;
         return result;
@@ -712,7 +712,7 @@ internal partial class Module1
     {
         while ((int) _First != (int) _Last)
         {
-            Module1.fac((bec.NodeId*) _Dest, Module1.ForwardNodeForCopy((bec.NodeId*) _First));
+            Module1.AssignNodeId((bec.NodeId*) _Dest, Module1.ForwardNodeForCopy((bec.NodeId*) _First));
             _Dest = (bec.NodeId*) ((int) _Dest + 4);
             _First = (bec.NodeId*) ((int) _First + 4);
         }
@@ -722,17 +722,17 @@ internal partial class Module1
 
     internal static unsafe void ManageFunctionPointerB(boost.detail.function.function_buffer *in_buffer, boost.detail.function.function_buffer *out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.dtl(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerB(in_buffer, out_buffer, op);
     }
 
     internal static unsafe void ManageFunctionPointerC(boost.detail.function.function_buffer *in_buffer, boost.detail.function.function_buffer *out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.dtm(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerC(in_buffer, out_buffer, op);
     }
 
     internal static unsafe void ManageFunctionPointerD(boost.detail.function.function_buffer *in_buffer, boost.detail.function.function_buffer *out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.dtn(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerD(in_buffer, out_buffer, op);
     }
 
     internal static unsafe bec.NodeId *NodeValueCategory(bec.NodeId *value)
@@ -747,107 +747,107 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe boost.pd *IdentityFunction(boost.pd *value, int unused)
+    internal static unsafe boost.function_d *IdentityFunction(boost.function_d *value, int unused)
     {
-        boost.pd *result = value;
+        boost.function_d *result = value;
         return result;
     }
 
-    internal static unsafe boost.detail.sn *StoreFunctionPointer(boost.detail.sn *self, boost.pd *value)
+    internal static unsafe boost.detail.addr_impl_ref_function_d *StoreFunctionPointer(boost.detail.addr_impl_ref_function_d *self, boost.function_d *value)
     {
         *((int *) self) = (int) value;
         return self;
     }
 
-    internal static unsafe boost.pd *LoadFunctionPointer(boost.detail.sn *self)
+    internal static unsafe boost.function_d *LoadFunctionPointer(boost.detail.addr_impl_ref_function_d *self)
     {
-        boost.pd *result = (boost.pd *) (*((int *) self));
+        boost.function_d *result = (boost.function_d *) (*((int *) self));
         return result;
     }
 
-    internal static unsafe string StdStringToManaged3(std.at *str)
+    internal static unsafe string StdStringToManaged3(std.@string *str)
     {
         string result;
 
         string text = null;
-        if (Module1.bja(str) == 0U)
+        if (Module1.StringLength(str) == 0U)
         {
             result = "";
         }
         else
         {
-            bool hasNoCarriageReturn = Module1.bjc(str, 13, 0U) == uint.MaxValue;
+            bool hasNoCarriageReturn = Module1.StringFind(str, 13, 0U) == uint.MaxValue;
             if (hasNoCarriageReturn)
             {
-                text = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                text = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
                 result = text.Replace("\n", "\r\n");
             }
             else
             {
-                result = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                result = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
             }
         }
         return result;
     }
 
-    internal static unsafe string StdStringToManaged4(std.at *str)
+    internal static unsafe string StdStringToManaged4(std.@string *str)
     {
         string result;
 
         string text = null;
-        if (Module1.bja(str) == 0U)
+        if (Module1.StringLength(str) == 0U)
         {
             result = "";
         }
         else
         {
-            bool hasNoCarriageReturn = Module1.bjc(str, 13, 0U) == uint.MaxValue;
+            bool hasNoCarriageReturn = Module1.StringFind(str, 13, 0U) == uint.MaxValue;
             if (hasNoCarriageReturn)
             {
-                text = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                text = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
                 result = text.Replace("\n", "\r\n");
             }
             else
             {
-                result = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                result = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
             }
         }
         return result;
     }
 
-    internal static unsafe string StdStringToManaged5(std.at *str)
+    internal static unsafe string StdStringToManaged5(std.@string *str)
     {
         string result;
 
         string text = null;
-        if (Module1.bja(str) == 0U)
+        if (Module1.StringLength(str) == 0U)
         {
             result = "";
         }
         else
         {
-            bool hasNoCarriageReturn = Module1.bjc(str, 13, 0U) == uint.MaxValue;
+            bool hasNoCarriageReturn = Module1.StringFind(str, 13, 0U) == uint.MaxValue;
             if (hasNoCarriageReturn)
             {
-                text = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                text = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
                 result = text.Replace("\n", "\r\n");
             }
             else
             {
-                result = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                result = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
             }
         }
         return result;
     }
 
-    internal static unsafe void DestroyCallbackB(boost.ck *self)
+    internal static unsafe void DestroyCallbackB(boost.function_b *self)
     {
-        Module1.bke((boost.dl *) self);
+        Module1.ClearCallbackB((boost.function_n_b *) self);
     }
 
-    internal static unsafe void DestroyCallbackC(boost.cl *self)
+    internal static unsafe void DestroyCallbackC(boost.function_c *self)
     {
-        Module1.bkf((boost.dm *) self);
+        Module1.ClearCallbackC((boost.function_n_c *) self);
     }
 
     internal static float ToManaged(Single input)
@@ -856,117 +856,117 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe string ToManaged(std.at *input)
+    internal static unsafe string ToManaged(std.@string *input)
     {
         string result = Module1.StdStringToManaged5(input);
         return result;
     }
 
-    internal static unsafe boost.pe *AssignCallbackE(boost.pe *self, boost.pe *source)
+    internal static unsafe boost.function_e *AssignCallbackE(boost.function_e *self, boost.function_e *source)
     {
-        Module1.AssignFunctionBaseE((boost.qh *) self, (boost.qh *) source);
+        Module1.AssignFunctionBaseE((boost.function_n_e *) self, (boost.function_n_e *) source);
         return self;
     }
 
-    internal static unsafe boost.pf *AssignCallbackF(boost.pf *self, boost.pf *source)
+    internal static unsafe boost.function_f *AssignCallbackF(boost.function_f *self, boost.function_f *source)
     {
-        Module1.AssignFunctionBaseF((boost.qi *) self, (boost.qi *) source);
+        Module1.AssignFunctionBaseF((boost.function_n_f *) self, (boost.function_n_f *) source);
         return self;
     }
 
-    internal static unsafe boost.qh *AssignFunctionBaseE(boost.qh *self, boost.qh *source)
+    internal static unsafe boost.function_n_e *AssignFunctionBaseE(boost.function_n_e *self, boost.function_n_e *source)
     {
         if (self == source)
         {
             return self;
         }
-        Module1.cfb((boost.function_base *) self);
-        Module1.dvc(self, source);
+        Module1.ResetFunctionManager((boost.function_base *) self);
+        Module1.CopyCallbackE(self, source);
         return self;
     }
 
-    internal static unsafe boost.qi *AssignFunctionBaseF(boost.qi *self, boost.qi *source)
+    internal static unsafe boost.function_n_f *AssignFunctionBaseF(boost.function_n_f *self, boost.function_n_f *source)
     {
         if (self == source)
         {
             return self;
         }
-        Module1.cfb((boost.function_base *) self);
-        Module1.dvd(self, source);
+        Module1.ResetFunctionManager((boost.function_base *) self);
+        Module1.CopyCallbackF(self, source);
         return self;
     }
 
     internal static unsafe void ManageFunctionPointerE(boost.detail.function.function_buffer *in_buffer, boost.detail.function.function_buffer *out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.dwi(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerE(in_buffer, out_buffer, op);
     }
 
     internal static unsafe void ManageFunctionPointerF(boost.detail.function.function_buffer *in_buffer, boost.detail.function.function_buffer *out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.dwj(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerF(in_buffer, out_buffer, op);
     }
 
     internal static unsafe void ManageFunctionPointerG(boost.detail.function.function_buffer *in_buffer, boost.detail.function.function_buffer *out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.dwk(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerG(in_buffer, out_buffer, op);
     }
 
-    internal static unsafe boost.pe *IdentityCallbackE(boost.pe *value, int unused)
+    internal static unsafe boost.function_e *IdentityCallbackE(boost.function_e *value, int unused)
     {
-        boost.pe *result = value;
+        boost.function_e *result = value;
         return result;
     }
 
-    internal static unsafe boost.detail.so *StoreCallbackE(boost.detail.so *self, boost.pe *value)
+    internal static unsafe boost.detail.addr_impl_ref_function_e *StoreCallbackE(boost.detail.addr_impl_ref_function_e *self, boost.function_e *value)
     {
         *((int *) self) = (int) value;
         return self;
     }
 
-    internal static unsafe boost.pe *LoadCallbackE(boost.detail.so *self)
+    internal static unsafe boost.function_e *LoadCallbackE(boost.detail.addr_impl_ref_function_e *self)
     {
-        boost.pe *result = (boost.pe *) (*((int *) self));
+        boost.function_e *result = (boost.function_e *) (*((int *) self));
         return result;
     }
 
-    internal static unsafe boost.pf *IdentityCallbackF(boost.pf *value, int unused)
+    internal static unsafe boost.function_f *IdentityCallbackF(boost.function_f *value, int unused)
     {
-        boost.pf *result = value;
+        boost.function_f *result = value;
         return result;
     }
 
-    internal static unsafe boost.detail.sp *StoreCallbackF(boost.detail.sp *self, boost.pf *value)
+    internal static unsafe boost.detail.addr_impl_ref_function_f *StoreCallbackF(boost.detail.addr_impl_ref_function_f *self, boost.function_f *value)
     {
         *((int *) self) = (int) value;
         return self;
     }
 
-    internal static unsafe boost.pf *LoadCallbackF(boost.detail.sp *self)
+    internal static unsafe boost.function_f *LoadCallbackF(boost.detail.addr_impl_ref_function_f *self)
     {
-        boost.pf *result = (boost.pf *) (*((int *) self));
+        boost.function_f *result = (boost.function_f *) (*((int *) self));
         return result;
     }
 
-    internal static unsafe string StdStringToManaged6(std.at *str)
+    internal static unsafe string StdStringToManaged6(std.@string *str)
     {
         string result;
 
         string text = null;
-        if (Module1.bja(str) == 0U)
+        if (Module1.StringLength(str) == 0U)
         {
             result = "";
         }
         else
         {
-            bool hasNoCarriageReturn = Module1.bjc(str, 13, 0U) == uint.MaxValue;
+            bool hasNoCarriageReturn = Module1.StringFind(str, 13, 0U) == uint.MaxValue;
             if (hasNoCarriageReturn)
             {
-                text = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                text = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
                 result = text.Replace("\n", "\r\n");
             }
             else
             {
-                result = new string(Module1.cgr(str), 0, (int) Module1.che(str), System.Text.Encoding.UTF8);
+                result = new string(Module1.StringTextPointer(str), 0, (int) Module1.StringByteLength(str), System.Text.Encoding.UTF8);
             }
         }
         return result;
@@ -977,9 +977,9 @@ internal partial class Module1
     /// to be freed as well. The pointer is returned even after it has been deleted, so callers must
     /// not dereference it then.
     /// </summary>
-    internal static unsafe void *DeleteConnectionVector(std.lq *self, uint flags)
+    internal static unsafe void *DeleteConnectionVector(std.vector_connection *self, uint flags)
     {
-        Module1.dxw(self);
+        Module1.DestroyConnectionVector(self);
         bool shouldFree = (flags & 1U) != 0U;
         if (shouldFree)
         {
@@ -989,41 +989,41 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyCallbackG(boost.gh *self)
+    internal static unsafe void DestroyCallbackG(boost.function_g *self)
     {
-        Module1.ClearCallbackG((boost.gl *) self);
+        Module1.ClearCallbackG((boost.function_n_g *) self);
     }
 
-    internal static unsafe std.su *MenuVectorBegin(std.dc *self, std.su *iterator)
+    internal static unsafe std.vector_menu_item_iterator *MenuVectorBegin(std.vector_menu_item *self, std.vector_menu_item_iterator *iterator)
     {
         Module1.InitMenuIterator(iterator, (bec.MenuItem*) (*((int *) self)), (std._Container_base0 *) self);
-        std.su *result = iterator;
+        std.vector_menu_item_iterator *result = iterator;
         return result;
     }
 
-    internal static unsafe std.su *MenuVectorEnd(std.dc *self, std.su *iterator)
+    internal static unsafe std.vector_menu_item_iterator *MenuVectorEnd(std.vector_menu_item *self, std.vector_menu_item_iterator *iterator)
     {
         Module1.InitMenuIterator(iterator, (bec.MenuItem*) (*((int *) ((int) self + 4))), (std._Container_base0 *) self);
-        std.su *result = iterator;
+        std.vector_menu_item_iterator *result = iterator;
         return result;
     }
 
-    internal static unsafe void ClearCallbackG(boost.gl *self)
+    internal static unsafe void ClearCallbackG(boost.function_n_g *self)
     {
         Module1.ClearCallbackGCore(self);
     }
 
-    internal static unsafe std.ep *ListBegin(std.dg *self, std.ep *iterator)
+    internal static unsafe std.list_pair_uint_int_iterator *ListBegin(std.list_pair_uint_int *self, std.list_pair_uint_int_iterator *iterator)
     {
-        Module1.bnu(iterator, *((int *) (*((int *) self))), (std.eq *) self);
-        std.ep *result = iterator;
+        Module1.InitPairListIterator(iterator, *((int *) (*((int *) self))), (std.list_val_pair_uint_int *) self);
+        std.list_pair_uint_int_iterator *result = iterator;
         return result;
     }
 
-    internal static unsafe std.sv *ConnectionVectorBegin(std.lq *self, std.sv *iterator)
+    internal static unsafe std.vector_connection_iterator *ConnectionVectorBegin(std.vector_connection *self, std.vector_connection_iterator *iterator)
     {
         Module1.InitConnectionIterator(iterator, (boost.signals2.connection*) (*((int *) self)), (std._Container_base0 *) self);
-        std.sv *result = iterator;
+        std.vector_connection_iterator *result = iterator;
         return result;
     }
 
@@ -1032,21 +1032,21 @@ internal partial class Module1
     /// are shifted by 3 and the end moves by 8. A source inside the buffer is found again by its
     /// index after growth.
     /// </summary>
-    internal static unsafe void ConnectionVectorPushBack(std.lq *self, boost.signals2.connection *_Val)
+    internal static unsafe void ConnectionVectorPushBack(std.vector_connection *self, boost.signals2.connection *_Val)
     {
-        bool isInside = Module1.ConnectionVectorContains(self, Module1.eco(_Val));
+        bool isInside = Module1.ConnectionVectorContains(self, Module1.AddressOfConnection(_Val));
         if (isInside)
         {
             // The index comes from the resolved address. A byte offset of 24 is index 3, and that
             // element lives at begin + 3*8 after any reallocation.
-            uint index = (uint) ((int) Module1.eco(_Val) - *((int *) self)) >> 3;
+            uint index = (uint) ((int) Module1.AddressOfConnection(_Val) - *((int *) self)) >> 3;
             bool isFull = *((int *) ((int) self + 4)) == *((int *) ((int) self + 8));
             if (isFull)
             {
                 Module1.ConnectionVectorReserveFor(self, 1U);
             }
             Module1.ConnectionVectorOrphanRange(self, (boost.signals2.connection*) (*((int *) ((int) self + 4))), (boost.signals2.connection*) (*((int *) ((int) self + 4))));
-            Module1.ecp((std.sw *) ((int) self + 12), (boost.signals2.connection*) (*((int *) ((int) self + 4))), (boost.signals2.connection*) (*((int *) self) + (int) (index * 8U)));
+            Module1.ConstructConnectionCopy((std.allocator_connection *) ((int) self + 12), (boost.signals2.connection*) (*((int *) ((int) self + 4))), (boost.signals2.connection*) (*((int *) self) + (int) (index * 8U)));
             *((int *) ((int) self + 4)) += 8;
         }
         else
@@ -1057,12 +1057,12 @@ internal partial class Module1
                 Module1.ConnectionVectorReserveFor(self, 1U);
             }
             Module1.ConnectionVectorOrphanRange(self, (boost.signals2.connection*) (*((int *) ((int) self + 4))), (boost.signals2.connection*) (*((int *) ((int) self + 4))));
-            Module1.ecq((std.sw *) ((int) self + 12), (boost.signals2.connection*) (*((int *) ((int) self + 4))), (boost.signals2.connection*) _Val);
+            Module1.ConstructConnection((std.allocator_connection *) ((int) self + 12), (boost.signals2.connection*) (*((int *) ((int) self + 4))), (boost.signals2.connection*) _Val);
             *((int *) ((int) self + 4)) += 8;
         }
     }
 
-    internal static unsafe bec.MenuItem *MenuIteratorDeref(std.st *self)
+    internal static unsafe bec.MenuItem *MenuIteratorDeref(std.vector_menu_item_const_iterator *self)
     {
         bec.MenuItem *result = (bec.MenuItem *) (*((int *) self));
         return result;
@@ -1072,29 +1072,29 @@ internal partial class Module1
     /// MenuItem elements are 136 bytes. This stride has to match the divisor in MenuVectorTidy, or
     /// iteration and deallocation drift apart.
     /// </summary>
-    internal static unsafe std.st *MenuIteratorIncrement(std.st *self)
+    internal static unsafe std.vector_menu_item_const_iterator *MenuIteratorIncrement(std.vector_menu_item_const_iterator *self)
     {
         *((int *) self) += 136;
-        std.st *result = self;
+        std.vector_menu_item_const_iterator *result = self;
         return result;
     }
 
-    internal static unsafe bool MenuIteratorNotEqual(std.st *self, std.st *_Right)
+    internal static unsafe bool MenuIteratorNotEqual(std.vector_menu_item_const_iterator *self, std.vector_menu_item_const_iterator *_Right)
     {
         bool notEqual = !Module1.MenuIteratorEqual(self, _Right);
         bool result = notEqual;
         return result;
     }
 
-    internal static unsafe boost.signals2.connection *ConnectionIteratorDeref(std.sv *self)
+    internal static unsafe boost.signals2.connection *ConnectionIteratorDeref(std.vector_connection_iterator *self)
     {
         boost.signals2.connection *result = Module1.ConnectionIteratorDerefCore(self);
         return result;
     }
 
-    internal static unsafe std.ii *GetHeadNode(std.fw *self)
+    internal static unsafe std.pair_uint_int *GetHeadNode(std.list_pair_uint_int_unchecked_iterator *self)
     {
-        std.ii *result = Module1.GetHeadNodeCore(self);
+        std.pair_uint_int *result = Module1.GetHeadNodeCore(self);
         return result;
     }
 
@@ -1103,83 +1103,83 @@ internal partial class Module1
     /// then the storage is returned with its capacity in elements: a 272-byte capacity span is 2
     /// items. The three pointers are zeroed in every case so the vector reads as empty.
     /// </summary>
-    internal static unsafe void MenuVectorTidy(std.dc *self)
+    internal static unsafe void MenuVectorTidy(std.vector_menu_item *self)
     {
         bool hasStorage = *((int *) self) != 0;
         if (hasStorage)
         {
-            Module1.evo((std._Container_base0*) self);
-            Module1.dzh(self, (bec.MenuItem*) (*((int *) self)), (bec.MenuItem*) (*((int *) ((int) self + 4))));
-            Module1.dzi((std.dz *) ((int) self + 12), (bec.MenuItem*) (*((int *) self)), (uint) (*((int *) ((int) self + 8)) - *((int *) self)) / 136U);
+            Module1.OrphanAllIterators((std._Container_base0*) self);
+            Module1.MenuVectorDestroyRange(self, (bec.MenuItem*) (*((int *) self)), (bec.MenuItem*) (*((int *) ((int) self + 4))));
+            Module1.DeallocateMenuItems((std.allocator_menu_item *) ((int) self + 12), (bec.MenuItem*) (*((int *) self)), (uint) (*((int *) ((int) self + 8)) - *((int *) self)) / 136U);
         }
         *((int *) self) = 0;
         *((int *) ((int) self + 4)) = 0;
         *((int *) ((int) self + 8)) = 0;
     }
 
-    internal static unsafe std.em *InitMenuVectorStorage(std.em *self, std.dz *_Al)
+    internal static unsafe std.vector_val_menu_item *InitMenuVectorStorage(std.vector_val_menu_item *self, std.allocator_menu_item *_Al)
     {
-        Module1.bks((std.dz *) ((int) self + 12), _Al);
+        Module1.InitMenuAllocator((std.allocator_menu_item *) ((int) self + 12), _Al);
         *((int *) self) = 0;
         *((int *) ((int) self + 4)) = 0;
         *((int *) ((int) self + 8)) = 0;
         return self;
     }
 
-    internal static unsafe void DestroyMenuVectorStorage(std.em *self)
+    internal static unsafe void DestroyMenuVectorStorage(std.vector_val_menu_item *self)
     { }
 
     /// <summary>
     /// Same empty check, trivial check and manager-at-offset-8 order as ClearFunctionCore, applied
     /// to the callback type G.
     /// </summary>
-    internal static unsafe void ClearCallbackGCore(boost.gl *self)
+    internal static unsafe void ClearCallbackGCore(boost.function_n_g *self)
     {
         bool hasManager = *((int *) self) != 0;
         if (hasManager)
         {
-            bool isNotTrivial = !Module1.cfa((boost.function_base *) self);
+            bool isNotTrivial = !Module1.HasTrivialFunctor((boost.function_base *) self);
             if (isNotTrivial)
             {
-                Module1.eah(Module1.dzl(self), (boost.detail.function.function_buffer *) ((int) self + 8));
+                Module1.DestroyCallbackGFunctor(Module1.GetCallbackGManager(self), (boost.detail.function.function_buffer *) ((int) self + 8));
             }
             *((int *) self) = 0;
         }
     }
 
-    internal static unsafe boost.signals2.detail.eo *LoadSignalImpl(boost.ec *self)
+    internal static unsafe boost.signals2.detail.signal_impl *LoadSignalImpl(boost.shared_ptr_signal_impl *self)
     {
-        boost.signals2.detail.eo *result = (boost.signals2.detail.eo *) (*((int *) self));
+        boost.signals2.detail.signal_impl *result = (boost.signals2.detail.signal_impl *) (*((int *) self));
         return result;
     }
 
-    internal static unsafe void ConnectionVectorDestroyRange(std.lq *self, boost.signals2.connection *_First, boost.signals2.connection *_Last)
+    internal static unsafe void ConnectionVectorDestroyRange(std.vector_connection *self, boost.signals2.connection *_First, boost.signals2.connection *_Last)
     {
-        Module1.ecu(_First, _Last, (std.sw *) ((int) self + 12));
+        Module1.DestroyConnections(_First, _Last, (std.allocator_connection *) ((int) self + 12));
     }
 
-    internal static unsafe bool ConnectionVectorContains(std.lq *self, boost.signals2.connection *_Ptr)
+    internal static unsafe bool ConnectionVectorContains(std.vector_connection *self, boost.signals2.connection *_Ptr)
     {
         bool isOutside = (uint) _Ptr >= (uint) (*((int *) ((int) self + 4))) || (uint) (*((int *) self)) > (uint) _Ptr;
         bool result = !isOutside;
         return result;
     }
 
-    internal static unsafe void ConnectionVectorReserveFor(std.lq *self, uint _Count)
+    internal static unsafe void ConnectionVectorReserveFor(std.vector_connection *self, uint _Count)
     {
-        uint size = Module1.dzu(self);
-        bool isTooLong = Module1.dzv(self) - _Count < size;
+        uint size = Module1.ConnectionVectorSize(self);
+        bool isTooLong = Module1.ConnectionVectorMaxSize(self) - _Count < size;
         if (isTooLong)
         {
-            Module1.dzx(self);
+            Module1.ThrowConnectionVectorTooLong(self);
         }
         else
         {
             size += _Count;
-            bool needsGrowth = size > Module1.dzt(self);
+            bool needsGrowth = size > Module1.ConnectionVectorCapacity(self);
             if (needsGrowth)
             {
-                Module1.dzs(self, Module1.dzw(self, size));
+                Module1.ConnectionVectorReallocate(self, Module1.ConnectionVectorGrowTo(self, size));
             }
         }
     }
@@ -1189,81 +1189,81 @@ internal partial class Module1
     /// capacity is released as a byte span shifted right by 3, and the begin, end and capacity
     /// words are zeroed last.
     /// </summary>
-    internal static unsafe void ConnectionVectorTidy(std.lq *self)
+    internal static unsafe void ConnectionVectorTidy(std.vector_connection *self)
     {
         bool hasStorage = *((int *) self) != 0;
         if (hasStorage)
         {
-            Module1.evo((std._Container_base0*) self);
+            Module1.OrphanAllIterators((std._Container_base0*) self);
             Module1.ConnectionVectorDestroyRange(self, (boost.signals2.connection*) (*((int *) self)), (boost.signals2.connection*) (*((int *) ((int) self + 4))));
-            Module1.dzy((std.sw *) ((int) self + 12), (boost.signals2.connection*) (*((int *) self)), (uint) (*((int *) ((int) self + 8)) - *((int *) self)) >> 3);
+            Module1.DeallocateConnections((std.allocator_connection *) ((int) self + 12), (boost.signals2.connection*) (*((int *) self)), (uint) (*((int *) ((int) self + 8)) - *((int *) self)) >> 3);
         }
         *((int *) self) = 0;
         *((int *) ((int) self + 4)) = 0;
         *((int *) ((int) self + 8)) = 0;
     }
 
-    internal static unsafe void ConnectionVectorOrphanRange(std.lq *self, boost.signals2.connection *first, boost.signals2.connection *last)
+    internal static unsafe void ConnectionVectorOrphanRange(std.vector_connection *self, boost.signals2.connection *first, boost.signals2.connection *last)
     { }
 
-    internal static unsafe std.sy *InitConnectionVectorStorage(std.sy *self, std.sw *_Al)
+    internal static unsafe std.vector_val_connection *InitConnectionVectorStorage(std.vector_val_connection *self, std.allocator_connection *_Al)
     {
-        Module1.InitConnectionAllocator((std.sw *) ((int) self + 12), _Al);
+        Module1.InitConnectionAllocator((std.allocator_connection *) ((int) self + 12), _Al);
         *((int *) self) = 0;
         *((int *) ((int) self + 4)) = 0;
         *((int *) ((int) self + 8)) = 0;
         return self;
     }
 
-    internal static unsafe void DestroyConnectionVectorStorage(std.sy *self)
+    internal static unsafe void DestroyConnectionVectorStorage(std.vector_val_connection *self)
     { }
 
-    internal static unsafe std.sw *InitConnectionAllocator(std.sw *self)
+    internal static unsafe std.allocator_connection *InitConnectionAllocator(std.allocator_connection *self)
     {
         return self;
     }
 
-    internal static unsafe std.sw *InitConnectionAllocator(std.sw *self, std.sw *other)
+    internal static unsafe std.allocator_connection *InitConnectionAllocator(std.allocator_connection *self, std.allocator_connection *other)
     {
         return self;
     }
 
-    internal static unsafe bool MenuIteratorEqual(std.st *self, std.st *_Right)
+    internal static unsafe bool MenuIteratorEqual(std.vector_menu_item_const_iterator *self, std.vector_menu_item_const_iterator *_Right)
     {
-        Module1.eaa(self, _Right);
+        Module1.CheckMenuIteratorsCompatible(self, _Right);
         bool equal = *((int *) self) == *((int *) _Right);
         bool result = equal;
         return result;
     }
 
-    internal static unsafe std.su *InitMenuIterator(std.su *self, bec.MenuItem *_Parg, std._Container_base0 *_Pvector)
+    internal static unsafe std.vector_menu_item_iterator *InitMenuIterator(std.vector_menu_item_iterator *self, bec.MenuItem *_Parg, std._Container_base0 *_Pvector)
     {
-        Module1.dzz((std.st *) self, (bec.MenuItem*) _Parg, _Pvector);
+        Module1.InitMenuConstIterator((std.vector_menu_item_const_iterator *) self, (bec.MenuItem*) _Parg, _Pvector);
         return self;
     }
 
-    internal static unsafe std.sv *InitConnectionIterator(std.sv *self, boost.signals2.connection *_Parg, std._Container_base0 *_Pvector)
+    internal static unsafe std.vector_connection_iterator *InitConnectionIterator(std.vector_connection_iterator *self, boost.signals2.connection *_Parg, std._Container_base0 *_Pvector)
     {
-        Module1.ead((std.ss *) self, (boost.signals2.connection*) _Parg, _Pvector);
+        Module1.InitConnectionConstIterator((std.vector_connection_const_iterator *) self, (boost.signals2.connection*) _Parg, _Pvector);
         return self;
     }
 
-    internal static unsafe boost.signals2.connection *ConnectionIteratorDerefCore(std.sv *self)
+    internal static unsafe boost.signals2.connection *ConnectionIteratorDerefCore(std.vector_connection_iterator *self)
     {
-        boost.signals2.connection *result = Module1.eae((std.ss *) self);
+        boost.signals2.connection *result = Module1.ConnectionConstIteratorDeref((std.vector_connection_const_iterator *) self);
         return result;
     }
 
-    internal static unsafe std.sv *ConnectionIteratorAdvance(std.sv *self, int _Off)
+    internal static unsafe std.vector_connection_iterator *ConnectionIteratorAdvance(std.vector_connection_iterator *self, int _Off)
     {
-        Module1.eaf((std.ss *) self, _Off);
-        std.sv *result = self;
+        Module1.ConnectionConstIteratorAdvance((std.vector_connection_const_iterator *) self, _Off);
+        std.vector_connection_iterator *result = self;
         return result;
     }
 
-    internal static unsafe std.ii *GetHeadNodeCore(std.fw *self)
+    internal static unsafe std.pair_uint_int *GetHeadNodeCore(std.list_pair_uint_int_unchecked_iterator *self)
     {
-        std.ii *result = Module1.cal(*(int*) self);
+        std.pair_uint_int *result = Module1.PairNodeValue(*(int*) self);
         return result;
     }
 }

@@ -5,10 +5,10 @@ using System.Security;
 internal partial class Module1
 {
 
-    internal static unsafe void dzd(boost.eu* self)
+    internal static unsafe void DestroyInvocationStatePointer(boost.shared_ptr_invocation_state* self)
     {
         // Releases the shared count at offset 4, dropping this handle's reference.
-        Module1.cfr((boost.detail.shared_count*)((long)self + (long)4));
+        Module1.ReleaseSharedCount((boost.detail.shared_count*)((long)self + (long)4));
     }
 
 
@@ -16,26 +16,26 @@ internal partial class Module1
     /// Appends a copy of _Val to the menu item list. Its layout is first at offset 0, last at
     /// offset 4 and capacity end at offset 8, with the allocator at offset 12.
     /// </summary>
-    internal static unsafe void dze(std.dc* self, bec.MenuItem* _Val)
+    internal static unsafe void MenuVectorPushBack(std.vector_menu_item* self, bec.MenuItem* _Val)
     {
         // This checks whether _Val lies inside the list's own elements [first, last). Such a value
         // has to be found again by index after a possible reallocation.
-        if (Module1.eaj(self, Module1.ecw(_Val)))
+        if (Module1.MenuVectorContains(self, Module1.AddressOfMenuItem(_Val)))
         {
             // Recomputes the element index of _Val before any growth, because growing the buffer
             // can reallocate it and leave _Val pointing into freed memory. With 136-byte elements,
             // an address 408 bytes past the start gives index 3.
-            uint val = (uint)(int)(((int)Module1.ecw(_Val) - *(int*)self) / 136);
+            uint val = (uint)(int)(((int)Module1.AddressOfMenuItem(_Val) - *(int*)self) / 136);
             // The list is full when last equals the capacity end at offset 8, so one more slot is
             // reserved before the element is built.
             if (*(int*)((long)self + (long)4) == *(int*)((long)self + (long)8))
             {
-                Module1.eak(self, checked((uint)1));
+                Module1.MenuVectorReserveFor(self, checked((uint)1));
             }
-            Module1.eal(self, (bec.MenuItem*)(*(int*)((long)self + (long)4)), (bec.MenuItem*)(*(int*)((long)self + (long)4)));
+            Module1.MenuVectorOrphanRange(self, (bec.MenuItem*)(*(int*)((long)self + (long)4)), (bec.MenuItem*)(*(int*)((long)self + (long)4)));
             // The new element is built from first + index * 136, not from _Val, so a
             // self-referencing push still reads live storage after a reallocation.
-            Module1.ecx((std.dz*)((long)self + (long)12), (bec.MenuItem*)(*(int*)((long)self + (long)4)), Module1.ect((bec.MenuItem*)(*(int*)self + (int)(val * 136u))));
+            Module1.ConstructMenuItem((std.allocator_menu_item*)((long)self + (long)12), (bec.MenuItem*)(*(int*)((long)self + (long)4)), Module1.ForwardMenuItem((bec.MenuItem*)(*(int*)self + (int)(val * 136u))));
             *(int*)((long)self + (long)4) = *(int*)((long)self + (long)4) + 136;
         }
         else
@@ -44,77 +44,77 @@ internal partial class Module1
             // directly.
             if (*(int*)((long)self + (long)4) == *(int*)((long)self + (long)8))
             {
-                Module1.eak(self, checked((uint)1));
+                Module1.MenuVectorReserveFor(self, checked((uint)1));
             }
-            Module1.eal(self, (bec.MenuItem*)(*(int*)((long)self + (long)4)), (bec.MenuItem*)(*(int*)((long)self + (long)4)));
-            Module1.ecx((std.dz*)((long)self + (long)12), (bec.MenuItem*)(*(int*)((long)self + (long)4)), Module1.ect(_Val));
+            Module1.MenuVectorOrphanRange(self, (bec.MenuItem*)(*(int*)((long)self + (long)4)), (bec.MenuItem*)(*(int*)((long)self + (long)4)));
+            Module1.ConstructMenuItem((std.allocator_menu_item*)((long)self + (long)12), (bec.MenuItem*)(*(int*)((long)self + (long)4)), Module1.ForwardMenuItem(_Val));
             *(int*)((long)self + (long)4) = *(int*)((long)self + (long)4) + 136;
         }
     }
 
-    internal static unsafe std.dz* dzf(std.dc* self, std.dz* result)
+    internal static unsafe std.allocator_menu_item* MenuVectorGetAllocator(std.vector_menu_item* self, std.allocator_menu_item* result)
     {
-        Module1.bks(result, (std.dz*)((long)self + (long)12));
-        std.dz* dz = result;
+        Module1.InitMenuAllocator(result, (std.allocator_menu_item*)((long)self + (long)12));
+        std.allocator_menu_item* dz = result;
         return dz;
     }
 
-    internal static unsafe void dzh(std.dc* self, bec.MenuItem* _First, bec.MenuItem* _Last)
+    internal static unsafe void MenuVectorDestroyRange(std.vector_menu_item* self, bec.MenuItem* _First, bec.MenuItem* _Last)
     {
-        Module1.ecy(_First, _Last, (std.dz*)((long)self + (long)12));
+        Module1.DestroyMenuItems(_First, _Last, (std.allocator_menu_item*)((long)self + (long)12));
     }
 
-    internal static unsafe void dzi(std.dz* self, bec.MenuItem* _Ptr, uint count)
+    internal static unsafe void DeallocateMenuItems(std.allocator_menu_item* self, bec.MenuItem* _Ptr, uint count)
     {
         // The whole block is released at once. The count is not used, so the elements must already
         // be destroyed.
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe boost.detail.function.hh* dzl(boost.gl* self)
+    internal static unsafe boost.detail.function.basic_vtable_g* GetCallbackGManager(boost.function_n_g* self)
     {
         // The low bit of the stored word is masked off before the word is used as a manager
         // pointer, so a pointer with that bit set still gives an aligned address.
-        boost.detail.function.hh* hhPtr = (boost.detail.function.hh*)(*(int*)self & unchecked((int)4294967294u));
+        boost.detail.function.basic_vtable_g* hhPtr = (boost.detail.function.basic_vtable_g*)(*(int*)self & unchecked((int)4294967294u));
         return hhPtr;
     }
 
-    internal static unsafe std.bb* dzm(boost.signals2.detail.ey* self, std.bb* result)
+    internal static unsafe std.list_connection_body_iterator* GroupedListBegin(boost.signals2.detail.grouped_list* self, std.list_connection_body_iterator* result)
     {
-        Module1.bon((std.fu*)self, result);
-        std.bb* bb = result;
+        Module1.GroupedBodyListBegin((std.list_connection_body*)self, result);
+        std.list_connection_body_iterator* bb = result;
         return bb;
     }
 
-    internal static unsafe std.bb* dzn(boost.signals2.detail.ey* self, std.bb* result)
+    internal static unsafe std.list_connection_body_iterator* GroupedListEnd(boost.signals2.detail.grouped_list* self, std.list_connection_body_iterator* result)
     {
-        Module1.btv((std.fu*)self, result);
-        std.bb* bb = result;
+        Module1.ConnectionBodyListEnd((std.list_connection_body*)self, result);
+        std.list_connection_body_iterator* bb = result;
         return bb;
     }
 
-    internal static unsafe boost.signals2.detail.eo.invocation_state* dzo(boost.eu* self)
+    internal static unsafe boost.signals2.detail.signal_impl.invocation_state* GetInvocationState(boost.shared_ptr_invocation_state* self)
     {
-        boost.signals2.detail.eo.invocation_state* invocationStatePtr = (boost.signals2.detail.eo.invocation_state*)(*(int*)self);
+        boost.signals2.detail.signal_impl.invocation_state* invocationStatePtr = (boost.signals2.detail.signal_impl.invocation_state*)(*(int*)self);
         return invocationStatePtr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dzp(boost.eu* self)
+    internal static unsafe bool InvocationStatePointerUnique(boost.shared_ptr_invocation_state* self)
     {
         // Reports whether the shared count at offset 4 is the only owner (use count 1).
-        bool flag = Module1.cyo((boost.detail.shared_count*)((long)self + (long)4));
+        bool flag = Module1.SharedCountIsUnique((boost.detail.shared_count*)((long)self + (long)4));
         return flag;
     }
 
-    internal static unsafe std.bb* bpp(std.bb* self)
+    internal static unsafe std.list_connection_body_iterator* InitGroupedBodyIterator(std.list_connection_body_iterator* self)
     {
-        Module1.bop((std.bh*)self);
+        Module1.InitGroupedBodyConstIterator((std.list_connection_body_const_iterator*)self);
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dzq(std.dg* self)
+    internal static unsafe bool PairListEmpty(std.list_pair_uint_int* self)
     {
         int num;
         // The container counts as empty exactly when the size field at offset 4 is zero.
@@ -130,37 +130,37 @@ internal partial class Module1
         return flag;
     }
 
-    internal static unsafe uint dzt(std.lq* self)
+    internal static unsafe uint ConnectionVectorCapacity(std.vector_connection* self)
     {
         // The span from first to capacity end is divided by 8 (>> 3), the size of one connection.
         uint num = (uint)((*(int*)((long)self + (long)8) - *(int*)self) >> 3);
         return num;
     }
 
-    internal static unsafe uint dzu(std.lq* self)
+    internal static unsafe uint ConnectionVectorSize(std.vector_connection* self)
     {
         // The span from first to last is divided by 8, giving the number of stored connections.
         uint num = (uint)((*(int*)((long)self + (long)4) - *(int*)self) >> 3);
         return num;
     }
 
-    internal static unsafe uint dzv(std.lq* self)
+    internal static unsafe uint ConnectionVectorMaxSize(std.vector_connection* self)
     {
-        uint num = Module1.eat((std.sw*)((long)self + (long)12));
+        uint num = Module1.ConnectionAllocatorMaxSize((std.allocator_connection*)((long)self + (long)12));
         return num;
     }
 
     /// <summary>
-    /// Picks the new capacity for the 8-byte connection list, using the same rule as ebh.
+    /// Picks the new capacity for the 8-byte connection list, using the same rule as MenuVectorGrowTo.
     /// </summary>
-    internal static unsafe uint dzw(std.lq* self, uint _Count)
+    internal static unsafe uint ConnectionVectorGrowTo(std.vector_connection* self, uint _Count)
     {
-        uint num = Module1.dzt(self);
+        uint num = Module1.ConnectionVectorCapacity(self);
         int num1;
         // Capacity grows by half, for example from 10 to 15. Growth falls back to 0, and so to
         // _Count, when adding half would pass the maximum size. The test is written as max - cap/2
         // >= cap so the sum cannot overflow.
-        if (Module1.dzv(self) - (num / 2u) >= num)
+        if (Module1.ConnectionVectorMaxSize(self) - (num / 2u) >= num)
         {
             num1 = (int)(num + (num / 2u));
         }
@@ -179,64 +179,64 @@ internal partial class Module1
         return num2;
     }
 
-    internal static unsafe void dzy(std.sw* self, boost.signals2.connection* _Ptr, uint count)
+    internal static unsafe void DeallocateConnections(std.allocator_connection* self, boost.signals2.connection* _Ptr, uint count)
     {
         // Releases connection storage at once. Elements must be destroyed first.
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.st* dzz(std.st* self, bec.MenuItem* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_menu_item_const_iterator* InitMenuConstIterator(std.vector_menu_item_const_iterator* self, bec.MenuItem* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
-        Module1.chf((std._Iterator_base0*)self, (void*)_Pvector);
+        Module1.AttachIteratorToContainer((std._Iterator_base0*)self, (void*)_Pvector);
         return self;
     }
 
-    internal static unsafe void eaa(std.st* self, std.st* other)
+    internal static unsafe void CheckMenuIteratorsCompatible(std.vector_menu_item_const_iterator* self, std.vector_menu_item_const_iterator* other)
     {
     }
 
-    internal static unsafe bec.MenuItem* eab(std.su* self)
+    internal static unsafe bec.MenuItem* MenuMutableIteratorDeref(std.vector_menu_item_iterator* self)
     {
-        bec.MenuItem* menuItemPtr = Module1.dya((std.st*)self);
+        bec.MenuItem* menuItemPtr = Module1.MenuConstIteratorDeref((std.vector_menu_item_const_iterator*)self);
         return menuItemPtr;
     }
 
-    internal static unsafe std.su* eac(std.su* self)
+    internal static unsafe std.vector_menu_item_iterator* MenuMutableIteratorIncrement(std.vector_menu_item_iterator* self)
     {
-        Module1.dyb((std.st*)self);
-        std.su* su = self;
+        Module1.MenuConstIteratorIncrement((std.vector_menu_item_const_iterator*)self);
+        std.vector_menu_item_iterator* su = self;
         return su;
     }
 
-    internal static unsafe std.ss* ead(std.ss* self, boost.signals2.connection* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_connection_const_iterator* InitConnectionConstIterator(std.vector_connection_const_iterator* self, boost.signals2.connection* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
-        Module1.chf((std._Iterator_base0*)self, (void*)_Pvector);
+        Module1.AttachIteratorToContainer((std._Iterator_base0*)self, (void*)_Pvector);
         return self;
     }
 
-    internal static unsafe boost.signals2.connection* eae(std.ss* self)
+    internal static unsafe boost.signals2.connection* ConnectionConstIteratorDeref(std.vector_connection_const_iterator* self)
     {
         boost.signals2.connection* connectionPtr = (boost.signals2.connection*)(*(int*)self);
         return connectionPtr;
     }
 
-    internal static unsafe std.ss* eaf(std.ss* self, int _Off)
+    internal static unsafe std.vector_connection_const_iterator* ConnectionConstIteratorAdvance(std.vector_connection_const_iterator* self, int _Off)
     {
         *(int*)self = *(int*)self + (_Off * 8);
-        std.ss* ss = self;
+        std.vector_connection_const_iterator* ss = self;
         return ss;
     }
 
-    internal static unsafe boost.signals2.detail.ey* eag(boost.signals2.detail.eo.invocation_state* self)
+    internal static unsafe boost.signals2.detail.grouped_list* GetInvocationStateGroupedList(boost.signals2.detail.signal_impl.invocation_state* self)
     {
-        boost.signals2.detail.ey* eyPtr = Module1.eau((boost.fx*)self);
+        boost.signals2.detail.grouped_list* eyPtr = Module1.GetGroupedList((boost.shared_ptr_grouped_list*)self);
         return eyPtr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eaj(std.dc* self, bec.MenuItem* _Ptr)
+    internal static unsafe bool MenuVectorContains(std.vector_menu_item* self, bec.MenuItem* _Ptr)
     {
         int num;
         // Returns true only when first <= _Ptr < last, compared as unsigned addresses. A pointer
@@ -257,57 +257,57 @@ internal partial class Module1
     /// Makes room for _Count more menu items, either by reporting a length error or by
     /// reallocating.
     /// </summary>
-    internal static unsafe void eak(std.dc* self, uint _Count)
+    internal static unsafe void MenuVectorReserveFor(std.vector_menu_item* self, uint _Count)
     {
-        uint num = Module1.ebf(self);
-        // If the current size plus _Count would pass the maximum, ebi is called and nothing is
+        uint num = Module1.MenuVectorSize(self);
+        // If the current size plus _Count would pass the maximum, ThrowMenuVectorTooLong is called and nothing is
         // grown. The test is written as max - count < size so the addition cannot overflow.
-        if ((Module1.ebg(self) - _Count) < num)
+        if ((Module1.MenuVectorMaxSize(self) - _Count) < num)
         {
-            Module1.ebi(self);
+            Module1.ThrowMenuVectorTooLong(self);
             return;
         }
         num = num + _Count;
         // The buffer is reallocated only when the new size exceeds the current capacity, so a call
         // that fits leaves storage and pointers unchanged.
-        if (num > Module1.ebd(self))
+        if (num > Module1.MenuVectorCapacity(self))
         {
-            Module1.ebc(self, Module1.ebh(self, num));
+            Module1.MenuVectorReallocate(self, Module1.MenuVectorGrowTo(self, num));
         }
     }
 
-    internal static unsafe void eal(std.dc* self, bec.MenuItem* first, bec.MenuItem* last)
+    internal static unsafe void MenuVectorOrphanRange(std.vector_menu_item* self, bec.MenuItem* first, bec.MenuItem* last)
     {
     }
 
-    internal static unsafe std.bb* btv(std.fu* self, std.bb* result)
+    internal static unsafe std.list_connection_body_iterator* ConnectionBodyListEnd(std.list_connection_body* self, std.list_connection_body_iterator* result)
     {
-        Module1.bpp(result, *(int*)self, (std.gm*)self);
-        std.bb* bb = result;
+        Module1.InitGroupedBodyIterator(result, *(int*)self, (std.list_val_connection_body*)self);
+        std.list_connection_body_iterator* bb = result;
         return bb;
     }
 
-    internal static unsafe void eap(boost.eu* self, boost.eu* other)
+    internal static unsafe void SwapInvocationStatePointers(boost.shared_ptr_invocation_state* self, boost.shared_ptr_invocation_state* other)
     {
         // Swaps the invocation state pointer and the shared count at offset 4 together, so both
         // halves of the two handles stay paired.
-        Module1.edg((boost.signals2.detail.eo.invocation_state**)self, (boost.signals2.detail.eo.invocation_state**)other);
-        Module1.cyi((boost.detail.shared_count*)((long)self + (long)4), (boost.detail.shared_count*)((long)other + (long)4));
+        Module1.SwapInvocationStatePointers((boost.signals2.detail.signal_impl.invocation_state**)self, (boost.signals2.detail.signal_impl.invocation_state**)other);
+        Module1.SwapSharedCounts((boost.detail.shared_count*)((long)self + (long)4), (boost.detail.shared_count*)((long)other + (long)4));
     }
 
-    internal static unsafe boost.fv* eaq(std.bb* self)
+    internal static unsafe boost.shared_ptr_connection_body* ConnectionBodyListIteratorDeref(std.list_connection_body_iterator* self)
     {
-        boost.fv* fvPtr = Module1.bpq((std.bh*)self);
+        boost.shared_ptr_connection_body* fvPtr = Module1.GroupedBodyIteratorDeref((std.list_connection_body_const_iterator*)self);
         return fvPtr;
     }
 
-    internal static unsafe boost.signals2.connection* eas(std.sw* self, uint _Count)
+    internal static unsafe boost.signals2.connection* AllocateConnections(std.allocator_connection* self, uint _Count)
     {
-        boost.signals2.connection* connectionPtr = Module1.edh(_Count, (byte*)null);
+        boost.signals2.connection* connectionPtr = Module1.AllocateConnections(_Count, (byte*)null);
         return connectionPtr;
     }
 
-    internal static unsafe uint eat(std.sw* self)
+    internal static unsafe uint ConnectionAllocatorMaxSize(std.allocator_connection* self)
     {
         uint num1;
         // This is the largest element count the allocator reports for 8-byte connections. The
@@ -325,37 +325,37 @@ internal partial class Module1
         return num;
     }
 
-    internal static unsafe boost.signals2.detail.ey* eau(boost.fx* self)
+    internal static unsafe boost.signals2.detail.grouped_list* GetGroupedList(boost.shared_ptr_grouped_list* self)
     {
-        boost.signals2.detail.ey* eyPtr = (boost.signals2.detail.ey*)(*(int*)self);
+        boost.signals2.detail.grouped_list* eyPtr = (boost.signals2.detail.grouped_list*)(*(int*)self);
         return eyPtr;
     }
 
-    internal static unsafe boost.signals2.detail.ga* eav(boost.fv* self)
+    internal static unsafe boost.signals2.detail.connection_body* GetSharedConnectionBody(boost.shared_ptr_connection_body* self)
     {
-        boost.signals2.detail.ga* gaPtr = (boost.signals2.detail.ga*)(*(int*)self);
+        boost.signals2.detail.connection_body* gaPtr = (boost.signals2.detail.connection_body*)(*(int*)self);
         return gaPtr;
     }
 
-    internal static unsafe void eay(boost.signals2.detail.ga* self, std.gc* key)
+    internal static unsafe void SetConnectionBodyGroupKey(boost.signals2.detail.connection_body* self, std.pair_slot_meta_group_optional_int* key)
     {
         // The group key at offset 96 of the connection body is assigned from key.
-        Module1.clf((std.gc*)((long)self + (long)96), key);
+        Module1.AssignGroupKey((std.pair_slot_meta_group_optional_int*)((long)self + (long)96), key);
     }
 
-    internal static unsafe void eaz(boost.signals2.detail.ga* self)
+    internal static unsafe void LockConnectionBody(boost.signals2.detail.connection_body* self)
     {
-        // The lock for offset 72 is the mutex inside the connection body. eaz and eba must run as
+        // The lock for offset 72 is the mutex inside the connection body. LockConnectionBody and UnlockConnectionBody must run as
         // a pair around access.
-        Module1.cyl((boost.signals2.mutex*)((long)self + (long)72));
+        Module1.LockMutex((boost.signals2.mutex*)((long)self + (long)72));
     }
 
-    internal static unsafe void eba(boost.signals2.detail.ga* self)
+    internal static unsafe void UnlockConnectionBody(boost.signals2.detail.connection_body* self)
     {
-        Module1.cyk((boost.signals2.mutex*)((long)self + (long)72));
+        Module1.UnlockMutex((boost.signals2.mutex*)((long)self + (long)72));
     }
 
-    internal static unsafe uint ebd(std.dc* self)
+    internal static unsafe uint MenuVectorCapacity(std.vector_menu_item* self)
     {
         // Capacity in elements is the span from first to capacity end divided by the 136-byte
         // element size.
@@ -363,16 +363,16 @@ internal partial class Module1
         return num;
     }
 
-    internal static unsafe uint ebf(std.dc* self)
+    internal static unsafe uint MenuVectorSize(std.vector_menu_item* self)
     {
         // Size in elements is the span from first to last divided by 136.
         uint num = (uint)((*(int*)((long)self + (long)4) - *(int*)self) / 136);
         return num;
     }
 
-    internal static unsafe uint ebg(std.dc* self)
+    internal static unsafe uint MenuVectorMaxSize(std.vector_menu_item* self)
     {
-        uint num = Module1.ebx((std.dz*)((long)self + (long)12));
+        uint num = Module1.MenuAllocatorMaxSize((std.allocator_menu_item*)((long)self + (long)12));
         return num;
     }
 
@@ -380,11 +380,11 @@ internal partial class Module1
     /// Chooses the new capacity for the 136-byte menu item list. Capacity grows by 1.5 times unless
     /// that would pass the maximum, and is never less than _Count.
     /// </summary>
-    internal static unsafe uint ebh(std.dc* self, uint _Count)
+    internal static unsafe uint MenuVectorGrowTo(std.vector_menu_item* self, uint _Count)
     {
-        uint num = Module1.ebd(self);
+        uint num = Module1.MenuVectorCapacity(self);
         int num1;
-        if (Module1.ebg(self) - (num / 2u) >= num)
+        if (Module1.MenuVectorMaxSize(self) - (num / 2u) >= num)
         {
             num1 = (int)(num + (num / 2u));
         }
@@ -401,46 +401,46 @@ internal partial class Module1
         return num2;
     }
 
-    internal static unsafe std.hb* ebm(std.ha* self, std.hb* result, std.gc* _Keyval)
+    internal static unsafe std.tree_group_map_iterator* GroupMapLowerBound(std.tree_group_map* self, std.tree_group_map_iterator* result, std.pair_slot_meta_group_optional_int* _Keyval)
     {
-        Module1.bsw(result, (std.hj._Node*)Module1.ecd(self, _Keyval), (std.hk*)self);
-        std.hb* bb = result;
+        Module1.InitGroupMapIterator(result, (std.tree_nod_group_map._Node*)Module1.GroupMapLowerBoundNode(self, _Keyval), (std.tree_val_group_map*)self);
+        std.tree_group_map_iterator* bb = result;
         return bb;
     }
 
-    internal static unsafe std.hb* ebn(std.ha* self, std.hb* result, std.gc* _Keyval)
+    internal static unsafe std.tree_group_map_iterator* GroupMapUpperBound(std.tree_group_map* self, std.tree_group_map_iterator* result, std.pair_slot_meta_group_optional_int* _Keyval)
     {
-        Module1.bsw(result, (std.hj._Node*)Module1.ece(self, _Keyval), (std.hk*)self);
-        std.hb* bb = result;
+        Module1.InitGroupMapIterator(result, (std.tree_nod_group_map._Node*)Module1.GroupMapUpperBoundNode(self, _Keyval), (std.tree_val_group_map*)self);
+        std.tree_group_map_iterator* bb = result;
         return bb;
     }
 
-    internal static unsafe boost.signals2.detail.eo.invocation_state* ebo(boost.eu* self)
+    internal static unsafe boost.signals2.detail.signal_impl.invocation_state* LoadInvocationState(boost.shared_ptr_invocation_state* self)
     {
-        boost.signals2.detail.eo.invocation_state* invocationStatePtr = (boost.signals2.detail.eo.invocation_state*)(*(int*)self);
+        boost.signals2.detail.signal_impl.invocation_state* invocationStatePtr = (boost.signals2.detail.signal_impl.invocation_state*)(*(int*)self);
         return invocationStatePtr;
     }
 
-    internal static unsafe boost.signals2.detail.ga* ebq(boost.fv* self)
+    internal static unsafe boost.signals2.detail.connection_body* LoadSharedConnectionBody(boost.shared_ptr_connection_body* self)
     {
-        boost.signals2.detail.ga* gaPtr = (boost.signals2.detail.ga*)(*(int*)self);
+        boost.signals2.detail.connection_body* gaPtr = (boost.signals2.detail.connection_body*)(*(int*)self);
         return gaPtr;
     }
 
-    internal static unsafe std.gc* ebs(boost.signals2.detail.ga* self)
+    internal static unsafe std.pair_slot_meta_group_optional_int* GetConnectionBodyGroupKey(boost.signals2.detail.connection_body* self)
     {
-        std.gc* gcPtr = (std.gc*)((long)self + (long)96);
+        std.pair_slot_meta_group_optional_int* gcPtr = (std.pair_slot_meta_group_optional_int*)((long)self + (long)96);
         return gcPtr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ebt(boost.signals2.detail.ga* self)
+    internal static unsafe bool DisconnectIfSlotExpired(boost.signals2.detail.connection_body* self)
     {
         bool flag = true;
         // When the slot at offset 16 reports itself expired, the connected flag at offset 4 is
         // cleared, so the connection is treated as disconnected from then on. The expired result
         // is returned either way.
-        bool flag1 = Module1.cyc((boost.signals2.slot_base*)((long)self + (long)16));
+        bool flag1 = Module1.SlotExpired((boost.signals2.slot_base*)((long)self + (long)16));
         if (flag1 == flag)
         {
             *(sbyte*)((long)self + (long)4) = 0;
@@ -449,24 +449,24 @@ internal partial class Module1
         return flag2;
     }
 
-    internal static unsafe std.hb* bsw(std.hb* self)
+    internal static unsafe std.tree_group_map_iterator* InitGroupMapIterator(std.tree_group_map_iterator* self)
     {
-        Module1.bsz((std.bg*)self);
+        Module1.InitNullGroupMapIterator((std.tree_group_map_const_iterator*)self);
         return self;
     }
 
-    internal static unsafe void ebu(boost.fx* self)
+    internal static unsafe void DestroyGroupedListPointer(boost.shared_ptr_grouped_list* self)
     {
-        Module1.cfr((boost.detail.shared_count*)((long)self + (long)4));
+        Module1.ReleaseSharedCount((boost.detail.shared_count*)((long)self + (long)4));
     }
 
-    internal static unsafe bec.MenuItem* ebw(std.dz* self, uint _Count)
+    internal static unsafe bec.MenuItem* AllocateMenuItems(std.allocator_menu_item* self, uint _Count)
     {
-        bec.MenuItem* menuItemPtr = Module1.edn(_Count, (byte*)null);
+        bec.MenuItem* menuItemPtr = Module1.AllocateMenuItems(_Count, (byte*)null);
         return menuItemPtr;
     }
 
-    internal static unsafe uint ebx(std.dz* self)
+    internal static unsafe uint MenuAllocatorMaxSize(std.allocator_menu_item* self)
     {
         uint num1;
         // This is the largest element count for 136-byte menu items, with the same floor of 1.
@@ -484,21 +484,21 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe boost.gh* eby(boost.gh* self, boost.gh* f)
+    internal static unsafe boost.function_g* InitOrAssignCallbackG(boost.function_g* self, boost.function_g* f)
     {
-        Module1.ecf((boost.gl*)self, (boost.gl*)f);
+        Module1.InitOrAssignFunctionBaseG((boost.function_n_g*)self, (boost.function_n_g*)f);
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eca(boost.signals2.detail.ey* self, std.gc* arg1, std.gc* arg2)
+    internal static unsafe bool GroupKeysEquivalent(boost.signals2.detail.grouped_list* self, std.pair_slot_meta_group_optional_int* arg1, std.pair_slot_meta_group_optional_int* arg2)
     {
         bool flag;
-        if (Module1.cmt((boost.signals2.detail.bu*)((long)self + (long)28), arg1, arg2))
+        if (Module1.GroupKeyLess((boost.signals2.detail.group_key_less_int*)((long)self + (long)28), arg1, arg2))
         {
             flag = false;
         }
-        else if (!Module1.cmt((boost.signals2.detail.bu*)((long)self + (long)28), arg2, arg1))
+        else if (!Module1.GroupKeyLess((boost.signals2.detail.group_key_less_int*)((long)self + (long)28), arg2, arg1))
         {
             flag = true;
         }
@@ -513,28 +513,28 @@ internal partial class Module1
     /// Returns the first node whose key is not less than _Keyval (lower bound). When no such node
     /// exists it returns the head stored at offset 4, which serves as end.
     /// </summary>
-    internal static unsafe std.hj._Node* ecd(std.ha* self, std.gc* _Keyval)
+    internal static unsafe std.tree_nod_group_map._Node* GroupMapLowerBoundNode(std.tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
-        std.hj._Node* _Node = (std.hj._Node*)(*(int*)Module1.bsd(self));
-        std.hj._Node* _Node1 = (std.hj._Node*)(*(int*)((long)self + (long)4));
+        std.tree_nod_group_map._Node* _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapRoot(self));
+        std.tree_nod_group_map._Node* _Node1 = (std.tree_nod_group_map._Node*)(*(int*)((long)self + (long)4));
         // The walk stops at a node whose nil flag is set, so an empty tree returns the head at
         // once.
-        while (*Module1.bsg(_Node) == 0)
+        while (*Module1.GroupMapNodeIsHead(_Node) == 0)
         {
             // When the node key is less than _Keyval, the search moves right without remembering
             // the node. Otherwise the node becomes the candidate and the search moves left to look
             // for an earlier match.
-            if (Module1.cmt((boost.signals2.detail.bu*)self, Module1.ecg(_Node), _Keyval))
+            if (Module1.GroupKeyLess((boost.signals2.detail.group_key_less_int*)self, Module1.GroupMapNodeKey(_Node), _Keyval))
             {
-                _Node = (std.hj._Node*)(*(int*)Module1.bsj(_Node));
+                _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapRightNode(_Node));
             }
             else
             {
                 _Node1 = _Node;
-                _Node = (std.hj._Node*)(*(int*)Module1.bsh(_Node));
+                _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapLeftNode(_Node));
             }
         }
-        std.hj._Node* _Node2 = _Node1;
+        std.tree_nod_group_map._Node* _Node2 = _Node1;
         return _Node2;
     }
 
@@ -542,30 +542,30 @@ internal partial class Module1
     /// Returns the first node whose key is greater than _Keyval (upper bound), or the head when
     /// there is none.
     /// </summary>
-    internal static unsafe std.hj._Node* ece(std.ha* self, std.gc* _Keyval)
+    internal static unsafe std.tree_nod_group_map._Node* GroupMapUpperBoundNode(std.tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
-        std.hj._Node* _Node = (std.hj._Node*)(*(int*)Module1.bsd(self));
-        std.hj._Node* _Node1 = (std.hj._Node*)(*(int*)((long)self + (long)4));
-        while (*Module1.bsg(_Node) == 0)
+        std.tree_nod_group_map._Node* _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapRoot(self));
+        std.tree_nod_group_map._Node* _Node1 = (std.tree_nod_group_map._Node*)(*(int*)((long)self + (long)4));
+        while (*Module1.GroupMapNodeIsHead(_Node) == 0)
         {
             // When _Keyval is less than the node key, that node is a candidate and the search goes
             // left. Equal keys go right, so the result lies past every equal key.
-            if (Module1.cmt((boost.signals2.detail.bu*)self, _Keyval, Module1.ecg(_Node)))
+            if (Module1.GroupKeyLess((boost.signals2.detail.group_key_less_int*)self, _Keyval, Module1.GroupMapNodeKey(_Node)))
             {
                 _Node1 = _Node;
-                _Node = (std.hj._Node*)(*(int*)Module1.bsh(_Node));
+                _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapLeftNode(_Node));
             }
             else
             {
-                _Node = (std.hj._Node*)(*(int*)Module1.bsj(_Node));
+                _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapRightNode(_Node));
             }
         }
-        std.hj._Node* _Node2 = _Node1;
+        std.tree_nod_group_map._Node* _Node2 = _Node1;
         return _Node2;
     }
 
     [SpecialName]
-    internal static unsafe boost.gl* ecf(boost.gl* self, boost.gl* f)
+    internal static unsafe boost.function_n_g* InitOrAssignFunctionBaseG(boost.function_n_g* self, boost.function_n_g* f)
     {
         if (self == f)
         {
@@ -573,64 +573,64 @@ internal partial class Module1
         }
         // The current target is cleared before f is assigned, so an earlier target is not left in
         // place.
-        Module1.cfb((boost.function_base*)self);
-        Module1.eci(self, f);
+        Module1.ResetFunctionManager((boost.function_base*)self);
+        Module1.CopyCallbackG(self, f);
         return self;
     }
 
-    internal static unsafe std.gc* ecg(std.hj._Node* _Pnode)
+    internal static unsafe std.pair_slot_meta_group_optional_int* GroupMapNodeKey(std.tree_nod_group_map._Node* _Pnode)
     {
-        std.gc* gcPtr = Module1.edo(Module1.bsk(_Pnode));
+        std.pair_slot_meta_group_optional_int* gcPtr = Module1.GroupMapValueKey(Module1.GroupMapNodeValue(_Pnode));
         return gcPtr;
     }
 
-    internal static unsafe std.hf* ech(std.hf* self, std.gc* _Val1, std.bb* _Val2)
+    internal static unsafe std.pair_group_key_list_iterator* InitGroupMapPair(std.pair_group_key_list_iterator* self, std.pair_slot_meta_group_optional_int* _Val1, std.list_connection_body_iterator* _Val2)
     {
-        Module1.ecj((std.hg*)self, _Val1, Module1.edp(_Val2));
+        Module1.InitGroupMapEntryWithForwardedPosition((std.pair_base_group_key_list_iterator*)self, _Val1, Module1.ForwardListPosition(_Val2));
         return self;
     }
 
-    internal static unsafe std.dc* ecm(std.dc* _Arg)
+    internal static unsafe std.vector_menu_item* ForwardMenuVector(std.vector_menu_item* _Arg)
     {
-        std.dc* dcPtr = _Arg;
+        std.vector_menu_item* dcPtr = _Arg;
         return dcPtr;
     }
 
-    internal static unsafe std.dg* ecn(std.dg* _Arg)
+    internal static unsafe std.list_pair_uint_int* ForwardPairList(std.list_pair_uint_int* _Arg)
     {
-        std.dg* dgPtr = _Arg;
+        std.list_pair_uint_int* dgPtr = _Arg;
         return dgPtr;
     }
 
-    internal static unsafe boost.signals2.connection* eco(boost.signals2.connection* _Val)
+    internal static unsafe boost.signals2.connection* AddressOfConnection(boost.signals2.connection* _Val)
     {
         boost.signals2.connection* connectionPtr = _Val;
         return connectionPtr;
     }
 
-    internal static unsafe void ecp(std.sw* _Alval, boost.signals2.connection* _Pdest, boost.signals2.connection* _Src)
+    internal static unsafe void ConstructConnectionCopy(std.allocator_connection* _Alval, boost.signals2.connection* _Pdest, boost.signals2.connection* _Src)
     {
-        Module1.eed(_Alval, _Pdest, Module1.eec(_Src));
+        Module1.ConstructCopiedConnectionAt(_Alval, _Pdest, Module1.ForwardConnectionArg(_Src));
     }
 
-    internal static unsafe void ecq(std.sw* _Alval, boost.signals2.connection* _Pdest, boost.signals2.connection* _Src)
+    internal static unsafe void ConstructConnection(std.allocator_connection* _Alval, boost.signals2.connection* _Pdest, boost.signals2.connection* _Src)
     {
-        Module1.edt(_Alval, _Pdest, Module1.eee(_Src));
+        Module1.ConstructConnectionAt(_Alval, _Pdest, Module1.ForwardConnectionValue(_Src));
     }
 
-    internal static unsafe boost.signals2.connection* ecr(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest)
+    internal static unsafe boost.signals2.connection* CopyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest)
     {
         boost.signals2.connection* connectionPtr;
-        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.eef(_First, _Dest);
-        connectionPtr = Module1.ecr(_First, _Last, _Dest, nonscalarPtrIteratorTag);
+        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.ConnectionPointerCategory(_First, _Dest);
+        connectionPtr = Module1.CopyConnections(_First, _Last, _Dest, nonscalarPtrIteratorTag);
         return connectionPtr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ecs(std.dz* _Left, std.dz* _Right)
+    internal static unsafe bool MenuAllocatorsNotEqual(std.allocator_menu_item* _Left, std.allocator_menu_item* _Right)
     {
         int num;
-        if (!Module1.eeg(_Left, _Right))
+        if (!Module1.MenuAllocatorsEqual(_Left, _Right))
         {
             num = 1;
         }
@@ -642,168 +642,168 @@ internal partial class Module1
         return flag;
     }
 
-    internal static unsafe bec.MenuItem* ect(bec.MenuItem* _Arg)
+    internal static unsafe bec.MenuItem* ForwardMenuItem(bec.MenuItem* _Arg)
     {
         bec.MenuItem* menuItemPtr = _Arg;
         return menuItemPtr;
     }
 
-    internal static unsafe void ecu(boost.signals2.connection* _First, boost.signals2.connection* _Last, std.sw* _Al)
+    internal static unsafe void DestroyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, std.allocator_connection* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.eef(_First, _Last);
-        Module1.ecu(_First, _Last, _Al, nonscalarPtrIteratorTag);
+        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.ConnectionPointerCategory(_First, _Last);
+        Module1.DestroyConnections(_First, _Last, _Al, nonscalarPtrIteratorTag);
     }
 
-    internal static unsafe bec.MenuItem* ecw(bec.MenuItem* _Val)
+    internal static unsafe bec.MenuItem* AddressOfMenuItem(bec.MenuItem* _Val)
     {
         bec.MenuItem* menuItemPtr = _Val;
         return menuItemPtr;
     }
 
-    internal static unsafe void ecx(std.dz* _Alval, bec.MenuItem* _Pdest, bec.MenuItem* _Src)
+    internal static unsafe void ConstructMenuItem(std.allocator_menu_item* _Alval, bec.MenuItem* _Pdest, bec.MenuItem* _Src)
     {
-        Module1.edq(_Alval, _Pdest, Module1.ect(_Src));
+        Module1.ConstructMenuItemAt(_Alval, _Pdest, Module1.ForwardMenuItem(_Src));
     }
 
-    internal static unsafe void ecy(bec.MenuItem* _First, bec.MenuItem* _Last, std.dz* _Al)
+    internal static unsafe void DestroyMenuItems(bec.MenuItem* _First, bec.MenuItem* _Last, std.allocator_menu_item* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.eei(_First, _Last);
-        Module1.ecy(_First, _Last, _Al, nonscalarPtrIteratorTag);
+        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.MenuItemPointerCategory(_First, _Last);
+        Module1.DestroyMenuItems(_First, _Last, _Al, nonscalarPtrIteratorTag);
     }
 
-    internal static unsafe boost.ib* ecz(boost.ib* self, boost.fv* r, boost.detail.sp_empty tag)
+    internal static unsafe boost.weak_ptr_connection_body_base* InitWeakPointerFromShared(boost.weak_ptr_connection_body_base* self, boost.shared_ptr_connection_body* r, boost.detail.sp_empty tag)
     {
         *(int*)self = *(int*)r;
         // The pointer is copied first, then a weak count is taken from r's shared count at offset
         // 4. This builds a weak reference to the same object.
-        Module1.cfj((boost.detail.weak_count*)((long)self + (long)4), (boost.detail.shared_count*)((long)r + (long)4));
+        Module1.InitWeakCountFromShared((boost.detail.weak_count*)((long)self + (long)4), (boost.detail.shared_count*)((long)r + (long)4));
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eda(std.ed* self, std.ed* other)
+    internal static unsafe bool PairAllocatorsEqual(std.allocator_pair_uint_int* self, std.allocator_pair_uint_int* other)
     {
         bool flag = true;
         return flag;
     }
 
-    internal static unsafe std.ep* edb(std.dg* self, std.ep* result, std.az _Where, std.ii* _Val)
+    internal static unsafe std.list_pair_uint_int_iterator* PairListInsert(std.list_pair_uint_int* self, std.list_pair_uint_int_iterator* result, std.list_pair_uint_int_const_iterator _Where, std.pair_uint_int* _Val)
     {
-        Module1.eek(self, result, _Where, Module1.eej(_Val));
-        std.ep* ep = result;
+        Module1.PairListInsertBefore(self, result, _Where, Module1.ForwardPairValue(_Val));
+        std.list_pair_uint_int_iterator* ep = result;
         return ep;
     }
 
-    internal static unsafe boost.signals2.connection* edc(std.lq* self, boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Ptr)
+    internal static unsafe boost.signals2.connection* ConnectionVectorUninitializedCopy(std.vector_connection* self, boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Ptr)
     {
-        boost.signals2.connection* connectionPtr = Module1.eel(_First, _Last, _Ptr, (std.sw*)((long)self + (long)12));
+        boost.signals2.connection* connectionPtr = Module1.UninitializedCopyConnections(_First, _Last, _Ptr, (std.allocator_connection*)((long)self + (long)12));
         return connectionPtr;
     }
 
-    internal static unsafe bec.MenuItem* edd(bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Dest)
+    internal static unsafe bec.MenuItem* CopyConstructMenuItems(bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Dest)
     {
         bec.MenuItem* menuItemPtr;
-        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.eei(_First, _Dest);
-        menuItemPtr = Module1.edd(_First, _Last, _Dest, nonscalarPtrIteratorTag);
+        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.MenuItemPointerCategory(_First, _Dest);
+        menuItemPtr = Module1.CopyConstructMenuItems(_First, _Last, _Dest, nonscalarPtrIteratorTag);
         return menuItemPtr;
     }
 
-    internal static unsafe bec.MenuItem* edj(std.dc* self, bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Ptr)
+    internal static unsafe bec.MenuItem* MenuVectorUninitializedCopy(std.vector_menu_item* self, bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Ptr)
     {
-        bec.MenuItem* menuItemPtr = Module1.eer(_First, _Last, _Ptr, (std.dz*)((long)self + (long)12));
+        bec.MenuItem* menuItemPtr = Module1.UninitializedCopyMenuItems(_First, _Last, _Ptr, (std.allocator_menu_item*)((long)self + (long)12));
         return menuItemPtr;
     }
 
-    internal static unsafe std.hf* edk(std.hf* self, std.gc* _Val1, std.bb* _Val2)
+    internal static unsafe std.pair_group_key_list_iterator* InitGroupMapValueForwarded(std.pair_group_key_list_iterator* self, std.pair_slot_meta_group_optional_int* _Val1, std.list_connection_body_iterator* _Val2)
     {
-        Module1.ccr((std.hg*)self, Module1.cbc(_Val1), Module1.ccx(_Val2));
+        Module1.InitGroupMapEntryWithForwardedKey((std.pair_base_group_key_list_iterator*)self, Module1.ForwardGroupKeyArg(_Val1), Module1.ForwardListPositionArg(_Val2));
         return self;
     }
 
-    internal static unsafe std.hx* edl(std.ha* self, std.hx* result, std.hf* _Val)
+    internal static unsafe std.pair_group_map_iterator_bool* GroupMapInsert(std.tree_group_map* self, std.pair_group_map_iterator_bool* result, std.pair_group_key_list_iterator* _Val)
     {
-        Module1.edr(self, result, Module1.eet((std.hk*)self, Module1.ees(_Val)), false);
-        std.hx* hx = result;
+        Module1.GroupMapInsertNode(self, result, Module1.CreateGroupMapNode((std.tree_val_group_map*)self, Module1.ForwardGroupMapValue(_Val)), false);
+        std.pair_group_map_iterator_bool* hx = result;
         return hx;
     }
 
-    internal static unsafe std.hb* edl(std.ha* self, std.hb* result, std.bg _Where, std.hf* _Val)
+    internal static unsafe std.tree_group_map_iterator* GroupMapInsert(std.tree_group_map* self, std.tree_group_map_iterator* result, std.tree_group_map_const_iterator _Where, std.pair_group_key_list_iterator* _Val)
     {
-        Module1.eds(self, result, _Where, Module1.eet((std.hk*)self, Module1.ees(_Val)));
-        std.hb* bb = result;
+        Module1.GroupMapInsertNodeWithHint(self, result, _Where, Module1.CreateGroupMapNode((std.tree_val_group_map*)self, Module1.ForwardGroupMapValue(_Val)));
+        std.tree_group_map_iterator* bb = result;
         return bb;
     }
 
-    internal static unsafe std.gc* edo(std.hf* _Val)
+    internal static unsafe std.pair_slot_meta_group_optional_int* GroupMapValueKey(std.pair_group_key_list_iterator* _Val)
     {
-        std.gc* gcPtr = (std.gc*)_Val;
+        std.pair_slot_meta_group_optional_int* gcPtr = (std.pair_slot_meta_group_optional_int*)_Val;
         return gcPtr;
     }
 
-    internal static unsafe std.bb* edp(std.bb* _Arg)
+    internal static unsafe std.list_connection_body_iterator* ForwardListPosition(std.list_connection_body_iterator* _Arg)
     {
-        std.bb* bb = _Arg;
+        std.list_connection_body_iterator* bb = _Arg;
         return bb;
     }
 
-    internal static unsafe boost.gh* eby(boost.gh* self)
+    internal static unsafe boost.function_g* InitOrAssignCallbackG(boost.function_g* self)
     {
-        Module1.ecf((boost.gl*)self);
+        Module1.InitOrAssignFunctionBaseG((boost.function_n_g*)self);
         return self;
     }
 
-    internal static unsafe void edt(std.sw* self, boost.signals2.connection* _Ptr, boost.signals2.connection* _Val)
+    internal static unsafe void ConstructConnectionAt(std.allocator_connection* self, boost.signals2.connection* _Ptr, boost.signals2.connection* _Val)
     {
-        Module1.eey(_Ptr, _Val);
+        Module1.CopyConstructConnection(_Ptr, _Val);
     }
 
-    internal static unsafe boost.gl* ecf(boost.gl* self)
+    internal static unsafe boost.function_n_g* InitOrAssignFunctionBaseG(boost.function_n_g* self)
     {
-        Module1.cfb((boost.function_base*)self);
+        Module1.ResetFunctionManager((boost.function_base*)self);
         return self;
     }
 
-    internal static unsafe std.hb* edu(std.hb* self)
+    internal static unsafe std.tree_group_map_iterator* GroupMapIteratorDecrement(std.tree_group_map_iterator* self)
     {
-        Module1.edv((std.bg*)self);
-        std.hb* bg = self;
+        Module1.GroupMapConstIteratorDecrement((std.tree_group_map_const_iterator*)self);
+        std.tree_group_map_iterator* bg = self;
         return bg;
     }
 
-    internal static unsafe std.bg* edv(std.bg* self)
+    internal static unsafe std.tree_group_map_const_iterator* GroupMapConstIteratorDecrement(std.tree_group_map_const_iterator* self)
     {
-        Module1.edy((std.hn*)self);
-        std.bg* bg = self;
+        Module1.GroupMapTreeDecrement((std.tree_group_map_unchecked_iterator*)self);
+        std.tree_group_map_const_iterator* bg = self;
         return bg;
     }
 
-    internal static unsafe std.hx* edw(std.hx* self, std.hb* _Val1, bool* _Val2)
+    internal static unsafe std.pair_group_map_iterator_bool* InitGroupMapInsertResult(std.pair_group_map_iterator_bool* self, std.tree_group_map_iterator* _Val1, bool* _Val2)
     {
-        Module1.edz((std.hy*)self, Module1.eez(_Val1), Module1.cqd(_Val2));
+        Module1.InitGroupMapInsertResult((std.pair_base_group_map_iterator_bool*)self, Module1.ForwardGroupMapIterator(_Val1), Module1.ForwardInsertedFlag(_Val2));
         return self;
     }
 
-    internal static unsafe uint edx(std.ha* self)
+    internal static unsafe uint GroupMapMaxSize(std.tree_group_map* self)
     {
-        uint num = Module1.eea((std.hr*)((long)self + (long)13));
+        uint num = Module1.GroupMapAllocatorMaxSize((std.allocator_pair_group_key_list_iterator*)((long)self + (long)13));
         return num;
     }
 
     /// <summary>
     /// Steps the iterator back to the next smaller key (the tree's decrement) and returns it.
     /// </summary>
-    internal static unsafe std.hn* edy(std.hn* self)
+    internal static unsafe std.tree_group_map_unchecked_iterator* GroupMapTreeDecrement(std.tree_group_map_unchecked_iterator* self)
     {
-        std.hj._Node* _Node;
+        std.tree_nod_group_map._Node* _Node;
         // From the nil head the iterator moves to the head's right link, the largest node. With a
         // left subtree it moves to that subtree's largest node.
-        if (*Module1.bsg((std.hj._Node*)(*(int*)self)) != 0)
+        if (*Module1.GroupMapNodeIsHead((std.tree_nod_group_map._Node*)(*(int*)self)) != 0)
         {
-            *(int*)self = *(int*)Module1.bsj((std.hj._Node*)(*(int*)self));
+            *(int*)self = *(int*)Module1.GroupMapRightNode((std.tree_nod_group_map._Node*)(*(int*)self));
         }
-        else if (*Module1.bsg((std.hj._Node*)(*(int*)Module1.bsh((std.hj._Node*)(*(int*)self)))) == 0)
+        else if (*Module1.GroupMapNodeIsHead((std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapLeftNode((std.tree_nod_group_map._Node*)(*(int*)self)))) == 0)
         {
-            *(int*)self = (int)Module1.bsl((std.hj._Node*)(*(int*)Module1.bsh((std.hj._Node*)(*(int*)self))));
+            *(int*)self = (int)Module1.GroupMapLargestNode((std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapLeftNode((std.tree_nod_group_map._Node*)(*(int*)self))));
         }
         else
         {
@@ -811,8 +811,8 @@ internal partial class Module1
             // child. The first parent reached from a right child is the next smaller key.
             while (true)
             {
-                _Node = (std.hj._Node*)(*(int*)Module1.bsi((std.hj._Node*)(*(int*)self)));
-                if ((*Module1.bsg(_Node) != 0) || (*(int*)self != *(int*)Module1.bsh(_Node)))
+                _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapParentNode((std.tree_nod_group_map._Node*)(*(int*)self)));
+                if ((*Module1.GroupMapNodeIsHead(_Node) != 0) || (*(int*)self != *(int*)Module1.GroupMapLeftNode(_Node)))
                 {
                     break;
                 }
@@ -820,16 +820,16 @@ internal partial class Module1
             }
             // A non-nil node moves to that parent; from the smallest node the climb ends at the
             // root, whose parent is the head (end).
-            if (*Module1.bsg((std.hj._Node*)(*(int*)self)) == 0)
+            if (*Module1.GroupMapNodeIsHead((std.tree_nod_group_map._Node*)(*(int*)self)) == 0)
             {
                 *(int*)self = (int)_Node;
             }
         }
-        std.hn* hn = self;
+        std.tree_group_map_unchecked_iterator* hn = self;
         return hn;
     }
 
-    internal static unsafe uint eea(std.hr* self)
+    internal static unsafe uint GroupMapAllocatorMaxSize(std.allocator_pair_group_key_list_iterator* self)
     {
         uint num1;
         // This is the largest node count for the tree allocator, again with a floor of 1.
@@ -846,19 +846,19 @@ internal partial class Module1
         return num;
     }
 
-    internal static unsafe boost.signals2.connection* eec(boost.signals2.connection* _Arg)
+    internal static unsafe boost.signals2.connection* ForwardConnectionArg(boost.signals2.connection* _Arg)
     {
         boost.signals2.connection* connectionPtr = _Arg;
         return connectionPtr;
     }
 
-    internal static unsafe boost.signals2.connection* eee(boost.signals2.connection* _Arg)
+    internal static unsafe boost.signals2.connection* ForwardConnectionValue(boost.signals2.connection* _Arg)
     {
         boost.signals2.connection* connectionPtr = _Arg;
         return connectionPtr;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag eef(boost.signals2.connection* first, boost.signals2.connection* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag ConnectionPointerCategory(boost.signals2.connection* first, boost.signals2.connection* last)
     {
         std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag;
         std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag1 = default(std._Nonscalar_ptr_iterator_tag);
@@ -867,19 +867,19 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eeg(std.dz* left, std.dz* right)
+    internal static unsafe bool MenuAllocatorsEqual(std.allocator_menu_item* left, std.allocator_menu_item* right)
     {
         bool flag = true;
         return flag;
     }
 
-    internal static unsafe boost.signals2.connection* ecr(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
+    internal static unsafe boost.signals2.connection* CopyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
     {
         // Copies connections one 8-byte element at a time and returns the end of the destination.
         // An empty range returns _Dest unchanged.
         while ((long)_First != (long)_Last)
         {
-            Module1.eir(_Dest, Module1.efr(_First));
+            Module1.CopyAssignConnection(_Dest, Module1.ForwardConnectionForCopy(_First));
             _Dest = (boost.signals2.connection*)((long)_Dest + (long)8);
             _First = (boost.signals2.connection*)((long)_First + (long)8);
         }
@@ -887,17 +887,17 @@ internal partial class Module1
         return connectionPtr;
     }
 
-    internal static unsafe void ecu(boost.signals2.connection* _First, boost.signals2.connection* _Last, std.sw* _Al, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
+    internal static unsafe void DestroyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, std.allocator_connection* _Al, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
     {
         // Destroys each connection in [_First, _Last) in order without freeing the storage.
         while ((long)_First != (long)_Last)
         {
-            Module1.efs(_Al, _First);
+            Module1.DestroyConnectionValue(_Al, _First);
             _First = (boost.signals2.connection*)((long)_First + (long)8);
         }
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag eei(bec.MenuItem* first, bec.MenuItem* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag MenuItemPointerCategory(bec.MenuItem* first, bec.MenuItem* last)
     {
         std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag;
         std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag1 = default(std._Nonscalar_ptr_iterator_tag);
@@ -905,37 +905,37 @@ internal partial class Module1
         return nonscalarPtrIteratorTag;
     }
 
-    internal static unsafe void ecy(bec.MenuItem* _First, bec.MenuItem* _Last, std.dz* _Al, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
+    internal static unsafe void DestroyMenuItems(bec.MenuItem* _First, bec.MenuItem* _Last, std.allocator_menu_item* _Al, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
     {
         // Destroys each 136-byte menu item in [_First, _Last) without freeing the buffer.
         while ((long)_First != (long)_Last)
         {
-            Module1.efu(_Al, _First);
+            Module1.DestroyMenuItemValue(_Al, _First);
             _First = (bec.MenuItem*)((long)_First + (long)136);
         }
     }
 
-    internal static unsafe std.ii* eej(std.ii* _Arg)
+    internal static unsafe std.pair_uint_int* ForwardPairValue(std.pair_uint_int* _Arg)
     {
-        std.ii* iiPtr = _Arg;
+        std.pair_uint_int* iiPtr = _Arg;
         return iiPtr;
     }
 
-    internal static unsafe boost.signals2.connection* eel(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest, std.sw* _Al)
+    internal static unsafe boost.signals2.connection* UninitializedCopyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest, std.allocator_connection* _Al)
     {
         boost.signals2.connection* connectionPtr;
-        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.eef(_First, _Dest);
-        connectionPtr = Module1.efx(_First, _Last, _Dest, _Al, Module1.efw(_First), nonscalarPtrIteratorTag);
+        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.ConnectionPointerCategory(_First, _Dest);
+        connectionPtr = Module1.UninitializedCopyConnectionsByCategory(_First, _Last, _Dest, _Al, Module1.ConnectionValueCategory(_First), nonscalarPtrIteratorTag);
         return connectionPtr;
     }
 
-    internal static unsafe bec.MenuItem* edd(bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Dest, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
+    internal static unsafe bec.MenuItem* CopyConstructMenuItems(bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Dest, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
     {
         // Copy-constructs menu items one 136-byte step at a time into raw storage at _Dest, and
         // returns the end of what was written.
         while ((long)_First != (long)_Last)
         {
-            Module1.fbp(_Dest, Module1.efy(_First));
+            Module1.CopyConstructMenuItem(_Dest, Module1.ForwardMenuItemForCopy(_First));
             _Dest = (bec.MenuItem*)((long)_Dest + (long)136);
             _First = (bec.MenuItem*)((long)_First + (long)136);
         }
@@ -943,179 +943,179 @@ internal partial class Module1
         return menuItemPtr;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* eeo(boost.detail.sp_any_pointer* self, boost.fv* source)
+    internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromBodySharedPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_connection_body* source)
     {
         return self;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* eep(boost.detail.sp_any_pointer* self, boost.signals2.detail.ga* source)
+    internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromConnectionBody(boost.detail.sp_any_pointer* self, boost.signals2.detail.connection_body* source)
     {
         return self;
     }
 
-    internal static unsafe boost.signals2.detail.eo.invocation_state** eeq(boost.signals2.detail.eo.invocation_state** _Arg)
+    internal static unsafe boost.signals2.detail.signal_impl.invocation_state** ForwardInvocationStatePointer(boost.signals2.detail.signal_impl.invocation_state** _Arg)
     {
-        boost.signals2.detail.eo.invocation_state** eoStatePtr = _Arg;
+        boost.signals2.detail.signal_impl.invocation_state** eoStatePtr = _Arg;
         return eoStatePtr;
     }
 
-    internal static unsafe bec.MenuItem* eer(bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Dest, std.dz* _Al)
+    internal static unsafe bec.MenuItem* UninitializedCopyMenuItems(bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Dest, std.allocator_menu_item* _Al)
     {
         bec.MenuItem* menuItemPtr;
-        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.eei(_First, _Dest);
-        menuItemPtr = Module1.ege(_First, _Last, _Dest, _Al, Module1.egd(_First), nonscalarPtrIteratorTag);
+        std._Nonscalar_ptr_iterator_tag nonscalarPtrIteratorTag = Module1.MenuItemPointerCategory(_First, _Dest);
+        menuItemPtr = Module1.UninitializedCopyMenuItemsByCategory(_First, _Last, _Dest, _Al, Module1.MenuItemValueCategory(_First), nonscalarPtrIteratorTag);
         return menuItemPtr;
     }
 
-    internal static unsafe std.hf* ees(std.hf* _Arg)
+    internal static unsafe std.pair_group_key_list_iterator* ForwardGroupMapValue(std.pair_group_key_list_iterator* _Arg)
     {
-        std.hf* hfPtr = _Arg;
+        std.pair_group_key_list_iterator* hfPtr = _Arg;
         return hfPtr;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* eev(boost.detail.sp_any_pointer* self, boost.fx* source)
+    internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromGroupedListSharedPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_grouped_list* source)
     {
         return self;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* eew(boost.detail.sp_any_pointer* self, boost.signals2.detail.ey* source)
+    internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromGroupedList(boost.detail.sp_any_pointer* self, boost.signals2.detail.grouped_list* source)
     {
         return self;
     }
 
-    internal static unsafe std.hx* eex(std.hx* self, std.hb* _Val1, bool* _Val2)
+    internal static unsafe std.pair_group_map_iterator_bool* InitGroupMapInsertResultAlternate(std.pair_group_map_iterator_bool* self, std.tree_group_map_iterator* _Val1, bool* _Val2)
     {
-        Module1.egi((std.hy*)self, Module1.egh(_Val1), Module1.csn(_Val2));
+        Module1.InitForwardedGroupMapInsertResult((std.pair_base_group_map_iterator_bool*)self, Module1.ForwardGroupMapIteratorAlternate(_Val1), Module1.ForwardInsertedFlagArg(_Val2));
         return self;
     }
 
-    internal static unsafe std.hb* eez(std.hb* _Arg)
+    internal static unsafe std.tree_group_map_iterator* ForwardGroupMapIterator(std.tree_group_map_iterator* _Arg)
     {
-        std.hb* hbPtr = _Arg;
+        std.tree_group_map_iterator* hbPtr = _Arg;
         return hbPtr;
     }
 
     [SpecialName]
-    internal static unsafe boost.bc* efa(boost.bc* self, boost.bc* f)
+    internal static unsafe boost.function_tracked* AssignTrackedFunction(boost.function_tracked* self, boost.function_tracked* f)
     {
-        Module1.efl((boost.gb*)self, (boost.gb*)f);
+        Module1.AssignTrackedFunctionBase((boost.function_n_tracked*)self, (boost.function_n_tracked*)f);
         return self;
     }
 
-    internal static unsafe void efc(boost.detail.sz* self)
+    internal static unsafe void DisposeHeldObject(boost.detail.sp_counted_impl_p_connection_body* self)
     {
         // Disposing of the control block deletes the object held at offset 12.
-        Module1.egc(*(int*)((long)self + (long)12));
+        Module1.DeleteHeldObject(*(int*)((long)self + (long)12));
     }
 
-    internal static unsafe void* efd(boost.detail.sz* self, type_info* typeInfo)
+    internal static unsafe void* GetObjectDeleter(boost.detail.sp_counted_impl_p_connection_body* self, type_info* typeInfo)
     {
         void* pointer = (void*)null;
         return pointer;
     }
 
-    internal static unsafe void eff(boost.detail.il* self)
+    internal static unsafe void DisposeHeldGroupedList(boost.detail.sp_counted_impl_p_grouped_list* self)
     {
-        // Disposing of the control block passes the held object at offset 12 to egg, which deletes
+        // Disposing of the control block passes the held object at offset 12 to DeleteGroupedList, which deletes
         // it. A null object is skipped.
-        Module1.egg((boost.signals2.detail.ey*)(*(int*)((long)self + (long)12)));
+        Module1.DeleteGroupedList((boost.signals2.detail.grouped_list*)(*(int*)((long)self + (long)12)));
     }
 
-    internal static unsafe void* efg(boost.detail.il* self, type_info* typeInfo)
+    internal static unsafe void* GetGroupedListDeleter(boost.detail.sp_counted_impl_p_grouped_list* self, type_info* typeInfo)
     {
         void* pointer = (void*)null;
         return pointer;
     }
 
-    internal static unsafe void efj(boost.detail.sz* self)
+    internal static unsafe void DestroyObjectCountBlock(boost.detail.sp_counted_impl_p_connection_body* self)
     {
-        Module1.cze((boost.detail.sp_counted_base*)self);
+        Module1.DestroyCountBlock((boost.detail.sp_counted_base*)self);
     }
 
-    internal static unsafe void efk(boost.detail.il* self)
+    internal static unsafe void DestroyGroupedListCountBlock(boost.detail.sp_counted_impl_p_grouped_list* self)
     {
-        Module1.cze((boost.detail.sp_counted_base*)self);
+        Module1.DestroyCountBlock((boost.detail.sp_counted_base*)self);
     }
 
     [SpecialName]
-    internal static unsafe boost.gb* efl(boost.gb* self, boost.gb* f)
+    internal static unsafe boost.function_n_tracked* AssignTrackedFunctionBase(boost.function_n_tracked* self, boost.function_n_tracked* f)
     {
         if (self == f)
         {
             return self;
         }
         // The current target is cleared before f is assigned.
-        Module1.cfb((boost.function_base*)self);
-        Module1.efm(self, f);
+        Module1.ResetFunctionManager((boost.function_base*)self);
+        Module1.CopyTrackedFunction(self, f);
         return self;
     }
 
-    internal static unsafe boost.bc* efo(boost.bc* f, boost.signals2.detail.value_tag tag)
+    internal static unsafe boost.function_tracked* IdentityTrackedFunction(boost.function_tracked* f, boost.signals2.detail.value_tag tag)
     {
-        boost.bc* bcPtr = f;
+        boost.function_tracked* bcPtr = f;
         return bcPtr;
     }
 
-    internal static unsafe void efq(boost.signals2.detail.tracked_objects_visitor* visitor, boost.bc* t)
+    internal static unsafe void VisitTrackedFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost.function_tracked* t)
     {
-        Module1.efq(visitor, t, 0);
+        Module1.VisitTrackedFunction(visitor, t, 0);
     }
 
-    internal static unsafe boost.signals2.connection* efr(boost.signals2.connection* _Arg)
+    internal static unsafe boost.signals2.connection* ForwardConnectionForCopy(boost.signals2.connection* _Arg)
     {
         boost.signals2.connection* connectionPtr = _Arg;
         return connectionPtr;
     }
 
-    internal static unsafe void efs(std.sw* _Alval, boost.signals2.connection* _Pdest)
+    internal static unsafe void DestroyConnectionValue(std.allocator_connection* _Alval, boost.signals2.connection* _Pdest)
     {
-        Module1.ego(_Alval, _Pdest);
+        Module1.DestroyAllocatedConnection(_Alval, _Pdest);
     }
 
-    internal static unsafe void efu(std.dz* _Alval, bec.MenuItem* _Pdest)
+    internal static unsafe void DestroyMenuItemValue(std.allocator_menu_item* _Alval, bec.MenuItem* _Pdest)
     {
-        Module1.egl(_Alval, _Pdest);
+        Module1.DestroyAllocatedMenuItem(_Alval, _Pdest);
     }
 
-    internal static unsafe boost.signals2.connection* efw(boost.signals2.connection* first)
+    internal static unsafe boost.signals2.connection* ConnectionValueCategory(boost.signals2.connection* first)
     {
         boost.signals2.connection* connectionPtr = (boost.signals2.connection*)null;
         return connectionPtr;
     }
 
-    internal static unsafe bec.MenuItem* efy(bec.MenuItem* _Arg)
+    internal static unsafe bec.MenuItem* ForwardMenuItemForCopy(bec.MenuItem* _Arg)
     {
         bec.MenuItem* menuItemPtr = _Arg;
         return menuItemPtr;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* ega(boost.detail.sp_any_pointer* self, boost.eu* source)
+    internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromStateSharedPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_invocation_state* source)
     {
         return self;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* egb(boost.detail.sp_any_pointer* self, boost.signals2.detail.eo.invocation_state* source)
+    internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromInvocationState(boost.detail.sp_any_pointer* self, boost.signals2.detail.signal_impl.invocation_state* source)
     {
         return self;
     }
 
-    internal static unsafe bec.MenuItem* egd(bec.MenuItem* first)
+    internal static unsafe bec.MenuItem* MenuItemValueCategory(bec.MenuItem* first)
     {
         bec.MenuItem* menuItemPtr = (bec.MenuItem*)null;
         return menuItemPtr;
     }
 
-    internal static unsafe void egf(std.hr* _Alval, std.hf* _Pdest, std.hf* _Src)
+    internal static unsafe void ConstructGroupMapValue(std.allocator_pair_group_key_list_iterator* _Alval, std.pair_group_key_list_iterator* _Pdest, std.pair_group_key_list_iterator* _Src)
     {
-        Module1.egn(_Alval, _Pdest, Module1.ees(_Src));
+        Module1.ConstructCopiedGroupMapEntryAt(_Alval, _Pdest, Module1.ForwardGroupMapValue(_Src));
     }
 
-    internal static unsafe void egg(boost.signals2.detail.ey* x)
+    internal static unsafe void DeleteGroupedList(boost.signals2.detail.grouped_list* x)
     {
         // Deleting a null object does nothing.
         if (x != null)
         {
-            void* voidPtr = Module1.egj(x, checked((uint)1));
+            void* voidPtr = Module1.DestroyGroupedListMaybeFree(x, checked((uint)1));
         }
         else
         {
@@ -1123,9 +1123,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.hb* egh(std.hb* _Arg)
+    internal static unsafe std.tree_group_map_iterator* ForwardGroupMapIteratorAlternate(std.tree_group_map_iterator* _Arg)
     {
-        std.hb* hbPtr = _Arg;
+        std.tree_group_map_iterator* hbPtr = _Arg;
         return hbPtr;
     }
 
@@ -1133,9 +1133,9 @@ internal partial class Module1
     /// Runs the destructor, then frees the memory only when bit 0 of flags is set. That lets the
     /// same routine serve both plain destruction and deleting destruction.
     /// </summary>
-    internal static unsafe void* egj(boost.signals2.detail.ey* self, uint flags)
+    internal static unsafe void* DestroyGroupedListMaybeFree(boost.signals2.detail.grouped_list* self, uint flags)
     {
-        Module1.egk(self);
+        Module1.DestroyGroupedList(self);
         if ((flags & 1u) != 0u)
         {
             Module1.delete((void*)self);
@@ -1144,54 +1144,54 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void egl(std.dz* self, bec.MenuItem* _Ptr)
+    internal static unsafe void DestroyAllocatedMenuItem(std.allocator_menu_item* self, bec.MenuItem* _Ptr)
     {
-        Module1.ehe(_Ptr);
+        Module1.DestroyStoredMenuItem(_Ptr);
     }
 
-    internal static unsafe void ego(std.sw* self, boost.signals2.connection* _Ptr)
+    internal static unsafe void DestroyAllocatedConnection(std.allocator_connection* self, boost.signals2.connection* _Ptr)
     {
-        Module1.ehf(_Ptr);
+        Module1.DestroyStoredConnection(_Ptr);
     }
 
-    internal static unsafe void egs(boost.detail.im* self)
+    internal static unsafe void DisposeHeldInvocationState(boost.detail.sp_counted_impl_p_invocation_state* self)
     {
         // The held invocation state at offset 12 is deleted, or nothing happens when it is null.
-        Module1.ehd((boost.signals2.detail.eo.invocation_state*)(*(int*)((long)self + (long)12)));
+        Module1.DeleteInvocationState((boost.signals2.detail.signal_impl.invocation_state*)(*(int*)((long)self + (long)12)));
     }
 
-    internal static unsafe void* egt(boost.detail.im* self, type_info* typeInfo)
+    internal static unsafe void* GetInvocationStateDeleter(boost.detail.sp_counted_impl_p_invocation_state* self, type_info* typeInfo)
     {
         void* pointer = (void*)null;
         return pointer;
     }
 
-    internal static unsafe void egv(boost.detail.im* self)
+    internal static unsafe void DestroyInvocationStateCountBlock(boost.detail.sp_counted_impl_p_invocation_state* self)
     {
-        Module1.cze((boost.detail.sp_counted_base*)self);
+        Module1.DestroyCountBlock((boost.detail.sp_counted_base*)self);
     }
 
-    internal static unsafe void egx(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
+    internal static unsafe void ManageFunctionPointerH(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_ptr_tag tag)
     {
-        Module1.egy(in_buffer, out_buffer, op);
+        Module1.ManageStoredFunctionPointerH(in_buffer, out_buffer, op);
     }
 
-    internal static unsafe void efq(boost.signals2.detail.tracked_objects_visitor* visitor, boost.bc* t, int tag)
+    internal static unsafe void VisitTrackedFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost.function_tracked* t, int tag)
     {
-        Module1.ehl(visitor, t);
+        Module1.VisitTrackedObjectReference(visitor, t);
     }
 
-    internal static unsafe void ehc(std.sw* _Alval, boost.signals2.connection* _Pdest, boost.signals2.connection* _Src)
+    internal static unsafe void ConstructConnectionMove(std.allocator_connection* _Alval, boost.signals2.connection* _Pdest, boost.signals2.connection* _Src)
     {
-        Module1.fjj(_Alval, _Pdest, Module1.ehn(_Src));
+        Module1.ConstructMovedConnectionAt(_Alval, _Pdest, Module1.MoveConnection(_Src));
     }
 
-    internal static unsafe void ehd(boost.signals2.detail.eo.invocation_state* x)
+    internal static unsafe void DeleteInvocationState(boost.signals2.detail.signal_impl.invocation_state* x)
     {
         // Deleting a null invocation state does nothing.
         if (x != null)
         {
-            void* voidPtr = Module1.ehg(x, checked((uint)1));
+            void* voidPtr = Module1.DestroyInvocationStateMaybeFree(x, checked((uint)1));
         }
         else
         {
@@ -1199,28 +1199,28 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ehe(bec.MenuItem* _Ptr)
+    internal static unsafe void DestroyStoredMenuItem(bec.MenuItem* _Ptr)
     {
         // Passing flags 0 runs only the destructor, because the array storage belongs to the
         // enclosing buffer and is released separately.
-        void* voidPtr = Module1.ehh(_Ptr, unchecked((uint)0));
+        void* voidPtr = Module1.DestroyMenuItemMaybeFree(_Ptr, unchecked((uint)0));
     }
 
-    internal static unsafe std.hf* fiu(std.hf* self, std.hf* _Right)
+    internal static unsafe std.pair_group_key_list_iterator* CopyGroupMapValue(std.pair_group_key_list_iterator* self, std.pair_group_key_list_iterator* _Right)
     {
-        Module1.fji((std.hg*)self, Module1.cwy((std.gc*)_Right), Module1.eho((std.bb*)((long)_Right + (long)12)));
+        Module1.InitGroupMapEntry((std.pair_base_group_key_list_iterator*)self, Module1.ForwardGroupKeyForCopy((std.pair_slot_meta_group_optional_int*)_Right), Module1.ForwardListPositionForCopy((std.list_connection_body_iterator*)((long)_Right + (long)12)));
         return self;
     }
 
-    internal static unsafe void ehf(boost.signals2.connection* _Ptr)
+    internal static unsafe void DestroyStoredConnection(boost.signals2.connection* _Ptr)
     {
         // Flags 0 destroys the connection in place without freeing its slot.
-        void* voidPtr = Module1.ehi(_Ptr, unchecked((uint)0));
+        void* voidPtr = Module1.DestroyConnectionMaybeFree(_Ptr, unchecked((uint)0));
     }
 
-    internal static unsafe void* ehg(boost.signals2.detail.eo.invocation_state* self, uint flags)
+    internal static unsafe void* DestroyInvocationStateMaybeFree(boost.signals2.detail.signal_impl.invocation_state* self, uint flags)
     {
-        Module1.ehj(self);
+        Module1.DestroyInvocationState(self);
         if ((flags & 1u) != 0u)
         {
             Module1.delete((void*)self);
@@ -1229,9 +1229,9 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void* ehh(bec.MenuItem* self, uint flags)
+    internal static unsafe void* DestroyMenuItemMaybeFree(bec.MenuItem* self, uint flags)
     {
-        Module1.fbq(self);
+        Module1.DestroyMenuItem(self);
         if ((flags & 1u) != 0u)
         {
             Module1.delete((void*)self);
@@ -1240,9 +1240,9 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void* ehi(boost.signals2.connection* self, uint flags)
+    internal static unsafe void* DestroyConnectionMaybeFree(boost.signals2.connection* self, uint flags)
     {
-        Module1.czg(self);
+        Module1.DestroyConnection(self);
         if ((flags & 1u) != 0u)
         {
             Module1.delete((void*)self);
@@ -1251,20 +1251,20 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void ehm(std.ed* _Alval, std.ii* _Pdest, std.ii* _Src)
+    internal static unsafe void ConstructPairValue(std.allocator_pair_uint_int* _Alval, std.pair_uint_int* _Pdest, std.pair_uint_int* _Src)
     {
-        Module1.ehp(_Alval, _Pdest, Module1.eej(_Src));
+        Module1.ConstructCopiedPairAt(_Alval, _Pdest, Module1.ForwardPairValue(_Src));
     }
 
-    internal static unsafe boost.signals2.connection* ehn(boost.signals2.connection* _Arg)
+    internal static unsafe boost.signals2.connection* MoveConnection(boost.signals2.connection* _Arg)
     {
         boost.signals2.connection* connectionPtr = _Arg;
         return connectionPtr;
     }
 
-    internal static unsafe std.bb* eho(std.bb* _Arg)
+    internal static unsafe std.list_connection_body_iterator* ForwardListPositionForCopy(std.list_connection_body_iterator* _Arg)
     {
-        std.bb* bb = _Arg;
+        std.list_connection_body_iterator* bb = _Arg;
         return bb;
     }
 }

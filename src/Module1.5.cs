@@ -5,31 +5,31 @@ internal partial class Module1
   /// <summary>
   /// Copies the ints of a native vector, in order, into a managed list.
   /// </summary>
-  internal static unsafe List<int> dqw(std.dd* input)
+  internal static unsafe List<int> CopyIntVectorToList(std.vector_int* input)
   {
-    var vector = (std.dd.@internal*)input;
-    var result = new List<int>((int)bjl(vector));
+    var vector = (std.vector_int.@internal*)input;
+    var result = new List<int>((int)IntVectorSize(vector));
     int first = 0, last = 0;
-    bjj(vector, (std.ao.@internal*)&first);
-    bjk(vector, (std.ao.@internal*)&last);
-    for (; bjo((std.ao.@internal*)&first, (std.ao.@internal*)&last); blg((std.ao.@internal*)&first))
-      result.Add(*bjn((std.ao.@internal*)&first));
+    IntVectorBegin(vector, (std.vector_int_const_iterator.@internal*)&first);
+    IntVectorEnd(vector, (std.vector_int_const_iterator.@internal*)&last);
+    for (; IntVectorIteratorNotEqual((std.vector_int_const_iterator.@internal*)&first, (std.vector_int_const_iterator.@internal*)&last); IntVectorIteratorIncrement((std.vector_int_const_iterator.@internal*)&first))
+      result.Add(*IntVectorIteratorDeref((std.vector_int_const_iterator.@internal*)&first));
     return result;
   }
 
   // The overloads below join the plain form of a native type, as the other files name it, to the
   // X.@internal form that Module1.cs writes its members in.
-  internal static unsafe uint bja(std.at* a) { return bja((std.at.@internal*)a); }
-  internal static unsafe std.ep* bnu(std.ep* a, int _Pnode, std.eq* _Plist) { bnu((std.ep.@internal*)a, (std.ez._Node.@internal*)_Pnode, (std.eq.@internal*)_Plist); return a; }
-  internal static unsafe std.dz* bks(std.dz* a, std.dz* b) { bks((std.dz.@internal*)a, (std.dz.@internal*)b); return a; }
-  internal static unsafe void bke(boost.dl* a) { bke((boost.dl.@internal*)a); }
-  internal static unsafe void bkf(boost.dm* a) { bkf((boost.dm.@internal*)a); }
-  internal static unsafe std.bh* bop(std.bh* a) { bop((std.bh.@internal*)a); return a; }
-  internal static unsafe std.bb* bpp(std.bb* a, int _Pnode, std.gm* _Plist) { bpp((std.bb.@internal*)a, (std.gn._Node.@internal*)_Pnode, (std.gm.@internal*)_Plist); return a; }
-  internal static unsafe std.bb* bon(std.fu* a, std.bb* b) { bon((std.fu.@internal*)a, (std.bb.@internal*)b); return b; }
-  internal static unsafe boost.fv* bpq(std.bh* a) { return (boost.fv*)bpq((std.bh.@internal*)a); }
-  internal static unsafe int blu(int _Pnode) { return (int)blu((std.et._Node.@internal*)_Pnode); }
-  internal static unsafe std.ba* blw(std.ba* a, int _Pnode, std.es* _Plist) { blw((std.ba.@internal*)a, (std.et._Node.@internal*)_Pnode, (std.es.@internal*)_Plist); return a; }
-  internal static unsafe std.eb* blb(std.eb* a, std.eb* b) { blb((std.eb.@internal*)a, (std.eb.@internal*)b); return a; }
-  internal static unsafe uint bmp(std.eb* a) { return bmp((std.eb.@internal*)a); }
+  internal static unsafe uint StringLength(std.@string* a) { return StringLength((std.@string.@internal*)a); }
+  internal static unsafe std.list_pair_uint_int_iterator* InitPairListIterator(std.list_pair_uint_int_iterator* a, int _Pnode, std.list_val_pair_uint_int* _Plist) { InitPairListIterator((std.list_pair_uint_int_iterator.@internal*)a, (std.list_nod_pair_uint_int._Node.@internal*)_Pnode, (std.list_val_pair_uint_int.@internal*)_Plist); return a; }
+  internal static unsafe std.allocator_menu_item* InitMenuAllocator(std.allocator_menu_item* a, std.allocator_menu_item* b) { InitMenuAllocator((std.allocator_menu_item.@internal*)a, (std.allocator_menu_item.@internal*)b); return a; }
+  internal static unsafe void ClearCallbackB(boost.function_n_b* a) { ClearCallbackB((boost.function_n_b.@internal*)a); }
+  internal static unsafe void ClearCallbackC(boost.function_n_c* a) { ClearCallbackC((boost.function_n_c.@internal*)a); }
+  internal static unsafe std.list_connection_body_const_iterator* InitGroupedBodyConstIterator(std.list_connection_body_const_iterator* a) { InitGroupedBodyConstIterator((std.list_connection_body_const_iterator.@internal*)a); return a; }
+  internal static unsafe std.list_connection_body_iterator* InitGroupedBodyIterator(std.list_connection_body_iterator* a, int _Pnode, std.list_val_connection_body* _Plist) { InitGroupedBodyIterator((std.list_connection_body_iterator.@internal*)a, (std.list_nod_shared_ptr._Node.@internal*)_Pnode, (std.list_val_connection_body.@internal*)_Plist); return a; }
+  internal static unsafe std.list_connection_body_iterator* GroupedBodyListBegin(std.list_connection_body* a, std.list_connection_body_iterator* b) { GroupedBodyListBegin((std.list_connection_body.@internal*)a, (std.list_connection_body_iterator.@internal*)b); return b; }
+  internal static unsafe boost.shared_ptr_connection_body* GroupedBodyIteratorDeref(std.list_connection_body_const_iterator* a) { return (boost.shared_ptr_connection_body*)GroupedBodyIteratorDeref((std.list_connection_body_const_iterator.@internal*)a); }
+  internal static unsafe int StringListNextNode(int _Pnode) { return (int)StringListNextNode((std.list_nod_string._Node.@internal*)_Pnode); }
+  internal static unsafe std.list_string_const_iterator* InitStringListConstIterator(std.list_string_const_iterator* a, int _Pnode, std.list_val_string* _Plist) { InitStringListConstIterator((std.list_string_const_iterator.@internal*)a, (std.list_nod_string._Node.@internal*)_Pnode, (std.list_val_string.@internal*)_Plist); return a; }
+  internal static unsafe std.allocator_int* InitIntAllocator(std.allocator_int* a, std.allocator_int* b) { InitIntAllocator((std.allocator_int.@internal*)a, (std.allocator_int.@internal*)b); return a; }
+  internal static unsafe uint IntAllocatorMaxSize(std.allocator_int* a) { return IntAllocatorMaxSize((std.allocator_int.@internal*)a); }
 }

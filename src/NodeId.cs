@@ -9,8 +9,8 @@ namespace MySQL.Grt
 
     internal NodeId(bec.NodeId* input)
     {
-      inner = Module1.dsk(1u, 0);
-      Module1.dsy(inner, input);
+      inner = Module1.AllocateNodeIds(1u, 0);
+      Module1.CopyConstructNodeId(inner, input);
     }
   }
 }

@@ -11,21 +11,21 @@ internal partial class Module1
 {
   internal static readonly unsafe byte* ManagerTypes = (byte*)@new(10u);
 
-  internal static unsafe bool cfa(boost.function_base* a)
+  internal static unsafe bool HasTrivialFunctor(boost.function_base* a)
   {
     return (*(int*)a & 1) != 0;
   }
-  internal static unsafe bool cfa(boost.function_base.@internal* a)
+  internal static unsafe bool HasTrivialFunctor(boost.function_base.@internal* a)
   {
-    return cfa((boost.function_base*)a);
+    return HasTrivialFunctor((boost.function_base*)a);
   }
-  internal static unsafe void cfb(boost.function_base* a)
+  internal static unsafe void ResetFunctionManager(boost.function_base* a)
   {
     *(int*)a = 0;
   }
-  internal static unsafe void cfb(boost.function_base.@internal* a)
+  internal static unsafe void ResetFunctionManager(boost.function_base.@internal* a)
   {
-    cfb((boost.function_base*)a);
+    ResetFunctionManager((boost.function_base*)a);
   }
   /// <summary>
   /// Calls the table's manager with the operation, when the table has one.
@@ -51,37 +51,37 @@ internal partial class Module1
     else
       CallManager((void*)table, (byte*)source + 8, (byte*)target + 8, op.clone_functor_tag);
   }
-  internal static unsafe void bmn(boost.db.@internal* a, boost.db.@internal* f) { CopyFunction(a, f); }
-  internal static unsafe void bnt(boost.ds.@internal* a, boost.ds.@internal* f) { CopyFunction(a, f); }
-  internal static unsafe void bou(boost.dl.@internal* a, boost.dl.@internal* f) { CopyFunction(a, f); }
-  internal static unsafe void bov(boost.dm.@internal* a, boost.dm.@internal* f) { CopyFunction(a, f); }
-  internal static unsafe void bow(boost.dn.@internal* a, boost.dn.@internal* f) { CopyFunction(a, f); }
-  internal static unsafe void box(boost.dp.@internal* a, boost.dp.@internal* f) { CopyFunction(a, f); }
-  internal static unsafe void dqt(boost.qg* a, boost.qg* f) { CopyFunction(a, f); }
-  internal static unsafe void dvc(boost.qh* a, boost.qh* f) { CopyFunction(a, f); }
-  internal static unsafe void dvd(boost.qi* a, boost.qi* f) { CopyFunction(a, f); }
-  internal static unsafe void eci(boost.gl* a, boost.gl* f) { CopyFunction(a, f); }
-  internal static unsafe void efm(boost.gb* a, boost.gb* f) { CopyFunction(a, f); }
-  internal static unsafe void enf(boost.ts* a, boost.ts* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackH(boost.function_n_h.@internal* a, boost.function_n_h.@internal* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackI(boost.function_n_i.@internal* a, boost.function_n_i.@internal* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackB(boost.function_n_b.@internal* a, boost.function_n_b.@internal* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackC(boost.function_n_c.@internal* a, boost.function_n_c.@internal* f) { CopyFunction(a, f); }
+  internal static unsafe void CopySlotFunction(boost.function_n_slot.@internal* a, boost.function_n_slot.@internal* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackL(boost.function_n_l.@internal* a, boost.function_n_l.@internal* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackD(boost.function_n_d* a, boost.function_n_d* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackE(boost.function_n_e* a, boost.function_n_e* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackF(boost.function_n_f* a, boost.function_n_f* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackG(boost.function_n_g* a, boost.function_n_g* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyTrackedFunction(boost.function_n_tracked* a, boost.function_n_tracked* f) { CopyFunction(a, f); }
+  internal static unsafe void CopyCallbackP(boost.function_n_p* a, boost.function_n_p* f) { CopyFunction(a, f); }
 
-  internal static unsafe void bnw(boost.detail.function.ex.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void bnx(boost.detail.function.fb.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void bny(boost.detail.function.fe.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void bnz(boost.detail.function.ff.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void boa(boost.detail.function.fg.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void bob(boost.detail.function.fh.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void boc(boost.detail.function.fi.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void bod(boost.detail.function.fl.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void brd(void* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void dqv(boost.detail.function.sl* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void eah(boost.detail.function.hh* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void eng(boost.detail.function.fj* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void enh(boost.detail.function.tt* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
-  internal static unsafe void eni(boost.detail.function.tu* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackHFunctor(boost.detail.function.basic_vtable_h.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackJFunctor(boost.detail.function.basic_vtable_j.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackMFunctor(boost.detail.function.basic_vtable_m.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackBFunctor(boost.detail.function.basic_vtable_b.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackCFunctor(boost.detail.function.basic_vtable_c.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroySlotFunctionFunctor(boost.detail.function.basic_vtable_slot.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackLFunctor(boost.detail.function.basic_vtable_l.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackIFunctor(boost.detail.function.basic_vtable_i.@internal* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyTrackedFunctionFunctor(void* table, buffer.@internal* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackAFunctor(boost.detail.function.basic_vtable_a* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackGFunctor(boost.detail.function.basic_vtable_g* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackOFunctor(boost.detail.function.basic_vtable_o* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackQFunctor(boost.detail.function.basic_vtable_q* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
+  internal static unsafe void DestroyCallbackPFunctor(boost.detail.function.basic_vtable_p* table, buffer* functor) { CallManager(table, functor, functor, op.destroy_functor_tag); }
   /// <summary>
   /// Gives the manager table of the holder, bit 0 masked off.
   /// </summary>
-  internal static unsafe void* bqw(boost.gb.@internal* a)
+  internal static unsafe void* GetTrackedFunctionManager(boost.function_n_tracked.@internal* a)
   {
     return (void*)(*(int*)a & -2);
   }
@@ -113,14 +113,14 @@ internal partial class Module1
         break;
     }
   }
-  internal static unsafe void dpw(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)ManagerTypes); }
-  internal static unsafe void dtl(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 1)); }
-  internal static unsafe void dtm(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 2)); }
-  internal static unsafe void dtn(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 3)); }
-  internal static unsafe void dwi(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 4)); }
-  internal static unsafe void dwj(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 5)); }
-  internal static unsafe void dwk(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 6)); }
-  internal static unsafe void egy(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 7)); }
-  internal static unsafe void eoc(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 8)); }
-  internal static unsafe void eod(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 9)); }
+  internal static unsafe void ManageStoredFunctionPointerA(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)ManagerTypes); }
+  internal static unsafe void ManageStoredFunctionPointerB(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 1)); }
+  internal static unsafe void ManageStoredFunctionPointerC(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 2)); }
+  internal static unsafe void ManageStoredFunctionPointerD(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 3)); }
+  internal static unsafe void ManageStoredFunctionPointerE(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 4)); }
+  internal static unsafe void ManageStoredFunctionPointerF(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 5)); }
+  internal static unsafe void ManageStoredFunctionPointerG(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 6)); }
+  internal static unsafe void ManageStoredFunctionPointerH(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 7)); }
+  internal static unsafe void ManageFirstStoredFunctionPointer(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 8)); }
+  internal static unsafe void ManageSecondStoredFunctionPointer(buffer* in_buffer, buffer* out_buffer, op operation) { ManageStoredFunctionPointer(in_buffer, out_buffer, operation, (type_info*)(ManagerTypes + 9)); }
 }

@@ -11,16 +11,16 @@ namespace grt
 {
   internal struct @internal { internal struct Object { internal struct @internal { } } internal struct Value { internal struct @internal { } } }
   internal struct ValueRef { internal struct @internal { } }
-  internal struct ce { internal struct @internal { } }
+  internal struct ref_object { internal struct @internal { } }
   internal struct cf { internal struct @internal { } }
-  internal struct cq { }
-  internal struct cr { }
-  internal struct cs { internal struct @internal { } }
-  internal struct ct { }
-  internal struct cv { }
-  internal struct cw { }
+  internal struct ref_db_catalog { }
+  internal struct ref_db_table { }
+  internal struct ref_db_database_object { internal struct @internal { } }
+  internal struct ref_db_schema { }
+  internal struct ref_db_routine { }
+  internal struct ref_db_role { }
   internal struct tp { }
-  internal struct ud { }
+  internal struct ref_db_user { }
 }
 
 internal struct ActionList { }

@@ -4,25 +4,25 @@ using System;
 
 internal partial class Module1
 {
-  internal static unsafe void dsy(bec.NodeId* a, bec.NodeId* _Right)
+  internal static unsafe void CopyConstructNodeId(bec.NodeId* a, bec.NodeId* _Right)
   {
     *a = *_Right;
   }
-  internal static unsafe bec.NodeId* fac(bec.NodeId* a, bec.NodeId* _Right)
+  internal static unsafe bec.NodeId* AssignNodeId(bec.NodeId* a, bec.NodeId* _Right)
   {
     *a = *_Right;
     return a;
   }
-  internal static unsafe void edq(std.dz* _Alval, bec.MenuItem* _Pdest, bec.MenuItem* _Src)
+  internal static unsafe void ConstructMenuItemAt(std.allocator_menu_item* _Alval, bec.MenuItem* _Pdest, bec.MenuItem* _Src)
   {
-    fbp(_Pdest, _Src);
+    CopyConstructMenuItem(_Pdest, _Src);
   }
-  internal static unsafe bec.MenuItem* fbp(bec.MenuItem* a, bec.MenuItem* _Right)
+  internal static unsafe bec.MenuItem* CopyConstructMenuItem(bec.MenuItem* a, bec.MenuItem* _Right)
   {
     Buffer.MemoryCopy(_Right, a, 136, 136);
     return a;
   }
-  internal static unsafe void fbq(bec.MenuItem* a)
+  internal static unsafe void DestroyMenuItem(bec.MenuItem* a)
   {
   }
 }

@@ -19,36 +19,36 @@ internal partial class Module1
   /// <summary>
   /// Releases a shared count.
   /// </summary>
-  internal static unsafe void cfr(boost.detail.shared_count* a)
+  internal static unsafe void ReleaseSharedCount(boost.detail.shared_count* a)
   {
     var pi = *(boost.detail.sp_counted_base**)a;
     if (pi != null && --*(int*)((int)pi + 4) == 0)
     {
       CallBlock(pi, 0);
-      cfp(pi);
+      ReleaseWeakCount(pi);
     }
   }
   /// <summary>
   /// Assigns a shared count: the new one is counted before the old one is released.
   /// </summary>
-  internal static unsafe void cfh(boost.detail.shared_count.@internal* a, boost.detail.shared_count.@internal* r)
+  internal static unsafe void AssignSharedCount(boost.detail.shared_count.@internal* a, boost.detail.shared_count.@internal* r)
   {
     var pi = *(boost.detail.sp_counted_base**)r;
     if (pi == *(boost.detail.sp_counted_base**)a)
       return;
     if (pi != null)
       ++*(int*)((int)pi + 4);
-    cfr((boost.detail.shared_count*)a);
+    ReleaseSharedCount((boost.detail.shared_count*)a);
     *(boost.detail.sp_counted_base**)a = pi;
   }
-  internal static unsafe void cfi(boost.detail.sp_counted_base* pi)
+  internal static unsafe void AddWeakCount(boost.detail.sp_counted_base* pi)
   {
     ++*(int*)((int)pi + 8);
   }
   /// <summary>
   /// Releases a weak count; the last one destroys and frees the block.
   /// </summary>
-  internal static unsafe void cfp(boost.detail.sp_counted_base* pi)
+  internal static unsafe void ReleaseWeakCount(boost.detail.sp_counted_base* pi)
   {
     if (--*(int*)((int)pi + 8) == 0)
     {
@@ -56,57 +56,57 @@ internal partial class Module1
       delete(pi);
     }
   }
-  internal static unsafe void cfj(boost.detail.weak_count* a, boost.detail.shared_count* r)
+  internal static unsafe void InitWeakCountFromShared(boost.detail.weak_count* a, boost.detail.shared_count* r)
   {
     var pi = *(boost.detail.sp_counted_base**)r;
     *(boost.detail.sp_counted_base**)a = pi;
     if (pi != null)
-      cfi(pi);
+      AddWeakCount(pi);
   }
-  internal static unsafe void cyi(boost.detail.shared_count* a, boost.detail.shared_count* r)
+  internal static unsafe void SwapSharedCounts(boost.detail.shared_count* a, boost.detail.shared_count* r)
   {
     int tmp = *(int*)a;
     *(int*)a = *(int*)r;
     *(int*)r = tmp;
   }
-  internal static unsafe void edg(boost.signals2.detail.eo.invocation_state** a, boost.signals2.detail.eo.invocation_state** b)
+  internal static unsafe void SwapInvocationStatePointers(boost.signals2.detail.signal_impl.invocation_state** a, boost.signals2.detail.signal_impl.invocation_state** b)
   {
     var tmp = *a;
     *a = *b;
     *b = tmp;
   }
-  internal static unsafe bool cyo(boost.detail.shared_count* a)
+  internal static unsafe bool SharedCountIsUnique(boost.detail.shared_count* a)
   {
     int pi = *(int*)a;
     return pi != 0 && *(int*)(pi + 4) == 1;
   }
-  internal static unsafe void cze(boost.detail.sp_counted_base* self)
+  internal static unsafe void DestroyCountBlock(boost.detail.sp_counted_base* self)
   {
   }
-  internal static unsafe void egc(int px)
+  internal static unsafe void DeleteHeldObject(int px)
   {
     delete((void*)px);
   }
   /// <summary>
   /// Destroys a grouped list: its list of connection bodies at 0, then its group map at 12.
   /// </summary>
-  internal static unsafe void egk(boost.signals2.detail.ey* self)
+  internal static unsafe void DestroyGroupedList(boost.signals2.detail.grouped_list* self)
   {
-    bqd((std.fr.@internal*)self);
-    bph((std.gj.@internal*)self);
-    std.hj._Node* head = *(std.hj._Node**)((int)self + 16);
-    EraseTree(*bsi(head));
-    bpj((std.gk.@internal*)((int)self + 12));
+    ClearConnectionBodyList((std.list_shared_ptr.@internal*)self);
+    FreeConnectionBodyListHead((std.list_val_shared_ptr.@internal*)self);
+    std.tree_nod_group_map._Node* head = *(std.tree_nod_group_map._Node**)((int)self + 16);
+    EraseTree(*GroupMapParentNode(head));
+    FreeGroupMapHead((std.tree_val_shared_ptr_groups.@internal*)((int)self + 12));
   }
   /// <summary>
   /// Frees every node of a map subtree.
   /// </summary>
-  internal static unsafe void EraseTree(std.hj._Node* node)
+  internal static unsafe void EraseTree(std.tree_nod_group_map._Node* node)
   {
-    while (*bsg(node) == 0)
+    while (*GroupMapNodeIsHead(node) == 0)
     {
-      EraseTree(*bsj(node));
-      std.hj._Node* left = *bsh(node);
+      EraseTree(*GroupMapRightNode(node));
+      std.tree_nod_group_map._Node* left = *GroupMapLeftNode(node);
       delete(node);
       node = left;
     }
@@ -114,15 +114,15 @@ internal partial class Module1
   /// <summary>
   /// Destroys an invocation state: its two shared pointers.
   /// </summary>
-  internal static unsafe void ehj(boost.signals2.detail.eo.invocation_state* self)
+  internal static unsafe void DestroyInvocationState(boost.signals2.detail.signal_impl.invocation_state* self)
   {
-    cfr((boost.detail.shared_count*)((int)self + 4));
-    cfr((boost.detail.shared_count*)((int)self + 12));
+    ReleaseSharedCount((boost.detail.shared_count*)((int)self + 4));
+    ReleaseSharedCount((boost.detail.shared_count*)((int)self + 12));
   }
   /// <summary>
   /// True when one of the slot's tracked weak pointers has expired.
   /// </summary>
-  internal static unsafe bool cyc(boost.signals2.slot_base* self)
+  internal static unsafe bool SlotExpired(boost.signals2.slot_base* self)
   {
     for (int p = *(int*)self; p != *(int*)((int)self + 4); p += 8)
     {
@@ -132,42 +132,42 @@ internal partial class Module1
     }
     return false;
   }
-  internal static unsafe void cyl(boost.signals2.mutex* m)
+  internal static unsafe void LockMutex(boost.signals2.mutex* m)
   {
     while (Interlocked.CompareExchange(ref *(int*)m, 1, 0) != 0)
       Thread.Yield();
   }
-  internal static unsafe void cyk(boost.signals2.mutex* m)
+  internal static unsafe void UnlockMutex(boost.signals2.mutex* m)
   {
     Volatile.Write(ref *(int*)m, 0);
   }
   /// <summary>
   /// Copy-constructs a connection: the same body, one more weak count.
   /// </summary>
-  internal static unsafe void eey(boost.signals2.connection* a, boost.signals2.connection* _Right)
+  internal static unsafe void CopyConstructConnection(boost.signals2.connection* a, boost.signals2.connection* _Right)
   {
     *(int*)a = *(int*)_Right;
-    cfj((boost.detail.weak_count*)((int)a + 4), (boost.detail.shared_count*)((int)_Right + 4));
+    InitWeakCountFromShared((boost.detail.weak_count*)((int)a + 4), (boost.detail.shared_count*)((int)_Right + 4));
   }
-  internal static unsafe void czg(boost.signals2.connection* a)
+  internal static unsafe void DestroyConnection(boost.signals2.connection* a)
   {
     var pi = *(boost.detail.sp_counted_base**)((int)a + 4);
     if (pi != null)
-      cfp(pi);
+      ReleaseWeakCount(pi);
   }
-  internal static unsafe void doo(boost.signals2.detail.tracked_objects_visitor* visitor, sbyte** t)
+  internal static unsafe void VisitStringReference(boost.signals2.detail.tracked_objects_visitor* visitor, sbyte** t)
   {
     VisitStringPointer(visitor, t, null);
   }
-  internal static unsafe void dot(boost.signals2.detail.tracked_objects_visitor* visitor, ActionList** t)
+  internal static unsafe void VisitActionListReference(boost.signals2.detail.tracked_objects_visitor* visitor, ActionList** t)
   {
     VisitActionListPointer(visitor, t, null);
   }
-  internal static unsafe void dpd(boost.signals2.detail.tracked_objects_visitor* visitor, boost.bc* t)
+  internal static unsafe void VisitTrackedObjectPointer(boost.signals2.detail.tracked_objects_visitor* visitor, boost.function_tracked* t)
   {
     VisitRawPointer(visitor, t);
   }
-  internal static unsafe void ehl(boost.signals2.detail.tracked_objects_visitor* visitor, boost.bc* t)
+  internal static unsafe void VisitTrackedObjectReference(boost.signals2.detail.tracked_objects_visitor* visitor, boost.function_tracked* t)
   {
     VisitTrackedObject(visitor, &t, null);
   }

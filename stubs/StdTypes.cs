@@ -7,87 +7,87 @@ namespace std
   internal struct _Container_base0 { internal struct @internal { } }
   internal struct _Iterator_base0 { internal struct @internal { } }
   internal struct _Nonscalar_ptr_iterator_tag { }
-  internal struct ao { internal struct @internal { } }
-  internal struct ar { }
-  internal struct at { internal struct @internal { } }
-  internal struct az { internal int node; internal struct @internal { } }
-  internal struct ba { internal struct @internal { } }
-  internal struct bb { internal struct @internal { } }
-  internal struct bd { internal struct @internal { } }
-  internal struct bg { internal int node; }
-  internal struct bh { internal struct @internal { } }
-  internal struct bo { internal struct @internal { } }
-  internal struct cg { internal struct @internal { } }
-  internal struct ch { internal struct @internal { } }
-  internal struct dc { }
-  internal struct dd { internal struct @internal { } }
-  internal struct de { internal struct @internal { } }
-  internal struct dg { internal struct @internal { } }
-  internal struct dq { }
-  internal struct du { internal struct @internal { } }
-  internal struct dz { internal struct @internal { } }
-  internal struct eb { internal struct @internal { } }
-  internal struct ed { internal struct @internal { } }
-  internal struct el { internal struct @internal { } }
-  internal struct em { }
-  internal struct en { internal struct @internal { } }
-  internal struct ep { internal struct @internal { } }
-  internal struct eq { internal struct @internal { } }
-  internal struct er { internal struct @internal { } }
-  internal struct es { internal struct @internal { } }
-  internal struct et { internal struct @internal { } internal struct _Node { internal struct @internal { } } }
-  internal struct ez { internal struct @internal { } internal struct _Node { internal struct @internal { } } }
-  internal struct fa { internal struct @internal { } }
-  internal struct fc { internal struct @internal { } }
-  internal struct fd { internal struct @internal { } }
-  internal struct fp { internal struct @internal { } }
-  internal struct fq { internal struct @internal { } }
-  internal struct fr { internal struct @internal { } }
-  internal struct fs { internal struct @internal { } }
-  internal struct fu { internal struct @internal { } }
-  internal struct fw { internal struct @internal { } }
-  internal struct gc { internal struct @internal { } }
-  internal struct gg { internal struct @internal { } }
-  internal struct gi { internal struct @internal { } }
-  internal struct gj { internal struct @internal { } }
-  internal struct gk { internal struct @internal { } }
-  internal struct gm { internal struct @internal { } }
-  internal struct gn { internal struct _Node { internal struct @internal { } } }
-  internal struct go { internal struct @internal { } }
-  internal struct gr { internal struct @internal { } }
-  internal struct gt { internal struct @internal { } }
-  internal struct gw { internal struct @internal { } }
-  internal struct gy { internal struct @internal { } }
-  internal struct ha { }
-  internal struct hb { }
-  internal struct hf { }
-  internal struct hg { }
-  internal struct hj { internal struct _Node { } }
-  internal struct hk { }
-  internal struct hn { }
-  internal struct hr { }
-  internal struct hx { }
-  internal struct hy { }
-  internal struct hz { internal struct @internal { } }
-  internal struct ii { }
-  internal struct io { }
-  internal struct lq { }
-  internal struct pt { }
-  internal struct pv { }
-  internal struct sm { }
-  internal struct ss { }
-  internal struct st { }
-  internal struct su { }
-  internal struct sv { }
-  internal struct sw { }
-  internal struct sy { }
-  internal struct td { internal int node; }
-  internal struct te { }
-  internal struct tg { }
-  internal struct th { }
-  internal struct ti { internal struct _Node { } }
-  internal struct tj { }
-  internal struct tk { }
+  internal struct vector_int_const_iterator { internal struct @internal { } }
+  internal struct vector_node_id { }
+  internal struct @string { internal struct @internal { } }
+  internal struct list_pair_uint_int_const_iterator { internal int node; internal struct @internal { } }
+  internal struct list_string_const_iterator { internal struct @internal { } }
+  internal struct list_connection_body_iterator { internal struct @internal { } }
+  internal struct vector_string_const_iterator { internal struct @internal { } }
+  internal struct tree_group_map_const_iterator { internal int node; }
+  internal struct list_connection_body_const_iterator { internal struct @internal { } }
+  internal struct list_shared_ptr_const_iterator { internal struct @internal { } }
+  internal struct vector_string { internal struct @internal { } }
+  internal struct list_string { internal struct @internal { } }
+  internal struct vector_menu_item { }
+  internal struct vector_int { internal struct @internal { } }
+  internal struct vector_int_iterator { internal struct @internal { } }
+  internal struct list_pair_uint_int { internal struct @internal { } }
+  internal struct vector_node_id_const_iterator { }
+  internal struct allocator_string { internal struct @internal { } }
+  internal struct allocator_menu_item { internal struct @internal { } }
+  internal struct allocator_int { internal struct @internal { } }
+  internal struct allocator_pair_uint_int { internal struct @internal { } }
+  internal struct vector_val_string { internal struct @internal { } }
+  internal struct vector_val_menu_item { }
+  internal struct vector_val_int { internal struct @internal { } }
+  internal struct list_pair_uint_int_iterator { internal struct @internal { } }
+  internal struct list_val_pair_uint_int { internal struct @internal { } }
+  internal struct list_string_iterator { internal struct @internal { } }
+  internal struct list_val_string { internal struct @internal { } }
+  internal struct list_nod_string { internal struct @internal { } internal struct _Node { internal struct @internal { } } }
+  internal struct list_nod_pair_uint_int { internal struct @internal { } internal struct _Node { internal struct @internal { } } }
+  internal struct allocator_list_node_pair_uint_int { internal struct @internal { } }
+  internal struct allocator_list_node_string { internal struct @internal { } }
+  internal struct list_string_unchecked_iterator { internal struct @internal { } }
+  internal struct map_shared_ptr_groups { internal struct @internal { } }
+  internal struct list_shared_ptr_iterator { internal struct @internal { } }
+  internal struct list_shared_ptr { internal struct @internal { } }
+  internal struct tree_shared_ptr_groups { internal struct @internal { } }
+  internal struct list_connection_body { internal struct @internal { } }
+  internal struct list_pair_uint_int_unchecked_iterator { internal struct @internal { } }
+  internal struct pair_slot_meta_group_optional_int { internal struct @internal { } }
+  internal struct pair_base_slot_meta_group_optional_int { internal struct @internal { } }
+  internal struct vector_weak_ptr { internal struct @internal { } }
+  internal struct list_val_shared_ptr { internal struct @internal { } }
+  internal struct tree_val_shared_ptr_groups { internal struct @internal { } }
+  internal struct list_val_connection_body { internal struct @internal { } }
+  internal struct list_nod_shared_ptr { internal struct _Node { internal struct @internal { } } }
+  internal struct list_connection_body_unchecked_iterator { internal struct @internal { } }
+  internal struct vector_val_weak_ptr { internal struct @internal { } }
+  internal struct allocator_list_node_shared_ptr { internal struct @internal { } }
+  internal struct allocator_tree_node_shared_ptr_groups { internal struct @internal { } }
+  internal struct list_shared_ptr_unchecked_iterator { internal struct @internal { } }
+  internal struct tree_group_map { }
+  internal struct tree_group_map_iterator { }
+  internal struct pair_group_key_list_iterator { }
+  internal struct pair_base_group_key_list_iterator { }
+  internal struct tree_nod_group_map { internal struct _Node { } }
+  internal struct tree_val_group_map { }
+  internal struct tree_group_map_unchecked_iterator { }
+  internal struct allocator_pair_group_key_list_iterator { }
+  internal struct pair_group_map_iterator_bool { }
+  internal struct pair_base_group_map_iterator_bool { }
+  internal struct allocator_weak_ptr { internal struct @internal { } }
+  internal struct pair_uint_int { }
+  internal struct pair_base_uint_int { }
+  internal struct vector_connection { }
+  internal struct vector_val_node_id { }
+  internal struct allocator_node_id { }
+  internal struct vector_node_id_iterator { }
+  internal struct vector_connection_const_iterator { }
+  internal struct vector_menu_item_const_iterator { }
+  internal struct vector_menu_item_iterator { }
+  internal struct vector_connection_iterator { }
+  internal struct allocator_connection { }
+  internal struct vector_val_connection { }
+  internal struct list_int_const_iterator { internal int node; }
+  internal struct list_int { }
+  internal struct list_val_int { }
+  internal struct allocator_list_node_int { }
+  internal struct list_nod_int { internal struct _Node { } }
+  internal struct list_int_iterator { }
+  internal struct list_int_unchecked_iterator { }
 }
 
 internal struct type_info { }

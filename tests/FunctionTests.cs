@@ -28,40 +28,40 @@ public unsafe class FunctionTests
     [Fact]
     public void AssignedHolderGetsTheFunctionPointerThroughCloneAndClearingDestroysIt()
     {
-        int table = (int)Table(&Module1.dpw);
+        int table = (int)Table(&Module1.ManageStoredFunctionPointerA);
         byte* source = Holder(table, 0x1234);
         byte* target = Holder(-1, 0);
-        Module1.InitSlotFunction((boost.cm*)target);
+        Module1.InitSlotFunction((boost.function_slot*)target);
         Assert.Equal(0, *(int*)target);
-        Module1.bmf((boost.cm.@internal*)target, (boost.cm.@internal*)source);
+        Module1.AssignSlotFunction((boost.function_slot.@internal*)target, (boost.function_slot.@internal*)source);
         Assert.Equal(table, *(int*)target);
         Assert.Equal(0x1234, *(int*)(target + 8));
         Assert.Equal(0x1234, *(int*)(source + 8));
-        Module1.bkg((boost.dn.@internal*)target);
+        Module1.ClearSlotFunction((boost.function_n_slot.@internal*)target);
         Assert.Equal(0, *(int*)target);
         Assert.Equal(0, *(int*)(target + 8));
     }
 
     static readonly Assign[] AssignForms =
     {
-        (t, s) => Module1.bjh((boost.ax.@internal*)t, (boost.ax.@internal*)s),
-        (t, s) => Module1.bkj((boost.ay.@internal*)t, (boost.ay.@internal*)s),
-        (t, s) => Module1.bmb((boost.ck.@internal*)t, (boost.ck.@internal*)s),
-        (t, s) => Module1.bmd((boost.cl.@internal*)t, (boost.cl.@internal*)s),
-        (t, s) => Module1.bmf((boost.cm.@internal*)t, (boost.cm.@internal*)s),
-        (t, s) => Module1.bmh((boost.cn.@internal*)t, (boost.cn.@internal*)s),
-        (t, s) => Module1.AssignFunction((boost.pd*)t, (boost.pd*)s),
-        (t, s) => Module1.AssignCallbackE((boost.pe*)t, (boost.pe*)s),
-        (t, s) => Module1.AssignCallbackF((boost.pf*)t, (boost.pf*)s),
-        (t, s) => Module1.AssignFunction((boost.to*)t, (boost.to*)s),
-        (t, s) => Module1.eby((boost.gh*)t, (boost.gh*)s),
-        (t, s) => Module1.efa((boost.bc*)t, (boost.bc*)s),
+        (t, s) => Module1.AssignCallbackH((boost.function_h.@internal*)t, (boost.function_h.@internal*)s),
+        (t, s) => Module1.AssignCallbackI((boost.function_i.@internal*)t, (boost.function_i.@internal*)s),
+        (t, s) => Module1.AssignCallbackB((boost.function_b.@internal*)t, (boost.function_b.@internal*)s),
+        (t, s) => Module1.AssignCallbackC((boost.function_c.@internal*)t, (boost.function_c.@internal*)s),
+        (t, s) => Module1.AssignSlotFunction((boost.function_slot.@internal*)t, (boost.function_slot.@internal*)s),
+        (t, s) => Module1.AssignCallbackL((boost.function_l.@internal*)t, (boost.function_l.@internal*)s),
+        (t, s) => Module1.AssignFunction((boost.function_d*)t, (boost.function_d*)s),
+        (t, s) => Module1.AssignCallbackE((boost.function_e*)t, (boost.function_e*)s),
+        (t, s) => Module1.AssignCallbackF((boost.function_f*)t, (boost.function_f*)s),
+        (t, s) => Module1.AssignFunction((boost.function_p*)t, (boost.function_p*)s),
+        (t, s) => Module1.InitOrAssignCallbackG((boost.function_g*)t, (boost.function_g*)s),
+        (t, s) => Module1.AssignTrackedFunction((boost.function_tracked*)t, (boost.function_tracked*)s),
     };
 
     [Fact]
     public void EveryAssignFormClonesANonTrivialFunctorCopiesATrivialOneAsBytesAndEmptiesTheTargetForAnEmptySourceButNotForItself()
     {
-        int table = (int)Table(&Module1.dtl);
+        int table = (int)Table(&Module1.ManageStoredFunctionPointerB);
         foreach (Assign assign in AssignForms)
         {
             byte* target = Holder(table, 7);
@@ -93,26 +93,26 @@ public unsafe class FunctionTests
 
     static readonly Clear[] ClearForms =
     {
-        h => Module1.bim((boost.ax.@internal*)h),
-        h => Module1.bin((boost.cd.@internal*)h),
-        h => Module1.bix((boost.cp.@internal*)h),
-        h => Module1.biy((boost.ay.@internal*)h),
-        h => Module1.DestroyCallbackB((boost.ck*)h),
-        h => Module1.DestroyCallbackC((boost.cl*)h),
-        h => Module1.bkg((boost.dn.@internal*)h),
-        h => Module1.bkh((boost.dp.@internal*)h),
-        h => Module1.boi((boost.bc.@internal*)h),
-        h => Module1.DestroyCallbackA((boost.sj*)h),
-        h => Module1.DestroyCallbackG((boost.gh*)h),
-        h => Module1.DestroyFunction((boost.cx*)h),
-        h => Module1.DestroyFunction((boost.tq*)h),
-        h => Module1.DestroyFunction((boost.to*)h),
+        h => Module1.DestroyCallbackH((boost.function_h.@internal*)h),
+        h => Module1.DestroyCallbackJ((boost.function_j.@internal*)h),
+        h => Module1.DestroyCallbackM((boost.function_m.@internal*)h),
+        h => Module1.DestroyCallbackI((boost.function_i.@internal*)h),
+        h => Module1.DestroyCallbackB((boost.function_b*)h),
+        h => Module1.DestroyCallbackC((boost.function_c*)h),
+        h => Module1.ClearSlotFunction((boost.function_n_slot.@internal*)h),
+        h => Module1.ClearCallbackL((boost.function_n_l.@internal*)h),
+        h => Module1.DestroyTrackedFunction((boost.function_tracked.@internal*)h),
+        h => Module1.DestroyCallbackA((boost.function_a*)h),
+        h => Module1.DestroyCallbackG((boost.function_g*)h),
+        h => Module1.DestroyFunction((boost.function_o*)h),
+        h => Module1.DestroyFunction((boost.function_q*)h),
+        h => Module1.DestroyFunction((boost.function_p*)h),
     };
 
     [Fact]
     public void EveryClearFormDestroysANonTrivialFunctorLeavesATrivialOneAndEndsEmptyOnce()
     {
-        int table = (int)Table(&Module1.dtm);
+        int table = (int)Table(&Module1.ManageStoredFunctionPointerC);
         foreach (Clear clear in ClearForms)
         {
             byte* holder = Holder(table, 0x1234);
@@ -133,22 +133,22 @@ public unsafe class FunctionTests
     [Fact]
     public void ManagerWordIsReadWithBitZeroMaskedOff()
     {
-        int table = (int)Table(&Module1.dtn);
+        int table = (int)Table(&Module1.ManageStoredFunctionPointerD);
         byte* h = Holder(table | 1, 0);
-        Assert.Equal(table, (int)Module1.bmm((boost.db.@internal*)h));
-        Assert.Equal(table, (int)Module1.bmx((boost.dh.@internal*)h));
-        Assert.Equal(table, (int)Module1.bni((boost.di.@internal*)h));
-        Assert.Equal(table, (int)Module1.bnk((boost.dl.@internal*)h));
-        Assert.Equal(table, (int)Module1.bnm((boost.dm.@internal*)h));
-        Assert.Equal(table, (int)Module1.bno((boost.dn.@internal*)h));
-        Assert.Equal(table, (int)Module1.bnq((boost.dp.@internal*)h));
-        Assert.Equal(table, (int)Module1.bns((boost.ds.@internal*)h));
-        Assert.Equal(table, (int)Module1.bqw((boost.gb.@internal*)h));
-        Assert.Equal(table, (int)Module1.dzl((boost.gl*)h));
-        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.sk*)h));
-        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.dr*)h));
-        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.tr*)h));
-        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.ts*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackHManager((boost.function_n_h.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackJManager((boost.function_n_j.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackMManager((boost.function_n_m.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackBManager((boost.function_n_b.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackCManager((boost.function_n_c.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetSlotFunctionManager((boost.function_n_slot.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackLManager((boost.function_n_l.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackIManager((boost.function_n_i.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetTrackedFunctionManager((boost.function_n_tracked.@internal*)h));
+        Assert.Equal(table, (int)Module1.GetCallbackGManager((boost.function_n_g*)h));
+        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.function_n_a*)h));
+        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.function_n_o*)h));
+        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.function_n_q*)h));
+        Assert.Equal(table, (int)Module1.GetFunctionManager((boost.function_n_p*)h));
     }
 
     [Fact]
@@ -182,7 +182,7 @@ public unsafe class FunctionTests
             (nint)(delegate*<buffer*, buffer*, op, tag, void>)&Module1.ManageFunctionPointerE,
             (nint)(delegate*<buffer*, buffer*, op, tag, void>)&Module1.ManageFunctionPointerF,
             (nint)(delegate*<buffer*, buffer*, op, tag, void>)&Module1.ManageFunctionPointerG,
-            (nint)(delegate*<buffer*, buffer*, op, tag, void>)&Module1.egx,
+            (nint)(delegate*<buffer*, buffer*, op, tag, void>)&Module1.ManageFunctionPointerH,
             (nint)(delegate*<buffer*, buffer*, op, tag, void>)&Module1.ManageFirstFunctionPointer,
             (nint)(delegate*<buffer*, buffer*, op, tag, void>)&Module1.ManageSecondFunctionPointer,
         };

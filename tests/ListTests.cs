@@ -48,13 +48,13 @@ public unsafe class ListTests
     [Fact]
     public void IntListInsertsBeforeEndWalksForwardAndBackAndClearsToAnEmptyRing()
     {
-        var list = (std.te*)EmptyList(12);
-        std.td end, at;
+        var list = (std.list_int*)EmptyList(12);
+        std.list_int_const_iterator end, at;
         int made = 0;
         ListEnd(list, &end);
         for (int v = 1; v <= 3; v++)
-            ListInsert(list, (std.tj*)&made, end, &v);
-        Assert.Equal(3, *IteratorValue((std.td*)&made));
+            ListInsert(list, (std.list_int_iterator*)&made, end, &v);
+        Assert.Equal(3, *IteratorValue((std.list_int_const_iterator*)&made));
         Assert.Equal(3u, ListSize(list));
         Assert.False(ListEmpty(list));
         Assert.Equal(1073741823u, ListMaxSize(list));
@@ -67,7 +67,7 @@ public unsafe class ListTests
         ClearList(list);
         Assert.Empty(Ring((byte*)list));
         Assert.True(ListEmpty(list));
-        FreeListHead((std.tg*)list);
+        FreeListHead((std.list_val_int*)list);
     }
 
     [Fact]
@@ -76,23 +76,23 @@ public unsafe class ListTests
         byte* list = EmptyList(16);
         long pair = 7 | ((long)-1 << 32);
         int made = 0, first = 0, begin = 0;
-        edb((std.dg*)list, (std.ep*)&made, new std.az { node = *(int*)list }, (std.ii*)&pair);
+        PairListInsert((std.list_pair_uint_int*)list, (std.list_pair_uint_int_iterator*)&made, new std.list_pair_uint_int_const_iterator { node = *(int*)list }, (std.pair_uint_int*)&pair);
         pair = 8;
-        edb((std.dg*)list, (std.ep*)&made, new std.az { node = *(int*)list }, (std.ii*)&pair);
+        PairListInsert((std.list_pair_uint_int*)list, (std.list_pair_uint_int_iterator*)&made, new std.list_pair_uint_int_const_iterator { node = *(int*)list }, (std.pair_uint_int*)&pair);
         pair = 0;
         Assert.Equal(new[] { 7, 8 }, Ring(list));
-        bli((std.dg.@internal*)list, (std.ep.@internal*)&first);
-        std.ii* value = GetHeadNode((std.fw*)&first);
+        PairListBegin((std.list_pair_uint_int.@internal*)list, (std.list_pair_uint_int_iterator.@internal*)&first);
+        std.pair_uint_int* value = GetHeadNode((std.list_pair_uint_int_unchecked_iterator*)&first);
         Assert.Equal(7u, *(uint*)value);
         Assert.Equal(-1, *((int*)value + 1));
-        Assert.Equal(8u, *(uint*)GetHeadNode((std.fw*)&made));
-        ListBegin((std.dg*)list, (std.ep*)&begin);
+        Assert.Equal(8u, *(uint*)GetHeadNode((std.list_pair_uint_int_unchecked_iterator*)&made));
+        ListBegin((std.list_pair_uint_int*)list, (std.list_pair_uint_int_iterator*)&begin);
         Assert.Equal(**(int**)list, begin);
-        Assert.False(dzq((std.dg*)list));
-        bmr((std.dg.@internal*)list);
+        Assert.False(PairListEmpty((std.list_pair_uint_int*)list));
+        ClearPairList((std.list_pair_uint_int.@internal*)list);
         Assert.Empty(Ring(list));
-        Assert.True(dzq((std.dg*)list));
-        bll((std.eq.@internal*)list);
+        Assert.True(PairListEmpty((std.list_pair_uint_int*)list));
+        FreePairListHead((std.list_val_pair_uint_int.@internal*)list);
     }
 
     [Fact]
@@ -101,33 +101,33 @@ public unsafe class ListTests
         byte* list = EmptyList(36);
         Native.String(Append(list, 36) + 8, "short");
         Native.String(Append(list, 36) + 8, "a text past sixteen bytes");
-        var self = (std.ch.@internal*)list;
+        var self = (std.list_string.@internal*)list;
         int begin = 0, end = 0, at = 0, last = 0;
-        ListBegin((std.ch*)list, (std.ba*)&begin);
-        ListEnd((std.ch*)list, (std.ba*)&end);
-        bmy(self, (std.er.@internal*)&at);
-        blq(self, (std.er.@internal*)&last);
+        ListBegin((std.list_string*)list, (std.list_string_const_iterator*)&begin);
+        ListEnd((std.list_string*)list, (std.list_string_const_iterator*)&end);
+        StringListBegin(self, (std.list_string_iterator.@internal*)&at);
+        StringListEnd(self, (std.list_string_iterator.@internal*)&last);
         Assert.Equal(begin, at);
         Assert.Equal(*(int*)list, end);
         Assert.Equal(end, last);
         var seen = new List<string>();
-        for (var it = (std.ba.@internal*)&at; bjz(it, (std.ba.@internal*)&end); bjy(it))
-            seen.Add(MasterFilterStringToManaged((std.at*)bjx(it)));
+        for (var it = (std.list_string_const_iterator.@internal*)&at; StringListIteratorNotEqual(it, (std.list_string_const_iterator.@internal*)&end); StringListIteratorIncrement(it))
+            seen.Add(MasterFilterStringToManaged((std.@string*)StringListIteratorDeref(it)));
         Assert.Equal(new[] { "short", "a text past sixteen bytes" }, seen);
-        Assert.Equal(2u, ListSize((std.ch*)list));
-        Assert.False(bmz(self));
-        bna(self);
+        Assert.Equal(2u, ListSize((std.list_string*)list));
+        Assert.False(StringListEmpty(self));
+        ClearStringList(self);
         Assert.Empty(Ring(list));
-        Assert.True(bmz(self));
+        Assert.True(StringListEmpty(self));
     }
 
     /// <summary>
-    /// A count block whose table disposes with efc (deleting the held object) and destroys with efj.
+    /// A count block whose table disposes with DisposeHeldObject (deleting the held object) and destroys with DestroyObjectCountBlock.
     /// </summary>
     static byte* CountBlock(int use, int weak)
     {
         byte* table = Native.Alloc(8), block = Native.Alloc(16);
-        delegate*<boost.detail.sz*, void> dispose = &efc, destroy = &efj;
+        delegate*<boost.detail.sp_counted_impl_p_connection_body*, void> dispose = &DisposeHeldObject, destroy = &DestroyObjectCountBlock;
         *(int*)table = (int)dispose;
         *(int*)(table + 4) = (int)destroy;
         *(int*)block = (int)table;
@@ -148,16 +148,16 @@ public unsafe class ListTests
         b[3] = (int)last;
         int at = 0, end = *(int*)list;
         var objects = new List<int>();
-        var it = (std.bo.@internal*)&at;
-        for (bpf((std.fr.@internal*)list, (std.fq.@internal*)it); bom(it, (std.bo.@internal*)&end); bol((std.fq.@internal*)it))
-            objects.Add(*(int*)bpl(it));
+        var it = (std.list_shared_ptr_const_iterator.@internal*)&at;
+        for (ConnectionBodyListBegin((std.list_shared_ptr.@internal*)list, (std.list_shared_ptr_iterator.@internal*)it); ConnectionBodyIteratorNotEqual(it, (std.list_shared_ptr_const_iterator.@internal*)&end); ConnectionBodyIteratorIncrement((std.list_shared_ptr_iterator.@internal*)it))
+            objects.Add(*(int*)ConnectionBodyIteratorDeref(it));
         end = 0;
-        btv((std.fu*)list, (std.bb*)&end);
+        ConnectionBodyListEnd((std.list_connection_body*)list, (std.list_connection_body_iterator*)&end);
         Assert.Equal(*(int*)list, end);
-        for (bon((std.fu*)list, (std.bb*)&at); bor((std.bh.@internal*)&at, (std.bh.@internal*)&end); boo((std.bb.@internal*)&at))
-            objects.Add(*(int*)bpq((std.bh*)&at));
+        for (GroupedBodyListBegin((std.list_connection_body*)list, (std.list_connection_body_iterator*)&at); GroupedBodyIteratorNotEqual((std.list_connection_body_const_iterator.@internal*)&at, (std.list_connection_body_const_iterator.@internal*)&end); GroupedBodyIteratorIncrement((std.list_connection_body_iterator.@internal*)&at))
+            objects.Add(*(int*)GroupedBodyIteratorDeref((std.list_connection_body_const_iterator*)&at));
         Assert.Equal(new[] { 101, 102, 101, 102 }, objects);
-        bpg((std.fr.@internal*)list);
+        DestroyConnectionBodyList((std.list_shared_ptr.@internal*)list);
         Assert.Empty(Ring(list));
         Assert.Equal(1, *(int*)(shared + 4));
         Assert.Equal(0, *(int*)(last + 4));
@@ -171,11 +171,11 @@ public unsafe class ListTests
         int made = 0, begin = 0;
         foreach (int v in new[] { 2, 1, 3 })
         {
-            ListBegin((std.te*)ints, (std.td*)&begin);
-            ListInsert((std.te*)ints, (std.tj*)&made, new std.td { node = v == 1 ? begin : *(int*)ints }, &v);
+            ListBegin((std.list_int*)ints, (std.list_int_const_iterator*)&begin);
+            ListInsert((std.list_int*)ints, (std.list_int_iterator*)&made, new std.list_int_const_iterator { node = v == 1 ? begin : *(int*)ints }, &v);
             long pair = v;
-            bli((std.dg.@internal*)pairs, (std.ep.@internal*)&begin);
-            edb((std.dg*)pairs, (std.ep*)&made, new std.az { node = v == 1 ? begin : *(int*)pairs }, (std.ii*)&pair);
+            PairListBegin((std.list_pair_uint_int.@internal*)pairs, (std.list_pair_uint_int_iterator.@internal*)&begin);
+            PairListInsert((std.list_pair_uint_int*)pairs, (std.list_pair_uint_int_iterator*)&made, new std.list_pair_uint_int_const_iterator { node = v == 1 ? begin : *(int*)pairs }, (std.pair_uint_int*)&pair);
         }
         Assert.Equal(new[] { 1, 2, 3 }, Ring(ints));
         Assert.Equal(new[] { 1, 2, 3 }, Ring(pairs));
@@ -185,10 +185,10 @@ public unsafe class ListTests
     public void ClearingAnEmptyListOfEachKindLeavesItsHeadLinkedToItself()
     {
         byte* ints = EmptyList(12), pairs = EmptyList(16), strings = EmptyList(36), bodies = EmptyList(16);
-        ClearList((std.te*)ints);
-        bmr((std.dg.@internal*)pairs);
-        bna((std.ch.@internal*)strings);
-        bpg((std.fr.@internal*)bodies);
+        ClearList((std.list_int*)ints);
+        ClearPairList((std.list_pair_uint_int.@internal*)pairs);
+        ClearStringList((std.list_string.@internal*)strings);
+        DestroyConnectionBodyList((std.list_shared_ptr.@internal*)bodies);
         foreach (var list in new[] { (int)ints, (int)pairs, (int)strings, (int)bodies })
             Assert.Empty(Ring((byte*)list));
     }
@@ -196,45 +196,45 @@ public unsafe class ListTests
     /// <summary>
     /// An empty map: a 32-byte head, flagged as the head, linked to itself.
     /// </summary>
-    static std.ha* EmptyMap()
+    static std.tree_group_map* EmptyMap()
     {
         byte* map = Native.Alloc(16), head = Native.Alloc(32);
         *(int*)head = *(int*)(head + 4) = *(int*)(head + 8) = (int)head;
         head[29] = 1;
         *(int*)(map + 4) = (int)head;
-        return (std.ha*)map;
+        return (std.tree_group_map*)map;
     }
 
     /// <summary>
     /// A (group key, list position) value; the group is set only for the grouped kind (1).
     /// </summary>
-    static std.gc* Key(int kind, int group, int position = 0)
+    static std.pair_slot_meta_group_optional_int* Key(int kind, int group, int position = 0)
     {
         int* value = (int*)Native.Alloc(16);
         value[0] = kind;
         value[1] = kind == 1 ? 1 : 0;
         value[2] = group;
         value[3] = position;
-        return (std.gc*)value;
+        return (std.pair_slot_meta_group_optional_int*)value;
     }
 
-    static int Insert(std.ha* map, std.gc* value, out bool inserted)
+    static int Insert(std.tree_group_map* map, std.pair_slot_meta_group_optional_int* value, out bool inserted)
     {
         long pair = 0;
-        edl(map, (std.hx*)&pair, (std.hf*)value);
+        GroupMapInsert(map, (std.pair_group_map_iterator_bool*)&pair, (std.pair_group_key_list_iterator*)value);
         inserted = ((byte*)&pair)[4] != 0;
         return (int)pair;
     }
 
-    static int Head(std.ha* map) => *(int*)((byte*)map + 4);
+    static int Head(std.tree_group_map* map) => *(int*)((byte*)map + 4);
 
     /// <summary>
     /// Kind * 1000 + group of each node, stepping down from the head back to it.
     /// </summary>
-    static int[] Downward(std.ha* map)
+    static int[] Downward(std.tree_group_map* map)
     {
         var keys = new List<int>();
-        for (int at = Head(map); edu((std.hb*)&at) != null && at != Head(map);)
+        for (int at = Head(map); GroupMapIteratorDecrement((std.tree_group_map_iterator*)&at) != null && at != Head(map);)
             keys.Add(*(int*)(at + 12) * 1000 + *(int*)(at + 20));
         return keys.ToArray();
     }
@@ -242,47 +242,47 @@ public unsafe class ListTests
     [Fact]
     public void GroupMapInsertsInBothFormsFindsBoundsAndStepsDownFromTheLargest()
     {
-        std.ha* map = EmptyMap();
+        std.tree_group_map* map = EmptyMap();
         int five = Insert(map, Key(1, 5), out bool inserted), front = 0, lower = 0, upper = 0;
         Assert.True(inserted);
         foreach (int group in new[] { 2, 3, 9, 7 })
             Insert(map, Key(1, group), out inserted);
-        edl(map, (std.hb*)&front, new std.bg { node = five }, (std.hf*)Key(0, 0));
+        GroupMapInsert(map, (std.tree_group_map_iterator*)&front, new std.tree_group_map_const_iterator { node = five }, (std.pair_group_key_list_iterator*)Key(0, 0));
         Assert.Equal(five, Insert(map, Key(1, 5), out inserted));
         Assert.False(inserted);
         Assert.Equal(6, *(int*)((byte*)map + 8));
         Assert.Equal(new[] { 1009, 1007, 1005, 1003, 1002, 0 }, Downward(map));
         Assert.Equal(front, *(int*)Head(map));
-        ebm(map, (std.hb*)&lower, Key(1, 6));
-        ebn(map, (std.hb*)&upper, Key(1, 7));
+        GroupMapLowerBound(map, (std.tree_group_map_iterator*)&lower, Key(1, 6));
+        GroupMapUpperBound(map, (std.tree_group_map_iterator*)&upper, Key(1, 7));
         Assert.Equal(7, *(int*)(lower + 20));
         Assert.Equal(9, *(int*)(upper + 20));
-        Assert.Equal(268435455u, edx(map));
+        Assert.Equal(268435455u, GroupMapMaxSize(map));
     }
 
     [Fact]
     public void GroupKeysOrderByKindFirstAndByGroupOnlyWithinGrouped()
     {
-        std.ha* map = EmptyMap();
+        std.tree_group_map* map = EmptyMap();
         foreach (var key in new[] { Key(2, 1), Key(0, 9), Key(1, 100), Key(1, 3) })
             Insert(map, key, out _);
         Assert.Equal(new[] { 2001, 1100, 1003, 9 }, Downward(map));
-        var grouped = (boost.signals2.detail.ey*)Native.Alloc(32);
-        Assert.True(eca(grouped, Key(0, 1), Key(0, 2)));
-        Assert.True(eca(grouped, Key(2, 1), Key(2, 2)));
-        Assert.False(eca(grouped, Key(1, 1), Key(1, 2)));
-        Assert.True(eca(grouped, Key(1, 4), Key(1, 4)));
-        Assert.False(eca(grouped, Key(0, 1), Key(2, 1)));
+        var grouped = (boost.signals2.detail.grouped_list*)Native.Alloc(32);
+        Assert.True(GroupKeysEquivalent(grouped, Key(0, 1), Key(0, 2)));
+        Assert.True(GroupKeysEquivalent(grouped, Key(2, 1), Key(2, 2)));
+        Assert.False(GroupKeysEquivalent(grouped, Key(1, 1), Key(1, 2)));
+        Assert.True(GroupKeysEquivalent(grouped, Key(1, 4), Key(1, 4)));
+        Assert.False(GroupKeysEquivalent(grouped, Key(0, 1), Key(2, 1)));
     }
 
     [Fact]
     public void EqualKeysGiveTheExistingEntryInBothInsertFormsAndKeepItsPosition()
     {
-        std.ha* map = EmptyMap();
+        std.tree_group_map* map = EmptyMap();
         int five = Insert(map, Key(1, 5, 50), out _), front = Insert(map, Key(0, 1, 10), out _), hinted = 0;
         Assert.Equal(front, Insert(map, Key(0, 2, 20), out bool inserted));
         Assert.False(inserted);
-        edl(map, (std.hb*)&hinted, new std.bg { node = front }, (std.hf*)Key(1, 5, 99));
+        GroupMapInsert(map, (std.tree_group_map_iterator*)&hinted, new std.tree_group_map_const_iterator { node = front }, (std.pair_group_key_list_iterator*)Key(1, 5, 99));
         Assert.Equal(five, hinted);
         Assert.Equal(50, *(int*)(five + 24));
         Assert.Equal(10, *(int*)(front + 24));
@@ -292,14 +292,14 @@ public unsafe class ListTests
     [Fact]
     public void BoundsPastTheLastKeyOrOnAnEmptyMapGiveTheHead()
     {
-        std.ha* map = EmptyMap();
-        Assert.Equal(Head(map), (int)ecd(map, Key(1, 1)));
-        Assert.Equal(Head(map), (int)ece(map, Key(1, 1)));
+        std.tree_group_map* map = EmptyMap();
+        Assert.Equal(Head(map), (int)GroupMapLowerBoundNode(map, Key(1, 1)));
+        Assert.Equal(Head(map), (int)GroupMapUpperBoundNode(map, Key(1, 1)));
         int two = Insert(map, Key(1, 2), out _), five = Insert(map, Key(1, 5), out _);
-        Assert.Equal(Head(map), (int)ecd(map, Key(1, 9)));
-        Assert.Equal(Head(map), (int)ece(map, Key(1, 5)));
-        Assert.Equal(five, (int)ecd(map, Key(1, 5)));
-        Assert.Equal(five, (int)ece(map, Key(1, 2)));
-        Assert.Equal(two, (int)ecd(map, Key(0, 0)));
+        Assert.Equal(Head(map), (int)GroupMapLowerBoundNode(map, Key(1, 9)));
+        Assert.Equal(Head(map), (int)GroupMapUpperBoundNode(map, Key(1, 5)));
+        Assert.Equal(five, (int)GroupMapLowerBoundNode(map, Key(1, 5)));
+        Assert.Equal(five, (int)GroupMapUpperBoundNode(map, Key(1, 2)));
+        Assert.Equal(two, (int)GroupMapLowerBoundNode(map, Key(0, 0)));
     }
 }

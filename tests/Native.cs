@@ -21,7 +21,7 @@ internal static unsafe class Native
   /// <summary>
   /// Writes a 28-byte native string at s: inline below 16 bytes, else on the heap.
   /// </summary>
-  internal static std.at* String(byte* s, string text)
+  internal static std.@string* String(byte* s, string text)
   {
     byte[] bytes = Encoding.UTF8.GetBytes(text);
     byte* data = s;
@@ -36,10 +36,10 @@ internal static unsafe class Native
     data[bytes.Length] = 0;
     *(int*)(s + 16) = bytes.Length;
     *(int*)(s + 20) = capacity;
-    return (std.at*)s;
+    return (std.@string*)s;
   }
 
-  internal static std.at* String(string text)
+  internal static std.@string* String(string text)
   {
     return String(Alloc(28), text);
   }

@@ -10,9 +10,9 @@ public unsafe class PointerTests
 {
     private const int Big = 1 << 20;
 
-    private static readonly int SzTable = Table((delegate*<boost.detail.sz*, void>)&efc, (delegate*<boost.detail.sz*, void>)&efj);
-    private static readonly int IlTable = Table((delegate*<boost.detail.il*, void>)&eff, (delegate*<boost.detail.il*, void>)&efk);
-    private static readonly int ImTable = Table((delegate*<boost.detail.im*, void>)&egs, (delegate*<boost.detail.im*, void>)&egv);
+    private static readonly int SzTable = Table((delegate*<boost.detail.sp_counted_impl_p_connection_body*, void>)&DisposeHeldObject, (delegate*<boost.detail.sp_counted_impl_p_connection_body*, void>)&DestroyObjectCountBlock);
+    private static readonly int IlTable = Table((delegate*<boost.detail.sp_counted_impl_p_grouped_list*, void>)&DisposeHeldGroupedList, (delegate*<boost.detail.sp_counted_impl_p_grouped_list*, void>)&DestroyGroupedListCountBlock);
+    private static readonly int ImTable = Table((delegate*<boost.detail.sp_counted_impl_p_invocation_state*, void>)&DisposeHeldInvocationState, (delegate*<boost.detail.sp_counted_impl_p_invocation_state*, void>)&DestroyInvocationStateCountBlock);
 
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     private struct HeapInfo { public int Arena, Ordblks, Smblks, Hblks; }
@@ -55,16 +55,16 @@ public unsafe class PointerTests
         byte* held = Native.Alloc(Big);
         byte* block = Block(SzTable, 1, 1, held, Big);
         byte* shared = Pointer(held, block), copy = Pointer(null, null), weak = Pointer(null, null);
-        ecz((boost.ib*)weak, (boost.fv*)shared, default);
-        bpy((boost.fy.@internal*)copy, (boost.fy.@internal*)shared);
+        InitWeakPointerFromShared((boost.weak_ptr_connection_body_base*)weak, (boost.shared_ptr_connection_body*)shared, default);
+        AssignSharedPointer((boost.fy.@internal*)copy, (boost.fy.@internal*)shared);
         Assert.Equal(((int)held, (int)held, 2, 2), (*(int*)weak, *(int*)copy, Use(block), Weak(block)));
-        Assert.False(dzp((boost.eu*)shared));
-        DestroySharedPointer((boost.kv*)copy);
-        Assert.True(dzp((boost.eu*)shared));
+        Assert.False(InvocationStatePointerUnique((boost.shared_ptr_invocation_state*)shared));
+        DestroySharedPointer((boost.shared_ptr_connection_body_base*)copy);
+        Assert.True(InvocationStatePointerUnique((boost.shared_ptr_invocation_state*)shared));
         int big = BigBlocks();
-        dzd((boost.eu*)shared);
+        DestroyInvocationStatePointer((boost.shared_ptr_invocation_state*)shared);
         Assert.Equal((big - 1, 0, 1), (BigBlocks(), Use(block), Weak(block)));
-        AssignWeakPointer((boost.ib*)weak, (boost.ib*)Pointer(null, null));
+        AssignWeakPointer((boost.weak_ptr_connection_body_base*)weak, (boost.weak_ptr_connection_body_base*)Pointer(null, null));
         Assert.Equal(big - 2, BigBlocks());
     }
 
@@ -73,7 +73,7 @@ public unsafe class PointerTests
     {
         byte* a = Block(SzTable, 1, 3, null), b = Block(SzTable, 1, 3, null);
         byte* p = Pointer((void*)11, a), q = Pointer((void*)22, b), r = Pointer((void*)11, a), empty = Pointer(null, null);
-        AssignWeakPointer((boost.ib*)p, (boost.ib*)q);
+        AssignWeakPointer((boost.weak_ptr_connection_body_base*)p, (boost.weak_ptr_connection_body_base*)q);
         Assert.Equal((22, (int)b, 2, 4), (*(int*)p, *(int*)(p + 4), Weak(a), Weak(b)));
         AssignConnection((boost.signals2.connection*)q, (boost.signals2.connection*)r);
         AssignConnection((boost.signals2.connection*)q, (boost.signals2.connection*)r);
@@ -90,14 +90,14 @@ public unsafe class PointerTests
         byte* a = Block(SzTable, 1, 1, heldA, Big), b = Block(SzTable, 1, 1, heldB, Big);
         byte* p = Pointer(heldA, a), q = Pointer(heldB, b), empty = Pointer(null, null);
         int big = BigBlocks();
-        bpy((boost.fy.@internal*)p, (boost.fy.@internal*)q);
+        AssignSharedPointer((boost.fy.@internal*)p, (boost.fy.@internal*)q);
         Assert.Equal((big - 2, (int)heldB, (int)b, 2), (BigBlocks(), *(int*)p, *(int*)(p + 4), Use(b)));
-        bpy((boost.fy.@internal*)q, (boost.fy.@internal*)empty);
+        AssignSharedPointer((boost.fy.@internal*)q, (boost.fy.@internal*)empty);
         Assert.Equal((0, 0, 1), (*(int*)q, *(int*)(q + 4), Use(b)));
-        eap((boost.eu*)p, (boost.eu*)q);
+        SwapInvocationStatePointers((boost.shared_ptr_invocation_state*)p, (boost.shared_ptr_invocation_state*)q);
         Assert.Equal((0, 0, (int)heldB, (int)b), (*(int*)p, *(int*)(p + 4), *(int*)q, *(int*)(q + 4)));
-        ebu((boost.fx*)p);
-        ebu((boost.fx*)q);
+        DestroyGroupedListPointer((boost.shared_ptr_grouped_list*)p);
+        DestroyGroupedListPointer((boost.shared_ptr_grouped_list*)q);
         Assert.Equal(big - 4, BigBlocks());
     }
 
@@ -118,9 +118,9 @@ public unsafe class PointerTests
         byte* first = Block(SzTable, 2, 1, null), second = Block(SzTable, 2, 1, null);
         byte* state = Put(Native.Alloc(Big), 0, (int)first, 0, (int)second);
         int big = BigBlocks();
-        DestroySharedPointer((boost.kv*)Pointer(list, Block(IlTable, 1, 1, list, Big))); // frees 3 list nodes, 4 map nodes, the list
+        DestroySharedPointer((boost.shared_ptr_connection_body_base*)Pointer(list, Block(IlTable, 1, 1, list, Big))); // frees 3 list nodes, 4 map nodes, the list
         Assert.Equal((big - 8, 1, 1), (BigBlocks(), Use(body1), Use(body2)));
-        dzd((boost.eu*)Pointer(state, Block(ImTable, 1, 1, state, Big)));
+        DestroyInvocationStatePointer((boost.shared_ptr_invocation_state*)Pointer(state, Block(ImTable, 1, 1, state, Big)));
         Assert.Equal((big - 9, 1, 1), (BigBlocks(), Use(first), Use(second)));
     }
 
@@ -128,22 +128,22 @@ public unsafe class PointerTests
     public void ConnectionBodyMembersLockItsMutexSetItsGroupKeyAndReadTheBodyAndSignalPointers()
     {
         byte* body = Put(Native.Alloc(108), 0, 1);
-        var ga = (boost.signals2.detail.ga*)body;
-        eaz(ga);
+        var ga = (boost.signals2.detail.connection_body*)body;
+        LockConnectionBody(ga);
         int locked = *(int*)(body + 72);
-        eba(ga);
+        UnlockConnectionBody(ga);
         Assert.Equal((1, 0), (locked, *(int*)(body + 72)));
-        eay(ga, (std.gc*)Put(Native.Alloc(12), 1, 1, 7));
-        Assert.Equal((1, 1, 7, (int)body + 96), (*(int*)(body + 96), *(int*)(body + 100), *(int*)(body + 104), (int)ebs(ga)));
-        Assert.Equal((false, 1), (ebt(ga), body[4]));
+        SetConnectionBodyGroupKey(ga, (std.pair_slot_meta_group_optional_int*)Put(Native.Alloc(12), 1, 1, 7));
+        Assert.Equal((1, 1, 7, (int)body + 96), (*(int*)(body + 96), *(int*)(body + 100), *(int*)(body + 104), (int)GetConnectionBodyGroupKey(ga)));
+        Assert.Equal((false, 1), (DisconnectIfSlotExpired(ga), body[4]));
         MarkDisconnected((boost.signals2.detail.connection_body_base*)body);
         Assert.Equal(0, body[4]);
         byte* p = Pointer(body, null);
         Assert.All(new[]
         {
-            (int)GetConnectionBody((boost.kv*)p), (int)LoadSignalImpl((boost.ec*)p), (int)dzo((boost.eu*)p),
-            (int)ebo((boost.eu*)p), (int)eag((boost.signals2.detail.eo.invocation_state*)p), (int)eau((boost.fx*)p),
-            (int)eav((boost.fv*)p), (int)ebq((boost.fv*)p),
+            (int)GetConnectionBody((boost.shared_ptr_connection_body_base*)p), (int)LoadSignalImpl((boost.shared_ptr_signal_impl*)p), (int)GetInvocationState((boost.shared_ptr_invocation_state*)p),
+            (int)LoadInvocationState((boost.shared_ptr_invocation_state*)p), (int)GetInvocationStateGroupedList((boost.signals2.detail.signal_impl.invocation_state*)p), (int)GetGroupedList((boost.shared_ptr_grouped_list*)p),
+            (int)GetSharedConnectionBody((boost.shared_ptr_connection_body*)p), (int)LoadSharedConnectionBody((boost.shared_ptr_connection_body*)p),
         }, word => Assert.Equal((int)body, word));
     }
 
@@ -159,7 +159,7 @@ public unsafe class PointerTests
         for (int i = 0; i < uses.Length; i++)
             Put(tracked + 8 * i, 1, uses[i] < 0 ? 0 : (int)Block(SzTable, uses[i], 1, null));
         byte* body = Put(Native.Alloc(108), 0, 1, 0, 0, (int)tracked, (int)tracked + 8 * uses.Length);
-        Assert.Equal((expired, expired ? 0 : 1), (ebt((boost.signals2.detail.ga*)body), body[4]));
+        Assert.Equal((expired, expired ? 0 : 1), (DisconnectIfSlotExpired((boost.signals2.detail.connection_body*)body), body[4]));
     }
 
     [Fact]
@@ -167,17 +167,17 @@ public unsafe class PointerTests
     {
         byte* obj = Put(Native.Alloc(Big), 0, (int)Class("db.Table", null));
         int* r = (int*)Put(Native.Alloc(44), -1, -1, -1, -1, -1, -1, -1, -1);
-        InitRef((grt.cr*)r); InitRef((grt.cv*)(r + 1)); InitRef((grt.ct*)(r + 2)); InitRef((grt.cw*)(r + 3));
-        InitRef((grt.cq*)(r + 4)); InitRef((grt.ud*)(r + 5)); InitRef((grt.cs*)(r + 6)); bjq((grt.ce.@internal*)(r + 7));
+        InitRef((grt.ref_db_table*)r); InitRef((grt.ref_db_routine*)(r + 1)); InitRef((grt.ref_db_schema*)(r + 2)); InitRef((grt.ref_db_role*)(r + 3));
+        InitRef((grt.ref_db_catalog*)(r + 4)); InitRef((grt.ref_db_user*)(r + 5)); InitRef((grt.ref_db_database_object*)(r + 6)); InitObjectRef((grt.ref_object.@internal*)(r + 7));
         Assert.Equal(0, r[0] | r[1] | r[2] | r[3] | r[4] | r[5] | r[6] | r[7]);
-        InitRef((grt.cr*)r, (db_Table*)obj); InitRef((grt.cv*)(r + 1), (db_Routine*)obj); InitRef((grt.ct*)(r + 2), (db_Schema*)obj);
-        InitRef((grt.cw*)(r + 3), (db_Role*)obj); InitRef((grt.cq*)(r + 4), (db_Catalog*)obj); InitRef((grt.ud*)(r + 5), (db_User*)obj);
-        InitRef((grt.cs*)(r + 6), (db_DatabaseObject*)obj); bjq((grt.ce.@internal*)(r + 7), (grt.@internal.Object.@internal*)obj);
-        AssignRef((grt.tp*)(r + 8), (grt.tp*)r); AssignRef((grt.cv*)(r + 9), (grt.cv*)r); bki((grt.cs.@internal*)(r + 10), (grt.cs.@internal*)r);
+        InitRef((grt.ref_db_table*)r, (db_Table*)obj); InitRef((grt.ref_db_routine*)(r + 1), (db_Routine*)obj); InitRef((grt.ref_db_schema*)(r + 2), (db_Schema*)obj);
+        InitRef((grt.ref_db_role*)(r + 3), (db_Role*)obj); InitRef((grt.ref_db_catalog*)(r + 4), (db_Catalog*)obj); InitRef((grt.ref_db_user*)(r + 5), (db_User*)obj);
+        InitRef((grt.ref_db_database_object*)(r + 6), (db_DatabaseObject*)obj); InitObjectRef((grt.ref_object.@internal*)(r + 7), (grt.@internal.Object.@internal*)obj);
+        AssignRef((grt.tp*)(r + 8), (grt.tp*)r); AssignRef((grt.ref_db_routine*)(r + 9), (grt.ref_db_routine*)r); AssignDatabaseObjectRef((grt.ref_db_database_object.@internal*)(r + 10), (grt.ref_db_database_object.@internal*)r);
         Assert.Equal(11, *(int*)obj);
-        ReleaseRef((grt.cr*)r); ReleaseRef((grt.cv*)(r + 1)); ReleaseRef((grt.ct*)(r + 2)); ReleaseRef((grt.cw*)(r + 3));
-        ReleaseRef((grt.cq*)(r + 4)); ReleaseRef((grt.ud*)(r + 5)); ReleaseRef((grt.cs*)(r + 6)); bio((grt.ce.@internal*)(r + 7));
-        ReleaseRef((grt.tp*)(r + 8)); ReleaseRef((grt.cv*)(r + 9));
+        ReleaseRef((grt.ref_db_table*)r); ReleaseRef((grt.ref_db_routine*)(r + 1)); ReleaseRef((grt.ref_db_schema*)(r + 2)); ReleaseRef((grt.ref_db_role*)(r + 3));
+        ReleaseRef((grt.ref_db_catalog*)(r + 4)); ReleaseRef((grt.ref_db_user*)(r + 5)); ReleaseRef((grt.ref_db_database_object*)(r + 6)); ReleaseObjectRef((grt.ref_object.@internal*)(r + 7));
+        ReleaseRef((grt.tp*)(r + 8)); ReleaseRef((grt.ref_db_routine*)(r + 9));
         int big = BigBlocks();
         Assert.Equal(1, *(int*)obj);
         bip((grt.cf.@internal*)(r + 10));
@@ -189,20 +189,20 @@ public unsafe class PointerTests
     {
         byte* a = Native.Alloc(Big), b = Native.Alloc(Big);
         byte* ra = Native.Alloc(4), rb = Native.Alloc(Big), empty = Native.Alloc(4), other = Native.Alloc(Big);
-        InitRef((grt.cv*)ra, (db_Routine*)a);
-        InitRef((grt.cv*)rb, (db_Routine*)b);
+        InitRef((grt.ref_db_routine*)ra, (db_Routine*)a);
+        InitRef((grt.ref_db_routine*)rb, (db_Routine*)b);
         int big = BigBlocks();
-        AssignRef((grt.cv*)ra, (grt.cv*)ra);
+        AssignRef((grt.ref_db_routine*)ra, (grt.ref_db_routine*)ra);
         Assert.Equal((big, 1), (BigBlocks(), *(int*)a));
-        AssignRef((grt.cv*)ra, (grt.cv*)rb);
+        AssignRef((grt.ref_db_routine*)ra, (grt.ref_db_routine*)rb);
         Assert.Equal((big - 1, (int)b, 2), (BigBlocks(), *(int*)ra, *(int*)b));
-        AssignRef((grt.cv*)rb, (grt.cv*)ra);
-        AssignRef((grt.cv*)ra, (grt.cv*)empty);
-        AssignRef((grt.cv*)other, (grt.cv*)rb);
+        AssignRef((grt.ref_db_routine*)rb, (grt.ref_db_routine*)ra);
+        AssignRef((grt.ref_db_routine*)ra, (grt.ref_db_routine*)empty);
+        AssignRef((grt.ref_db_routine*)other, (grt.ref_db_routine*)rb);
         Assert.Equal((0, 2), (*(int*)ra, *(int*)b));
-        biv((grt.ValueRef.@internal*)other, 0u);
+        DeleteValueRef((grt.ValueRef.@internal*)other, 0u);
         Assert.Equal((big - 1, 1), (BigBlocks(), *(int*)b));
-        biv((grt.ValueRef.@internal*)rb, 1u);
+        DeleteValueRef((grt.ValueRef.@internal*)rb, 1u);
         Assert.Equal(big - 3, BigBlocks());
     }
 
@@ -210,24 +210,24 @@ public unsafe class PointerTests
     public void ObjectClassNameIsItsOwnClassAndItIsAnInstanceOfThatClassAndEachParentOnly()
     {
         byte* leaf = Class("db.Table", Class("db.DatabaseObject", Class("GrtObject", null)));
-        var a = (grt.ce.@internal*)Put(Native.Alloc(4), (int)Put(Native.Alloc(8), 1, (int)leaf));
-        Assert.Equal((int)leaf, (int)bjs(a));
+        var a = (grt.ref_object.@internal*)Put(Native.Alloc(4), (int)Put(Native.Alloc(8), 1, (int)leaf));
+        Assert.Equal((int)leaf, (int)ObjectRefClassName(a));
         foreach (string name in new[] { "db.Table", "db.DatabaseObject", "GrtObject" })
-            Assert.True(bjt(a, (std.at.@internal*)Native.String(name)), name);
+            Assert.True(ObjectRefIsInstance(a, (std.@string.@internal*)Native.String(name)), name);
         foreach (string name in new[] { "db.View", "db.Tab", "db.Tables", "" })
-            Assert.False(bjt(a, (std.at.@internal*)Native.String(name)), name);
+            Assert.False(ObjectRefIsInstance(a, (std.@string.@internal*)Native.String(name)), name);
     }
 
     [Fact]
     public void VisitingTrackedObjectsOfBoundArgumentsRunsToTheRawPointerAndTracksNothing()
     {
         byte* target = Put(Native.Alloc(8), 0x1234, 0x5678);
-        var t = (boost.bc*)target;
-        VisitActionListStorage((boost._bi.rn*)target, null);
-        VisitStringValue(null, (boost._bi.pi*)target, 0);
-        VisitActionListValue(null, (boost._bi.pj*)target, 0);
+        var t = (boost.function_tracked*)target;
+        VisitActionListStorage((boost._bi.storage1_action_list*)target, null);
+        VisitStringValue(null, (boost._bi.value_char_pointer*)target, 0);
+        VisitActionListValue(null, (boost._bi.value_action_list_pointer*)target, 0);
         VisitTrackedObject(null, &t, null);
-        efq(null, t);
+        VisitTrackedFunction(null, t);
         Assert.Equal((0x1234, 0x5678), (*(int*)target, *(int*)(target + 4)));
     }
 }

@@ -2,14 +2,14 @@ using Xunit;
 
 public unsafe class TextTests
 {
-    private delegate string Conversion(std.at* str);
+    private delegate string Conversion(std.@string* str);
 
     /// <summary>
     /// Every member that turns native text into display text, named so a failure says which one.
     /// </summary>
     private static readonly (string Name, Conversion Convert)[] DisplayConversions =
     {
-        ("biq", s => Module1.biq((std.at.@internal*)s)),
+        ("StringToManagedWindowsLineEnds", s => Module1.StringToManagedWindowsLineEnds((std.@string.@internal*)s)),
         ("StdStringToManaged", Module1.StdStringToManaged),
         ("StdStringToManaged2", Module1.StdStringToManaged2),
         ("StdStringToManaged3", Module1.StdStringToManaged3),
@@ -38,14 +38,14 @@ public unsafe class TextTests
 
     private static string Plain(string native)
     {
-        return Module1.bir((std.at.@internal*)Native.String(native));
+        return Module1.StringToManagedKeepLineEnds((std.@string.@internal*)Native.String(native));
     }
 
-    private static uint Find(std.at* str, string pattern, uint offset)
+    private static uint Find(std.@string* str, string pattern, uint offset)
     {
         byte[] bytes = System.Text.Encoding.UTF8.GetBytes(pattern + "\0");
         fixed (byte* p = bytes)
-            return Module1.bjc((std.at.@internal*)str, (sbyte*)p, offset, (uint)bytes.Length - 1u);
+            return Module1.StringFind((std.@string.@internal*)str, (sbyte*)p, offset, (uint)bytes.Length - 1u);
     }
 
     [Fact]
@@ -55,7 +55,7 @@ public unsafe class TextTests
         Assert.Equal("a\nb", Plain("a\nb"));
         Assert.Equal(-7, Module1.ToManagedInt(-7));
         Assert.Equal(2.5f, Module1.ToManaged(2.5f));
-        Assert.Equal(int.MinValue, Module1.biw(int.MinValue));
+        Assert.Equal(int.MinValue, Module1.IntToManaged(int.MinValue));
     }
 
     [Fact]
@@ -74,24 +74,24 @@ public unsafe class TextTests
     [Fact]
     public void SearchingNativeTextFindsAPatternOrOneByteAtOrAfterAnOffsetAndReportsLengthAndEmptiness()
     {
-        std.at* text = Native.String("abcabc");
+        std.@string* text = Native.String("abcabc");
         Assert.Equal(4u, Find(text, "bc", 2u));
-        Assert.Equal(5u, Module1.bjc(text, (sbyte)'c', 3u));
-        Assert.Equal(6u, Module1.bja((std.at.@internal*)text));
-        Assert.False(Module1.bjb((std.at.@internal*)text));
-        Assert.True(Module1.bjb((std.at.@internal*)Native.String("")));
+        Assert.Equal(5u, Module1.StringFind(text, (sbyte)'c', 3u));
+        Assert.Equal(6u, Module1.StringLength((std.@string.@internal*)text));
+        Assert.False(Module1.StringEmpty((std.@string.@internal*)text));
+        Assert.True(Module1.StringEmpty((std.@string.@internal*)Native.String("")));
     }
 
     [Fact]
     public void SearchingReportsNotFoundPastTheEndOrWithoutRoomAndSkipsAFirstByteMatchThatFailsTheFullCompare()
     {
-        std.at* text = Native.String("abaab");
+        std.@string* text = Native.String("abaab");
         Assert.Equal(uint.MaxValue, Find(text, "xy", 0u));
-        Assert.Equal(uint.MaxValue, Module1.bjc(text, (sbyte)'x', 0u));
+        Assert.Equal(uint.MaxValue, Module1.StringFind(text, (sbyte)'x', 0u));
         Assert.Equal(5u, Find(text, "", 5u));
         Assert.Equal(uint.MaxValue, Find(text, "", 6u));
         Assert.Equal(uint.MaxValue, Find(text, "b", 5u));
-        Assert.Equal(uint.MaxValue, Module1.bjc(text, (sbyte)'a', 9u));
+        Assert.Equal(uint.MaxValue, Module1.StringFind(text, (sbyte)'a', 9u));
         Assert.Equal(2u, Find(text, "aab", 2u));
         Assert.Equal(uint.MaxValue, Find(text, "aabx", 2u));
         // "aa" fails at 2 and the search goes on at the very next byte.
@@ -100,8 +100,8 @@ public unsafe class TextTests
         Assert.Equal(uint.MaxValue, Find(text, "b\0", 0u));
 
         // Heap text with multi-byte UTF-8: "é" and "ü" share their first byte.
-        std.at* heap = Native.String("ab aé überall: ab ü");
+        std.@string* heap = Native.String("ab aé überall: ab ü");
         Assert.Equal(7u, Find(heap, "ü", 3u));
-        Assert.Equal(21u, Module1.bjc(heap, unchecked((sbyte)0xBC), 9u));
+        Assert.Equal(21u, Module1.StringFind(heap, unchecked((sbyte)0xBC), 9u));
     }
 }

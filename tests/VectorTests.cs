@@ -62,20 +62,20 @@ public unsafe class VectorTests
         byte* v = Vector(4, 3, 5);
         int* e = *(int**)v;
         e[0] = 7; e[1] = -2; e[2] = 40;
-        var a = (std.dd.@internal*)v;
+        var a = (std.vector_int.@internal*)v;
         var seen = new List<int>();
         int it = 0, end = 0;
-        var i = (std.ao.@internal*)&it;
-        for (Module1.bjj(a, i), Module1.bjk(a, (std.ao.@internal*)&end); Module1.bjo(i, (std.ao.@internal*)&end); Module1.blg(i))
-            seen.Add(*Module1.bjn(i));
+        var i = (std.vector_int_const_iterator.@internal*)&it;
+        for (Module1.IntVectorBegin(a, i), Module1.IntVectorEnd(a, (std.vector_int_const_iterator.@internal*)&end); Module1.IntVectorIteratorNotEqual(i, (std.vector_int_const_iterator.@internal*)&end); Module1.IntVectorIteratorIncrement(i))
+            seen.Add(*Module1.IntVectorIteratorDeref(i));
         Assert.Equal(new[] { 7, -2, 40 }, seen);
-        Assert.Equal(new[] { 7, -2, 40 }, Module1.ToManaged((std.dd*)v));
-        Assert.Equal(new[] { 3u, 5u, 1073741823u }, new[] { Module1.bjl(a), Module1.bkt(a), Module1.bku(a) });
+        Assert.Equal(new[] { 7, -2, 40 }, Module1.ToManaged((std.vector_int*)v));
+        Assert.Equal(new[] { 3u, 5u, 1073741823u }, new[] { Module1.IntVectorSize(a), Module1.IntVectorCapacity(a), Module1.IntVectorMaxSize(a) });
 
-        Module1.bkx(a);
+        Module1.IntVectorTidy(a);
         AssertEmpty(v);
         *(int*)v = *(int*)(v + 4) = *(int*)(v + 8) = 0x1000;
-        Module1.bkz((std.en.@internal*)v, null);
+        Module1.InitIntVectorStorage((std.vector_val_int.@internal*)v, null);
         AssertEmpty(v);
     }
 
@@ -87,16 +87,16 @@ public unsafe class VectorTests
         Native.String(s, "one");
         Native.String(s + 28, "a text longer than sixteen bytes");
         Native.String(s + 56, "three");
-        var a = (std.cg.@internal*)v;
+        var a = (std.vector_string.@internal*)v;
         var seen = new List<int>();
         int it = 0, end = 0;
-        var i = (std.bd.@internal*)&it;
-        for (Module1.bje(a, i), Module1.bjf(a, (std.bd.@internal*)&end); Module1.bkd(i, (std.bd.@internal*)&end); Module1.bkc(i))
-            seen.Add((int)Module1.bkb(i));
+        var i = (std.vector_string_const_iterator.@internal*)&it;
+        for (Module1.StringVectorBegin(a, i), Module1.StringVectorEnd(a, (std.vector_string_const_iterator.@internal*)&end); Module1.StringVectorIteratorNotEqual(i, (std.vector_string_const_iterator.@internal*)&end); Module1.StringVectorIteratorIncrement(i))
+            seen.Add((int)Module1.StringVectorIteratorDeref(i));
         Assert.Equal(new[] { (int)s, (int)s + 28, (int)s + 56 }, seen);
-        Assert.Equal(3u, Module1.bjg(a));
+        Assert.Equal(3u, Module1.StringVectorSize(a));
 
-        Module1.bkm(a);
+        Module1.StringVectorTidy(a);
         AssertEmpty(v);
     }
 
@@ -105,9 +105,9 @@ public unsafe class VectorTests
     {
         byte* v = Native.Alloc(16);
         *(int*)v = *(int*)(v + 4) = *(int*)(v + 8) = 0x1000;
-        Module1.InitVectorStorage((std.pt*)v, null);
+        Module1.InitVectorStorage((std.vector_val_node_id*)v, null);
         AssertEmpty(v);
-        var self = (std.ar*)v;
+        var self = (std.vector_node_id*)v;
         bec.NodeId id;
         for (int n = 1; n <= 4; n++)
         {
@@ -121,8 +121,8 @@ public unsafe class VectorTests
 
         var seen = new List<int>();
         int it = 0, end = 0;
-        var i = (std.dq*)&it;
-        for (Module1.VectorBegin(self, i), Module1.VectorEnd(self, (std.dq*)&end); Module1.IteratorNotEqual(i, (std.dq*)&end); Module1.IteratorIncrement(i))
+        var i = (std.vector_node_id_const_iterator*)&it;
+        for (Module1.VectorBegin(self, i), Module1.VectorEnd(self, (std.vector_node_id_const_iterator*)&end); Module1.IteratorNotEqual(i, (std.vector_node_id_const_iterator*)&end); Module1.IteratorIncrement(i))
             seen.Add(Module1.IteratorDeref(i)->value);
         Assert.Equal(new[] { 11, 22, 33, 44, 55 }, seen);
 
@@ -136,22 +136,22 @@ public unsafe class VectorTests
     public void MenuItemVectorGrowsByAppendsIsWalkedAndTidied()
     {
         byte* v = Native.Alloc(16);
-        var self = (std.dc*)v;
+        var self = (std.vector_menu_item*)v;
         byte* item = Native.Alloc(136);
         for (int n = 1; n <= 3; n++)
         {
             *(int*)item = n;
             *(int*)(item + 132) = -n;
-            Module1.dze(self, (bec.MenuItem*)item);
+            Module1.MenuVectorPushBack(self, (bec.MenuItem*)item);
         }
-        Assert.Equal(new[] { 3u, 3u }, new[] { Module1.ebf(self), Module1.ebd(self) });
+        Assert.Equal(new[] { 3u, 3u }, new[] { Module1.MenuVectorSize(self), Module1.MenuVectorCapacity(self) });
 
         var seen = new List<int>();
         int it = 0, end = 0;
-        var i = (std.su*)&it;
-        for (Module1.MenuVectorBegin(self, i), Module1.MenuVectorEnd(self, (std.su*)&end); Module1.MenuIteratorNotEqual((std.st*)i, (std.st*)&end); Module1.eac(i))
+        var i = (std.vector_menu_item_iterator*)&it;
+        for (Module1.MenuVectorBegin(self, i), Module1.MenuVectorEnd(self, (std.vector_menu_item_iterator*)&end); Module1.MenuIteratorNotEqual((std.vector_menu_item_const_iterator*)i, (std.vector_menu_item_const_iterator*)&end); Module1.MenuMutableIteratorIncrement(i))
         {
-            var p = (int*)Module1.eab(i);
+            var p = (int*)Module1.MenuMutableIteratorDeref(i);
             seen.Add(p[0]);
             seen.Add(p[33]);
         }
@@ -166,17 +166,17 @@ public unsafe class VectorTests
     {
         byte* block = CountBlock(100);
         byte* v = Native.Alloc(16);
-        var self = (std.lq*)v;
+        var self = (std.vector_connection*)v;
         for (int n = 1; n <= 3; n++)
             Module1.ConnectionVectorPushBack(self, (boost.signals2.connection*)Connection(n, block));
         Assert.Equal(103, *(int*)(block + 8));
-        Assert.Equal(new[] { 3u, 3u }, new[] { Module1.dzu(self), Module1.dzt(self) });
+        Assert.Equal(new[] { 3u, 3u }, new[] { Module1.ConnectionVectorSize(self), Module1.ConnectionVectorCapacity(self) });
 
         int it = 0;
-        var i = (std.sv*)&it;
+        var i = (std.vector_connection_iterator*)&it;
         Module1.ConnectionVectorBegin(self, i);
         var seen = new List<int>();
-        for (uint n = 0; n < Module1.dzu(self); n++, Module1.ConnectionIteratorAdvance(i, 1))
+        for (uint n = 0; n < Module1.ConnectionVectorSize(self); n++, Module1.ConnectionIteratorAdvance(i, 1))
             seen.Add(*(int*)Module1.ConnectionIteratorDeref(i));
         Assert.Equal(new[] { 1, 2, 3 }, seen);
 
@@ -185,26 +185,26 @@ public unsafe class VectorTests
         Assert.Equal(100, *(int*)(block + 8));
 
         byte* w = Native.Alloc(16);
-        Module1.ConnectionVectorPushBack((std.lq*)w, (boost.signals2.connection*)Connection(4, block));
-        Module1.ConnectionVectorPushBack((std.lq*)w, (boost.signals2.connection*)Connection(5, block));
+        Module1.ConnectionVectorPushBack((std.vector_connection*)w, (boost.signals2.connection*)Connection(4, block));
+        Module1.ConnectionVectorPushBack((std.vector_connection*)w, (boost.signals2.connection*)Connection(5, block));
         Assert.Equal(102, *(int*)(block + 8));
-        Module1.DeleteConnectionVector((std.lq*)w, 1u);
+        Module1.DeleteConnectionVector((std.vector_connection*)w, 1u);
         Assert.Equal(100, *(int*)(block + 8));
     }
 
     [Fact]
     public void GrowthIsByHalfUnlessHalfAgainWouldPassTheMaximumThenItIsTheRequest()
     {
-        Assert.Equal(15u, Module1.ebh((std.dc*)FakeVector(136, 10, 10), 11));
-        Assert.Equal(15u, Module1.dzw((std.lq*)FakeVector(8, 10, 10), 11));
-        Assert.Equal(1000000001u, Module1.VectorGrowTo((std.ar*)FakeVector(4, 1000000000, 1000000000), 1000000001));
+        Assert.Equal(15u, Module1.MenuVectorGrowTo((std.vector_menu_item*)FakeVector(136, 10, 10), 11));
+        Assert.Equal(15u, Module1.ConnectionVectorGrowTo((std.vector_connection*)FakeVector(8, 10, 10), 11));
+        Assert.Equal(1000000001u, Module1.VectorGrowTo((std.vector_node_id*)FakeVector(4, 1000000000, 1000000000), 1000000001));
     }
 
     [Fact]
     public void AppendingAnElementOfTheSameFullVectorCopiesItFromTheNewStorage()
     {
         byte* nodes = Vector(4, 2, 2);
-        var ids = (std.ar*)nodes;
+        var ids = (std.vector_node_id*)nodes;
         (*(int**)nodes)[0] = 5;
         (*(int**)nodes)[1] = 6;
         Module1.VectorPushBack(ids, *(bec.NodeId**)nodes);
@@ -220,28 +220,28 @@ public unsafe class VectorTests
         *(int*)(menu + 4) = *(int*)(menu + 8) = (int)first + 272;
         *(int*)first = 1;
         *(int*)(first + 132) = -1;
-        Module1.dze((std.dc*)menu, (bec.MenuItem*)first);
+        Module1.MenuVectorPushBack((std.vector_menu_item*)menu, (bec.MenuItem*)first);
         byte* third = *(byte**)menu + 272;
-        Assert.Equal(new[] { 3, 1, -1 }, new[] { (int)Module1.ebf((std.dc*)menu), *(int*)third, *(int*)(third + 132) });
+        Assert.Equal(new[] { 3, 1, -1 }, new[] { (int)Module1.MenuVectorSize((std.vector_menu_item*)menu), *(int*)third, *(int*)(third + 132) });
 
         byte* block = CountBlock(100);
         byte* connections = Vector(8, 0, 2);
-        var c = (std.lq*)connections;
+        var c = (std.vector_connection*)connections;
         Module1.ConnectionVectorPushBack(c, (boost.signals2.connection*)Connection(1, block));
         Module1.ConnectionVectorPushBack(c, (boost.signals2.connection*)Connection(2, block));
         Module1.ConnectionVectorPushBack(c, *(boost.signals2.connection**)connections);
         int* last = (int*)*(byte**)connections + 4;
-        Assert.Equal(new[] { 3, 1, (int)block, 103 }, new[] { (int)Module1.dzu(c), last[0], last[1], *(int*)(block + 8) });
+        Assert.Equal(new[] { 3, 1, (int)block, 103 }, new[] { (int)Module1.ConnectionVectorSize(c), last[0], last[1], *(int*)(block + 8) });
     }
 
     [Fact]
     public void AppendingPastTheMaximumSizeThrowsTheLengthErrorBeforeAllocating()
     {
         var id = (bec.NodeId*)Native.Alloc(4);
-        var ids = (std.ar*)FakeVector(4, 1073741823u, 1073741823u);
+        var ids = (std.vector_node_id*)FakeVector(4, 1073741823u, 1073741823u);
         Assert.Throws<InvalidOperationException>(() => Module1.VectorPushBack(ids, id));
         byte* c = Connection(1, CountBlock(100));
-        var connections = (std.lq*)FakeVector(8, 536870911u, 536870911u);
+        var connections = (std.vector_connection*)FakeVector(8, 536870911u, 536870911u);
         Assert.Throws<InvalidOperationException>(() => Module1.ConnectionVectorPushBack(connections, (boost.signals2.connection*)c));
     }
 }
