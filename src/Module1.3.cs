@@ -55,8 +55,7 @@ internal partial class Module1
     internal static unsafe std.allocator_menu_item* MenuVectorGetAllocator(std.vector_menu_item* self, std.allocator_menu_item* result)
     {
         Module1.InitMenuAllocator(result, (std.allocator_menu_item*)((long)self + (long)12));
-        std.allocator_menu_item* dz = result;
-        return dz;
+        return result;
     }
 
     internal static unsafe void MenuVectorDestroyRange(std.vector_menu_item* self, bec.MenuItem* _First, bec.MenuItem* _Last)
@@ -82,15 +81,13 @@ internal partial class Module1
     internal static unsafe std.list_connection_body_iterator* GroupedListBegin(boost.signals2.detail.grouped_list* self, std.list_connection_body_iterator* result)
     {
         Module1.GroupedBodyListBegin((std.list_connection_body*)self, result);
-        std.list_connection_body_iterator* bb = result;
-        return bb;
+        return result;
     }
 
     internal static unsafe std.list_connection_body_iterator* GroupedListEnd(boost.signals2.detail.grouped_list* self, std.list_connection_body_iterator* result)
     {
         Module1.ConnectionBodyListEnd((std.list_connection_body*)self, result);
-        std.list_connection_body_iterator* bb = result;
-        return bb;
+        return result;
     }
 
     internal static unsafe boost.signals2.detail.signal_impl.invocation_state* GetInvocationState(boost.shared_ptr_invocation_state* self)
@@ -175,8 +172,7 @@ internal partial class Module1
         {
             num = _Count;
         }
-        uint num2 = num;
-        return num2;
+        return num;
     }
 
     internal static unsafe void DeallocateConnections(std.allocator_connection* self, boost.signals2.connection* _Ptr, uint count)
@@ -205,8 +201,7 @@ internal partial class Module1
     internal static unsafe std.vector_menu_item_iterator* MenuMutableIteratorIncrement(std.vector_menu_item_iterator* self)
     {
         Module1.MenuConstIteratorIncrement((std.vector_menu_item_const_iterator*)self);
-        std.vector_menu_item_iterator* su = self;
-        return su;
+        return self;
     }
 
     internal static unsafe std.vector_connection_const_iterator* InitConnectionConstIterator(std.vector_connection_const_iterator* self, boost.signals2.connection* _Parg, std._Container_base0* _Pvector)
@@ -225,8 +220,7 @@ internal partial class Module1
     internal static unsafe std.vector_connection_const_iterator* ConnectionConstIteratorAdvance(std.vector_connection_const_iterator* self, int _Off)
     {
         *(int*)self = *(int*)self + (_Off * 8);
-        std.vector_connection_const_iterator* ss = self;
-        return ss;
+        return self;
     }
 
     internal static unsafe boost.signals2.detail.grouped_list* GetInvocationStateGroupedList(boost.signals2.detail.signal_impl.invocation_state* self)
@@ -283,8 +277,7 @@ internal partial class Module1
     internal static unsafe std.list_connection_body_iterator* ConnectionBodyListEnd(std.list_connection_body* self, std.list_connection_body_iterator* result)
     {
         Module1.InitGroupedBodyIterator(result, *(int*)self, (std.list_val_connection_body*)self);
-        std.list_connection_body_iterator* bb = result;
-        return bb;
+        return result;
     }
 
     internal static unsafe void SwapInvocationStatePointers(boost.shared_ptr_invocation_state* self, boost.shared_ptr_invocation_state* other)
@@ -321,8 +314,7 @@ internal partial class Module1
         {
             num1 = num2;
         }
-        uint num = num1;
-        return num;
+        return num1;
     }
 
     internal static unsafe boost.signals2.detail.grouped_list* GetGroupedList(boost.shared_ptr_grouped_list* self)
@@ -397,22 +389,19 @@ internal partial class Module1
         {
             num = _Count;
         }
-        uint num2 = num;
-        return num2;
+        return num;
     }
 
     internal static unsafe std.tree_group_map_iterator* GroupMapLowerBound(std.tree_group_map* self, std.tree_group_map_iterator* result, std.pair_slot_meta_group_optional_int* _Keyval)
     {
         Module1.InitGroupMapIterator(result, (std.tree_nod_group_map._Node*)Module1.GroupMapLowerBoundNode(self, _Keyval), (std.tree_val_group_map*)self);
-        std.tree_group_map_iterator* bb = result;
-        return bb;
+        return result;
     }
 
     internal static unsafe std.tree_group_map_iterator* GroupMapUpperBound(std.tree_group_map* self, std.tree_group_map_iterator* result, std.pair_slot_meta_group_optional_int* _Keyval)
     {
         Module1.InitGroupMapIterator(result, (std.tree_nod_group_map._Node*)Module1.GroupMapUpperBoundNode(self, _Keyval), (std.tree_val_group_map*)self);
-        std.tree_group_map_iterator* bb = result;
-        return bb;
+        return result;
     }
 
     internal static unsafe boost.signals2.detail.signal_impl.invocation_state* LoadInvocationState(boost.shared_ptr_invocation_state* self)
@@ -445,8 +434,7 @@ internal partial class Module1
         {
             *(sbyte*)((long)self + (long)4) = 0;
         }
-        bool flag2 = flag1;
-        return flag2;
+        return flag1;
     }
 
     internal static unsafe std.tree_group_map_iterator* InitGroupMapIterator(std.tree_group_map_iterator* self)
@@ -479,8 +467,7 @@ internal partial class Module1
         {
             num1 = num2;
         }
-        uint num = num1;
-        return num;
+        return num1;
     }
 
     [SpecialName]
@@ -534,8 +521,7 @@ internal partial class Module1
                 _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapLeftNode(_Node));
             }
         }
-        std.tree_nod_group_map._Node* _Node2 = _Node1;
-        return _Node2;
+        return _Node1;
     }
 
     /// <summary>
@@ -560,8 +546,7 @@ internal partial class Module1
                 _Node = (std.tree_nod_group_map._Node*)(*(int*)Module1.GroupMapRightNode(_Node));
             }
         }
-        std.tree_nod_group_map._Node* _Node2 = _Node1;
-        return _Node2;
+        return _Node1;
     }
 
     [SpecialName]
@@ -592,20 +577,17 @@ internal partial class Module1
 
     internal static unsafe std.vector_menu_item* ForwardMenuVector(std.vector_menu_item* _Arg)
     {
-        std.vector_menu_item* dcPtr = _Arg;
-        return dcPtr;
+        return _Arg;
     }
 
     internal static unsafe std.list_pair_uint_int* ForwardPairList(std.list_pair_uint_int* _Arg)
     {
-        std.list_pair_uint_int* dgPtr = _Arg;
-        return dgPtr;
+        return _Arg;
     }
 
     internal static unsafe boost.signals2.connection* AddressOfConnection(boost.signals2.connection* _Val)
     {
-        boost.signals2.connection* connectionPtr = _Val;
-        return connectionPtr;
+        return _Val;
     }
 
     internal static unsafe void ConstructConnectionCopy(std.allocator_connection* _Alval, boost.signals2.connection* _Pdest, boost.signals2.connection* _Src)
@@ -644,8 +626,7 @@ internal partial class Module1
 
     internal static unsafe bec.MenuItem* ForwardMenuItem(bec.MenuItem* _Arg)
     {
-        bec.MenuItem* menuItemPtr = _Arg;
-        return menuItemPtr;
+        return _Arg;
     }
 
     internal static unsafe void DestroyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, std.allocator_connection* _Al)
@@ -656,8 +637,7 @@ internal partial class Module1
 
     internal static unsafe bec.MenuItem* AddressOfMenuItem(bec.MenuItem* _Val)
     {
-        bec.MenuItem* menuItemPtr = _Val;
-        return menuItemPtr;
+        return _Val;
     }
 
     internal static unsafe void ConstructMenuItem(std.allocator_menu_item* _Alval, bec.MenuItem* _Pdest, bec.MenuItem* _Src)
@@ -683,15 +663,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PairAllocatorsEqual(std.allocator_pair_uint_int* self, std.allocator_pair_uint_int* other)
     {
-        bool flag = true;
-        return flag;
+        return true;
     }
 
     internal static unsafe std.list_pair_uint_int_iterator* PairListInsert(std.list_pair_uint_int* self, std.list_pair_uint_int_iterator* result, std.list_pair_uint_int_const_iterator _Where, std.pair_uint_int* _Val)
     {
         Module1.PairListInsertBefore(self, result, _Where, Module1.ForwardPairValue(_Val));
-        std.list_pair_uint_int_iterator* ep = result;
-        return ep;
+        return result;
     }
 
     internal static unsafe boost.signals2.connection* ConnectionVectorUninitializedCopy(std.vector_connection* self, boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Ptr)
@@ -723,15 +701,13 @@ internal partial class Module1
     internal static unsafe std.pair_group_map_iterator_bool* GroupMapInsert(std.tree_group_map* self, std.pair_group_map_iterator_bool* result, std.pair_group_key_list_iterator* _Val)
     {
         Module1.GroupMapInsertNode(self, result, Module1.CreateGroupMapNode((std.tree_val_group_map*)self, Module1.ForwardGroupMapValue(_Val)), false);
-        std.pair_group_map_iterator_bool* hx = result;
-        return hx;
+        return result;
     }
 
     internal static unsafe std.tree_group_map_iterator* GroupMapInsert(std.tree_group_map* self, std.tree_group_map_iterator* result, std.tree_group_map_const_iterator _Where, std.pair_group_key_list_iterator* _Val)
     {
         Module1.GroupMapInsertNodeWithHint(self, result, _Where, Module1.CreateGroupMapNode((std.tree_val_group_map*)self, Module1.ForwardGroupMapValue(_Val)));
-        std.tree_group_map_iterator* bb = result;
-        return bb;
+        return result;
     }
 
     internal static unsafe std.pair_slot_meta_group_optional_int* GroupMapValueKey(std.pair_group_key_list_iterator* _Val)
@@ -742,8 +718,7 @@ internal partial class Module1
 
     internal static unsafe std.list_connection_body_iterator* ForwardListPosition(std.list_connection_body_iterator* _Arg)
     {
-        std.list_connection_body_iterator* bb = _Arg;
-        return bb;
+        return _Arg;
     }
 
     internal static unsafe boost.function_g* InitOrAssignCallbackG(boost.function_g* self)
@@ -766,15 +741,13 @@ internal partial class Module1
     internal static unsafe std.tree_group_map_iterator* GroupMapIteratorDecrement(std.tree_group_map_iterator* self)
     {
         Module1.GroupMapConstIteratorDecrement((std.tree_group_map_const_iterator*)self);
-        std.tree_group_map_iterator* bg = self;
-        return bg;
+        return self;
     }
 
     internal static unsafe std.tree_group_map_const_iterator* GroupMapConstIteratorDecrement(std.tree_group_map_const_iterator* self)
     {
         Module1.GroupMapTreeDecrement((std.tree_group_map_unchecked_iterator*)self);
-        std.tree_group_map_const_iterator* bg = self;
-        return bg;
+        return self;
     }
 
     internal static unsafe std.pair_group_map_iterator_bool* InitGroupMapInsertResult(std.pair_group_map_iterator_bool* self, std.tree_group_map_iterator* _Val1, bool* _Val2)
@@ -825,8 +798,7 @@ internal partial class Module1
                 *(int*)self = (int)_Node;
             }
         }
-        std.tree_group_map_unchecked_iterator* hn = self;
-        return hn;
+        return self;
     }
 
     internal static unsafe uint GroupMapAllocatorMaxSize(std.allocator_pair_group_key_list_iterator* self)
@@ -842,20 +814,17 @@ internal partial class Module1
         {
             num1 = num2;
         }
-        uint num = num1;
-        return num;
+        return num1;
     }
 
     internal static unsafe boost.signals2.connection* ForwardConnectionArg(boost.signals2.connection* _Arg)
     {
-        boost.signals2.connection* connectionPtr = _Arg;
-        return connectionPtr;
+        return _Arg;
     }
 
     internal static unsafe boost.signals2.connection* ForwardConnectionValue(boost.signals2.connection* _Arg)
     {
-        boost.signals2.connection* connectionPtr = _Arg;
-        return connectionPtr;
+        return _Arg;
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag ConnectionPointerCategory(boost.signals2.connection* first, boost.signals2.connection* last)
@@ -869,8 +838,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool MenuAllocatorsEqual(std.allocator_menu_item* left, std.allocator_menu_item* right)
     {
-        bool flag = true;
-        return flag;
+        return true;
     }
 
     internal static unsafe boost.signals2.connection* CopyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
@@ -883,8 +851,7 @@ internal partial class Module1
             _Dest = (boost.signals2.connection*)((long)_Dest + (long)8);
             _First = (boost.signals2.connection*)((long)_First + (long)8);
         }
-        boost.signals2.connection* connectionPtr = _Dest;
-        return connectionPtr;
+        return _Dest;
     }
 
     internal static unsafe void DestroyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, std.allocator_connection* _Al, std._Nonscalar_ptr_iterator_tag _UnnamedTag)
@@ -917,8 +884,7 @@ internal partial class Module1
 
     internal static unsafe std.pair_uint_int* ForwardPairValue(std.pair_uint_int* _Arg)
     {
-        std.pair_uint_int* iiPtr = _Arg;
-        return iiPtr;
+        return _Arg;
     }
 
     internal static unsafe boost.signals2.connection* UninitializedCopyConnections(boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest, std.allocator_connection* _Al)
@@ -939,8 +905,7 @@ internal partial class Module1
             _Dest = (bec.MenuItem*)((long)_Dest + (long)136);
             _First = (bec.MenuItem*)((long)_First + (long)136);
         }
-        bec.MenuItem* menuItemPtr = _Dest;
-        return menuItemPtr;
+        return _Dest;
     }
 
     internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromBodySharedPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_connection_body* source)
@@ -955,8 +920,7 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.detail.signal_impl.invocation_state** ForwardInvocationStatePointer(boost.signals2.detail.signal_impl.invocation_state** _Arg)
     {
-        boost.signals2.detail.signal_impl.invocation_state** eoStatePtr = _Arg;
-        return eoStatePtr;
+        return _Arg;
     }
 
     internal static unsafe bec.MenuItem* UninitializedCopyMenuItems(bec.MenuItem* _First, bec.MenuItem* _Last, bec.MenuItem* _Dest, std.allocator_menu_item* _Al)
@@ -969,8 +933,7 @@ internal partial class Module1
 
     internal static unsafe std.pair_group_key_list_iterator* ForwardGroupMapValue(std.pair_group_key_list_iterator* _Arg)
     {
-        std.pair_group_key_list_iterator* hfPtr = _Arg;
-        return hfPtr;
+        return _Arg;
     }
 
     internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromGroupedListSharedPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_grouped_list* source)
@@ -991,8 +954,7 @@ internal partial class Module1
 
     internal static unsafe std.tree_group_map_iterator* ForwardGroupMapIterator(std.tree_group_map_iterator* _Arg)
     {
-        std.tree_group_map_iterator* hbPtr = _Arg;
-        return hbPtr;
+        return _Arg;
     }
 
     [SpecialName]
@@ -1052,8 +1014,7 @@ internal partial class Module1
 
     internal static unsafe boost.function_tracked* IdentityTrackedFunction(boost.function_tracked* f, boost.signals2.detail.value_tag tag)
     {
-        boost.function_tracked* bcPtr = f;
-        return bcPtr;
+        return f;
     }
 
     internal static unsafe void VisitTrackedFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost.function_tracked* t)
@@ -1063,8 +1024,7 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.connection* ForwardConnectionForCopy(boost.signals2.connection* _Arg)
     {
-        boost.signals2.connection* connectionPtr = _Arg;
-        return connectionPtr;
+        return _Arg;
     }
 
     internal static unsafe void DestroyConnectionValue(std.allocator_connection* _Alval, boost.signals2.connection* _Pdest)
@@ -1085,8 +1045,7 @@ internal partial class Module1
 
     internal static unsafe bec.MenuItem* ForwardMenuItemForCopy(bec.MenuItem* _Arg)
     {
-        bec.MenuItem* menuItemPtr = _Arg;
-        return menuItemPtr;
+        return _Arg;
     }
 
     internal static unsafe boost.detail.sp_any_pointer* InitAnyPointerFromStateSharedPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_invocation_state* source)
@@ -1125,8 +1084,7 @@ internal partial class Module1
 
     internal static unsafe std.tree_group_map_iterator* ForwardGroupMapIteratorAlternate(std.tree_group_map_iterator* _Arg)
     {
-        std.tree_group_map_iterator* hbPtr = _Arg;
-        return hbPtr;
+        return _Arg;
     }
 
     /// <summary>
@@ -1258,13 +1216,11 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.connection* MoveConnection(boost.signals2.connection* _Arg)
     {
-        boost.signals2.connection* connectionPtr = _Arg;
-        return connectionPtr;
+        return _Arg;
     }
 
     internal static unsafe std.list_connection_body_iterator* ForwardListPositionForCopy(std.list_connection_body_iterator* _Arg)
     {
-        std.list_connection_body_iterator* bb = _Arg;
-        return bb;
+        return _Arg;
     }
 }

@@ -11,21 +11,21 @@ internal partial class Module1
   /// <summary>
   /// Calls entry (0 dispose, 1 destroy) of the block's table on the block.
   /// </summary>
-  internal static unsafe void CallBlock(boost.detail.sp_counted_base* pi, int entry)
+  internal static unsafe void CallBlock(boost.detail.sp_counted_base* block, int entry)
   {
-    var function = (delegate*<boost.detail.sp_counted_base*, void>)(*(void**)(*(int*)pi + 4 * entry));
-    function(pi);
+    var function = (delegate*<boost.detail.sp_counted_base*, void>)(*(void**)(*(int*)block + 4 * entry));
+    function(block);
   }
   /// <summary>
   /// Releases a shared count.
   /// </summary>
   internal static unsafe void ReleaseSharedCount(boost.detail.shared_count* a)
   {
-    var pi = *(boost.detail.sp_counted_base**)a;
-    if (pi != null && --*(int*)((int)pi + 4) == 0)
+    var block = *(boost.detail.sp_counted_base**)a;
+    if (block != null && --*(int*)((int)block + 4) == 0)
     {
-      CallBlock(pi, 0);
-      ReleaseWeakCount(pi);
+      CallBlock(block, 0);
+      ReleaseWeakCount(block);
     }
   }
   /// <summary>
@@ -33,35 +33,35 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void AssignSharedCount(boost.detail.shared_count.@internal* a, boost.detail.shared_count.@internal* r)
   {
-    var pi = *(boost.detail.sp_counted_base**)r;
-    if (pi == *(boost.detail.sp_counted_base**)a)
+    var block = *(boost.detail.sp_counted_base**)r;
+    if (block == *(boost.detail.sp_counted_base**)a)
       return;
-    if (pi != null)
-      ++*(int*)((int)pi + 4);
+    if (block != null)
+      ++*(int*)((int)block + 4);
     ReleaseSharedCount((boost.detail.shared_count*)a);
-    *(boost.detail.sp_counted_base**)a = pi;
+    *(boost.detail.sp_counted_base**)a = block;
   }
-  internal static unsafe void AddWeakCount(boost.detail.sp_counted_base* pi)
+  internal static unsafe void AddWeakCount(boost.detail.sp_counted_base* block)
   {
-    ++*(int*)((int)pi + 8);
+    ++*(int*)((int)block + 8);
   }
   /// <summary>
   /// Releases a weak count; the last one destroys and frees the block.
   /// </summary>
-  internal static unsafe void ReleaseWeakCount(boost.detail.sp_counted_base* pi)
+  internal static unsafe void ReleaseWeakCount(boost.detail.sp_counted_base* block)
   {
-    if (--*(int*)((int)pi + 8) == 0)
+    if (--*(int*)((int)block + 8) == 0)
     {
-      CallBlock(pi, 1);
-      delete(pi);
+      CallBlock(block, 1);
+      delete(block);
     }
   }
   internal static unsafe void InitWeakCountFromShared(boost.detail.weak_count* a, boost.detail.shared_count* r)
   {
-    var pi = *(boost.detail.sp_counted_base**)r;
-    *(boost.detail.sp_counted_base**)a = pi;
-    if (pi != null)
-      AddWeakCount(pi);
+    var block = *(boost.detail.sp_counted_base**)r;
+    *(boost.detail.sp_counted_base**)a = block;
+    if (block != null)
+      AddWeakCount(block);
   }
   internal static unsafe void SwapSharedCounts(boost.detail.shared_count* a, boost.detail.shared_count* r)
   {
@@ -77,8 +77,8 @@ internal partial class Module1
   }
   internal static unsafe bool SharedCountIsUnique(boost.detail.shared_count* a)
   {
-    int pi = *(int*)a;
-    return pi != 0 && *(int*)(pi + 4) == 1;
+    int block = *(int*)a;
+    return block != 0 && *(int*)(block + 4) == 1;
   }
   internal static unsafe void DestroyCountBlock(boost.detail.sp_counted_base* self)
   {
@@ -126,8 +126,8 @@ internal partial class Module1
   {
     for (int p = *(int*)self; p != *(int*)((int)self + 4); p += 8)
     {
-      int pi = *(int*)(p + 4);
-      if (pi == 0 || *(int*)(pi + 4) == 0)
+      int block = *(int*)(p + 4);
+      if (block == 0 || *(int*)(block + 4) == 0)
         return true;
     }
     return false;
@@ -151,9 +151,9 @@ internal partial class Module1
   }
   internal static unsafe void DestroyConnection(boost.signals2.connection* a)
   {
-    var pi = *(boost.detail.sp_counted_base**)((int)a + 4);
-    if (pi != null)
-      ReleaseWeakCount(pi);
+    var block = *(boost.detail.sp_counted_base**)((int)a + 4);
+    if (block != null)
+      ReleaseWeakCount(block);
   }
   internal static unsafe void VisitStringReference(boost.signals2.detail.tracked_objects_visitor* visitor, sbyte** t)
   {

@@ -128,14 +128,14 @@ public unsafe class PointerTests
     public void ConnectionBodyMembersLockItsMutexSetItsGroupKeyAndReadTheBodyAndSignalPointers()
     {
         byte* body = Put(Native.Alloc(108), 0, 1);
-        var ga = (boost.signals2.detail.connection_body*)body;
-        LockConnectionBody(ga);
+        var connectionBody = (boost.signals2.detail.connection_body*)body;
+        LockConnectionBody(connectionBody);
         int locked = *(int*)(body + 72);
-        UnlockConnectionBody(ga);
+        UnlockConnectionBody(connectionBody);
         Assert.Equal((1, 0), (locked, *(int*)(body + 72)));
-        SetConnectionBodyGroupKey(ga, (std.pair_slot_meta_group_optional_int*)Put(Native.Alloc(12), 1, 1, 7));
-        Assert.Equal((1, 1, 7, (int)body + 96), (*(int*)(body + 96), *(int*)(body + 100), *(int*)(body + 104), (int)GetConnectionBodyGroupKey(ga)));
-        Assert.Equal((false, 1), (DisconnectIfSlotExpired(ga), body[4]));
+        SetConnectionBodyGroupKey(connectionBody, (std.pair_slot_meta_group_optional_int*)Put(Native.Alloc(12), 1, 1, 7));
+        Assert.Equal((1, 1, 7, (int)body + 96), (*(int*)(body + 96), *(int*)(body + 100), *(int*)(body + 104), (int)GetConnectionBodyGroupKey(connectionBody)));
+        Assert.Equal((false, 1), (DisconnectIfSlotExpired(connectionBody), body[4]));
         MarkDisconnected((boost.signals2.detail.connection_body_base*)body);
         Assert.Equal(0, body[4]);
         byte* p = Pointer(body, null);

@@ -74,9 +74,9 @@ public unsafe class TextTests
     [Fact]
     public void SearchingNativeTextFindsAPatternOrOneByteAtOrAfterAnOffsetAndReportsLengthAndEmptiness()
     {
-        std.@string* text = Native.String("abcabc");
-        Assert.Equal(4u, Find(text, "bc", 2u));
-        Assert.Equal(5u, Module1.StringFind(text, (sbyte)'c', 3u));
+        std.@string* text = Native.String("xyzxyz");
+        Assert.Equal(4u, Find(text, "yz", 2u));
+        Assert.Equal(5u, Module1.StringFind(text, (sbyte)'z', 3u));
         Assert.Equal(6u, Module1.StringLength((std.@string.@internal*)text));
         Assert.False(Module1.StringEmpty((std.@string.@internal*)text));
         Assert.True(Module1.StringEmpty((std.@string.@internal*)Native.String("")));
