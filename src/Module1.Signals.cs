@@ -74,8 +74,8 @@ internal partial class Module1
     {
         // The low bit of the stored word is masked off before the word is used as a manager
         // pointer, so a pointer with that bit set still gives an aligned address.
-        boost.detail.function.basic_vtable_g* hhPtr = (boost.detail.function.basic_vtable_g*)(*(int*)self & unchecked((int)4294967294u));
-        return hhPtr;
+        boost.detail.function.basic_vtable_g* functionManager = (boost.detail.function.basic_vtable_g*)(*(int*)self & unchecked((int)4294967294u));
+        return functionManager;
     }
 
     internal static unsafe std.list_connection_body_iterator* GroupedListBegin(boost.signals2.detail.grouped_list* self, std.list_connection_body_iterator* result)
@@ -86,7 +86,7 @@ internal partial class Module1
 
     internal static unsafe std.list_connection_body_iterator* GroupedListEnd(boost.signals2.detail.grouped_list* self, std.list_connection_body_iterator* result)
     {
-        Module1.ConnectionBodyListEnd((std.list_connection_body*)self, result);
+        Module1.GroupedBodyListEnd((std.list_connection_body*)self, result);
         return result;
     }
 
@@ -225,8 +225,8 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.detail.grouped_list* GetInvocationStateGroupedList(boost.signals2.detail.signal_impl.invocation_state* self)
     {
-        boost.signals2.detail.grouped_list* eyPtr = Module1.GetGroupedList((boost.shared_ptr_grouped_list*)self);
-        return eyPtr;
+        boost.signals2.detail.grouped_list* groupedList = Module1.GetGroupedList((boost.shared_ptr_grouped_list*)self);
+        return groupedList;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -274,7 +274,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.list_connection_body_iterator* ConnectionBodyListEnd(std.list_connection_body* self, std.list_connection_body_iterator* result)
+    internal static unsafe std.list_connection_body_iterator* GroupedBodyListEnd(std.list_connection_body* self, std.list_connection_body_iterator* result)
     {
         Module1.InitGroupedBodyIterator(result, *(int*)self, (std.list_val_connection_body*)self);
         return result;
@@ -288,10 +288,10 @@ internal partial class Module1
         Module1.SwapSharedCounts((boost.detail.shared_count*)((long)self + (long)4), (boost.detail.shared_count*)((long)other + (long)4));
     }
 
-    internal static unsafe boost.shared_ptr_connection_body* ConnectionBodyListIteratorDeref(std.list_connection_body_iterator* self)
+    internal static unsafe boost.shared_ptr_connection_body* GroupedBodyMutableIteratorDeref(std.list_connection_body_iterator* self)
     {
-        boost.shared_ptr_connection_body* fvPtr = Module1.GroupedBodyIteratorDeref((std.list_connection_body_const_iterator*)self);
-        return fvPtr;
+        boost.shared_ptr_connection_body* bodyPointer = Module1.GroupedBodyIteratorDeref((std.list_connection_body_const_iterator*)self);
+        return bodyPointer;
     }
 
     internal static unsafe boost.signals2.connection* AllocateConnections(std.allocator_connection* self, uint _Count)
@@ -319,14 +319,14 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.detail.grouped_list* GetGroupedList(boost.shared_ptr_grouped_list* self)
     {
-        boost.signals2.detail.grouped_list* eyPtr = (boost.signals2.detail.grouped_list*)(*(int*)self);
-        return eyPtr;
+        boost.signals2.detail.grouped_list* groupedList = (boost.signals2.detail.grouped_list*)(*(int*)self);
+        return groupedList;
     }
 
     internal static unsafe boost.signals2.detail.connection_body* GetSharedConnectionBody(boost.shared_ptr_connection_body* self)
     {
-        boost.signals2.detail.connection_body* gaPtr = (boost.signals2.detail.connection_body*)(*(int*)self);
-        return gaPtr;
+        boost.signals2.detail.connection_body* connectionBody = (boost.signals2.detail.connection_body*)(*(int*)self);
+        return connectionBody;
     }
 
     internal static unsafe void SetConnectionBodyGroupKey(boost.signals2.detail.connection_body* self, std.pair_slot_meta_group_optional_int* key)
@@ -412,14 +412,14 @@ internal partial class Module1
 
     internal static unsafe boost.signals2.detail.connection_body* LoadSharedConnectionBody(boost.shared_ptr_connection_body* self)
     {
-        boost.signals2.detail.connection_body* gaPtr = (boost.signals2.detail.connection_body*)(*(int*)self);
-        return gaPtr;
+        boost.signals2.detail.connection_body* connectionBody = (boost.signals2.detail.connection_body*)(*(int*)self);
+        return connectionBody;
     }
 
     internal static unsafe std.pair_slot_meta_group_optional_int* GetConnectionBodyGroupKey(boost.signals2.detail.connection_body* self)
     {
-        std.pair_slot_meta_group_optional_int* gcPtr = (std.pair_slot_meta_group_optional_int*)((long)self + (long)96);
-        return gcPtr;
+        std.pair_slot_meta_group_optional_int* groupKey = (std.pair_slot_meta_group_optional_int*)((long)self + (long)96);
+        return groupKey;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -565,8 +565,8 @@ internal partial class Module1
 
     internal static unsafe std.pair_slot_meta_group_optional_int* GroupMapNodeKey(std.tree_nod_group_map._Node* _Pnode)
     {
-        std.pair_slot_meta_group_optional_int* gcPtr = Module1.GroupMapValueKey(Module1.GroupMapNodeValue(_Pnode));
-        return gcPtr;
+        std.pair_slot_meta_group_optional_int* groupKey = Module1.GroupMapValueKey(Module1.GroupMapNodeValue(_Pnode));
+        return groupKey;
     }
 
     internal static unsafe std.pair_group_key_list_iterator* InitGroupMapPair(std.pair_group_key_list_iterator* self, std.pair_slot_meta_group_optional_int* _Val1, std.list_connection_body_iterator* _Val2)
@@ -712,8 +712,8 @@ internal partial class Module1
 
     internal static unsafe std.pair_slot_meta_group_optional_int* GroupMapValueKey(std.pair_group_key_list_iterator* _Val)
     {
-        std.pair_slot_meta_group_optional_int* gcPtr = (std.pair_slot_meta_group_optional_int*)_Val;
-        return gcPtr;
+        std.pair_slot_meta_group_optional_int* groupKey = (std.pair_slot_meta_group_optional_int*)_Val;
+        return groupKey;
     }
 
     internal static unsafe std.list_connection_body_iterator* ForwardListPosition(std.list_connection_body_iterator* _Arg)
@@ -964,13 +964,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DisposeHeldObject(boost.detail.sp_counted_impl_p_connection_body* self)
+    internal static unsafe void DisposeHeldConnectionBody(boost.detail.sp_counted_impl_p_connection_body* self)
     {
         // Disposing of the control block deletes the object held at offset 12.
         Module1.DeleteHeldObject(*(int*)((long)self + (long)12));
     }
 
-    internal static unsafe void* GetObjectDeleter(boost.detail.sp_counted_impl_p_connection_body* self, type_info* typeInfo)
+    internal static unsafe void* GetConnectionBodyDeleter(boost.detail.sp_counted_impl_p_connection_body* self, type_info* typeInfo)
     {
         void* pointer = (void*)null;
         return pointer;
@@ -989,7 +989,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void DestroyObjectCountBlock(boost.detail.sp_counted_impl_p_connection_body* self)
+    internal static unsafe void DestroyConnectionBodyCountBlock(boost.detail.sp_counted_impl_p_connection_body* self)
     {
         Module1.DestroyCountBlock((boost.detail.sp_counted_base*)self);
     }

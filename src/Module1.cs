@@ -891,9 +891,9 @@ internal partial class Module1
       delete(((void*)(&*a)));
     return ((void*)(&*a));
   }
-  internal static unsafe void DestroyTrivialStdDerived(std.map_shared_ptr_groups.@internal* a)
+  internal static unsafe void DestroyGroupsMap(std.map_shared_ptr_groups.@internal* a)
   {
-    DestroyTrivialStdBase(((std.tree_shared_ptr_groups.@internal*)(&*a)));
+    DestroyGroupsTree(((std.tree_shared_ptr_groups.@internal*)(&*a)));
   }
   internal static unsafe void DestroyTrackedFunction(boost.function_tracked.@internal* a)
   {
@@ -1006,7 +1006,7 @@ internal partial class Module1
   }
   internal static unsafe boost.shared_ptr_connection_body.@internal* GroupedBodyIteratorDeref(std.list_connection_body_const_iterator.@internal* a)
   {
-    return GroupedListNodeValue(*(std.list_nod_shared_ptr._Node.@internal**)a);
+    return GroupedBodyNodeValue(*(std.list_nod_shared_ptr._Node.@internal**)a);
   }
   internal static unsafe std.list_connection_body_const_iterator.@internal* GroupedBodyConstIteratorIncrement(std.list_connection_body_const_iterator.@internal* a)
   {

@@ -108,7 +108,7 @@ internal partial class Module1
   {
     return (boost.shared_ptr_listed_connection_body.@internal*)((int)_Pnode + 8);
   }
-  internal static unsafe boost.shared_ptr_connection_body.@internal* GroupedListNodeValue(std.list_nod_shared_ptr._Node.@internal* _Pnode)
+  internal static unsafe boost.shared_ptr_connection_body.@internal* GroupedBodyNodeValue(std.list_nod_shared_ptr._Node.@internal* _Pnode)
   {
     return (boost.shared_ptr_connection_body.@internal*)((int)_Pnode + 8);
   }
@@ -137,7 +137,7 @@ internal partial class Module1
   {
     delete(_Ptr);
   }
-  internal static unsafe void DestroyTrivialStdBase(std.tree_shared_ptr_groups.@internal* a)
+  internal static unsafe void DestroyGroupsTree(std.tree_shared_ptr_groups.@internal* a)
   {
   }
   internal static unsafe void DestroyTrackedPointerVector(std.vector_weak_ptr.@internal* a)

@@ -122,12 +122,12 @@ public unsafe class ListTests
     }
 
     /// <summary>
-    /// A count block whose table disposes with DisposeHeldObject (deleting the held object) and destroys with DestroyObjectCountBlock.
+    /// A count block whose table disposes with DisposeHeldConnectionBody (deleting the held object) and destroys with DestroyConnectionBodyCountBlock.
     /// </summary>
     static byte* CountBlock(int use, int weak)
     {
         byte* table = Native.Alloc(8), block = Native.Alloc(16);
-        delegate*<boost.detail.sp_counted_impl_p_connection_body*, void> dispose = &DisposeHeldObject, destroy = &DestroyObjectCountBlock;
+        delegate*<boost.detail.sp_counted_impl_p_connection_body*, void> dispose = &DisposeHeldConnectionBody, destroy = &DestroyConnectionBodyCountBlock;
         *(int*)table = (int)dispose;
         *(int*)(table + 4) = (int)destroy;
         *(int*)block = (int)table;
@@ -152,7 +152,7 @@ public unsafe class ListTests
         for (ConnectionBodyListBegin((std.list_shared_ptr.@internal*)list, (std.list_shared_ptr_iterator.@internal*)it); ConnectionBodyIteratorNotEqual(it, (std.list_shared_ptr_const_iterator.@internal*)&end); ConnectionBodyIteratorIncrement((std.list_shared_ptr_iterator.@internal*)it))
             objects.Add(*(int*)ConnectionBodyIteratorDeref(it));
         end = 0;
-        ConnectionBodyListEnd((std.list_connection_body*)list, (std.list_connection_body_iterator*)&end);
+        GroupedBodyListEnd((std.list_connection_body*)list, (std.list_connection_body_iterator*)&end);
         Assert.Equal(*(int*)list, end);
         for (GroupedBodyListBegin((std.list_connection_body*)list, (std.list_connection_body_iterator*)&at); GroupedBodyIteratorNotEqual((std.list_connection_body_const_iterator.@internal*)&at, (std.list_connection_body_const_iterator.@internal*)&end); GroupedBodyIteratorIncrement((std.list_connection_body_iterator.@internal*)&at))
             objects.Add(*(int*)GroupedBodyIteratorDeref((std.list_connection_body_const_iterator*)&at));

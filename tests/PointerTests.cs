@@ -10,7 +10,7 @@ public unsafe class PointerTests
 {
     private const int Big = 1 << 20;
 
-    private static readonly int SzTable = Table((delegate*<boost.detail.sp_counted_impl_p_connection_body*, void>)&DisposeHeldObject, (delegate*<boost.detail.sp_counted_impl_p_connection_body*, void>)&DestroyObjectCountBlock);
+    private static readonly int SzTable = Table((delegate*<boost.detail.sp_counted_impl_p_connection_body*, void>)&DisposeHeldConnectionBody, (delegate*<boost.detail.sp_counted_impl_p_connection_body*, void>)&DestroyConnectionBodyCountBlock);
     private static readonly int IlTable = Table((delegate*<boost.detail.sp_counted_impl_p_grouped_list*, void>)&DisposeHeldGroupedList, (delegate*<boost.detail.sp_counted_impl_p_grouped_list*, void>)&DestroyGroupedListCountBlock);
     private static readonly int ImTable = Table((delegate*<boost.detail.sp_counted_impl_p_invocation_state*, void>)&DisposeHeldInvocationState, (delegate*<boost.detail.sp_counted_impl_p_invocation_state*, void>)&DestroyInvocationStateCountBlock);
 
