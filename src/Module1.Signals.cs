@@ -25,7 +25,7 @@ internal partial class Module1
             // Recomputes the element index of _Val before any growth, because growing the buffer
             // can reallocate it and leave _Val pointing into freed memory. With 136-byte elements,
             // an address 408 bytes past the start gives index 3.
-            uint val = (uint)(int)(((int)Module1.AddressOfMenuItem(_Val) - *(int*)self) / 136);
+            uint selfIndex = (uint)(int)(((int)Module1.AddressOfMenuItem(_Val) - *(int*)self) / 136);
             // The list is full when last equals the capacity end at offset 8, so one more slot is
             // reserved before the element is built.
             if (*(int*)((long)self + (long)4) == *(int*)((long)self + (long)8))
@@ -35,7 +35,7 @@ internal partial class Module1
             Module1.MenuVectorOrphanRange(self, (bec.MenuItem*)(*(int*)((long)self + (long)4)), (bec.MenuItem*)(*(int*)((long)self + (long)4)));
             // The new element is built from first + index * 136, not from _Val, so a
             // self-referencing push still reads live storage after a reallocation.
-            Module1.ConstructMenuItem((std.allocator_menu_item*)((long)self + (long)12), (bec.MenuItem*)(*(int*)((long)self + (long)4)), Module1.ForwardMenuItem((bec.MenuItem*)(*(int*)self + (int)(val * 136u))));
+            Module1.ConstructMenuItem((std.allocator_menu_item*)((long)self + (long)12), (bec.MenuItem*)(*(int*)((long)self + (long)4)), Module1.ForwardMenuItem((bec.MenuItem*)(*(int*)self + (int)(selfIndex * 136u))));
             *(int*)((long)self + (long)4) = *(int*)((long)self + (long)4) + 136;
         }
         else
@@ -113,38 +113,38 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool PairListEmpty(std.list_pair_uint_int* self)
     {
-        int num;
+        int emptyFlag;
         // The container counts as empty exactly when the size field at offset 4 is zero.
         if (*(int*)((long)self + (long)4) == 0)
         {
-            num = 1;
+            emptyFlag = 1;
         }
         else
         {
-            num = 0;
+            emptyFlag = 0;
         }
-        bool flag = num != 0;
+        bool flag = emptyFlag != 0;
         return flag;
     }
 
     internal static unsafe uint ConnectionVectorCapacity(std.vector_connection* self)
     {
         // The span from first to capacity end is divided by 8 (>> 3), the size of one connection.
-        uint num = (uint)((*(int*)((long)self + (long)8) - *(int*)self) >> 3);
-        return num;
+        uint connectionCapacity = (uint)((*(int*)((long)self + (long)8) - *(int*)self) >> 3);
+        return connectionCapacity;
     }
 
     internal static unsafe uint ConnectionVectorSize(std.vector_connection* self)
     {
         // The span from first to last is divided by 8, giving the number of stored connections.
-        uint num = (uint)((*(int*)((long)self + (long)4) - *(int*)self) >> 3);
-        return num;
+        uint connectionCount = (uint)((*(int*)((long)self + (long)4) - *(int*)self) >> 3);
+        return connectionCount;
     }
 
     internal static unsafe uint ConnectionVectorMaxSize(std.vector_connection* self)
     {
-        uint num = Module1.ConnectionAllocatorMaxSize((std.allocator_connection*)((long)self + (long)12));
-        return num;
+        uint connectionMaxSize = Module1.ConnectionAllocatorMaxSize((std.allocator_connection*)((long)self + (long)12));
+        return connectionMaxSize;
     }
 
     /// <summary>
@@ -152,27 +152,27 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint ConnectionVectorGrowTo(std.vector_connection* self, uint _Count)
     {
-        uint num = Module1.ConnectionVectorCapacity(self);
-        int num1;
+        uint newCapacity = Module1.ConnectionVectorCapacity(self);
+        int grownCapacity;
         // Capacity grows by half, for example from 10 to 15. Growth falls back to 0, and so to
         // _Count, when adding half would pass the maximum size. The test is written as max - cap/2
         // >= cap so the sum cannot overflow.
-        if (Module1.ConnectionVectorMaxSize(self) - (num / 2u) >= num)
+        if (Module1.ConnectionVectorMaxSize(self) - (newCapacity / 2u) >= newCapacity)
         {
-            num1 = (int)(num + (num / 2u));
+            grownCapacity = (int)(newCapacity + (newCapacity / 2u));
         }
         else
         {
-            num1 = 0;
+            grownCapacity = 0;
         }
-        num = (uint)num1;
+        newCapacity = (uint)grownCapacity;
         // When the requested count is larger than the grown capacity, the requested count wins, so
         // a request of 40 against a capacity of 10 yields 40 rather than 15.
-        if (num < _Count)
+        if (newCapacity < _Count)
         {
-            num = _Count;
+            newCapacity = _Count;
         }
-        return num;
+        return newCapacity;
     }
 
     internal static unsafe void DeallocateConnections(std.allocator_connection* self, boost.signals2.connection* _Ptr, uint count)
@@ -232,18 +232,18 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool MenuVectorContains(std.vector_menu_item* self, bec.MenuItem* _Ptr)
     {
-        int num;
+        int insideFlag;
         // Returns true only when first <= _Ptr < last, compared as unsigned addresses. A pointer
         // equal to last counts as outside.
         if (((uint)_Ptr >= (uint)(*(int*)((long)self + (long)4))) || ((uint)(*(int*)self) > (uint)_Ptr))
         {
-            num = 0;
+            insideFlag = 0;
         }
         else
         {
-            num = 1;
+            insideFlag = 1;
         }
-        bool flag = num != 0;
+        bool flag = insideFlag != 0;
         return flag;
     }
 
@@ -253,20 +253,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MenuVectorReserveFor(std.vector_menu_item* self, uint _Count)
     {
-        uint num = Module1.MenuVectorSize(self);
+        uint neededSize = Module1.MenuVectorSize(self);
         // If the current size plus _Count would pass the maximum, ThrowMenuVectorTooLong is called and nothing is
         // grown. The test is written as max - count < size so the addition cannot overflow.
-        if ((Module1.MenuVectorMaxSize(self) - _Count) < num)
+        if ((Module1.MenuVectorMaxSize(self) - _Count) < neededSize)
         {
             Module1.ThrowMenuVectorTooLong(self);
             return;
         }
-        num = num + _Count;
+        neededSize = neededSize + _Count;
         // The buffer is reallocated only when the new size exceeds the current capacity, so a call
         // that fits leaves storage and pointers unchanged.
-        if (num > Module1.MenuVectorCapacity(self))
+        if (neededSize > Module1.MenuVectorCapacity(self))
         {
-            Module1.MenuVectorReallocate(self, Module1.MenuVectorGrowTo(self, num));
+            Module1.MenuVectorReallocate(self, Module1.MenuVectorGrowTo(self, neededSize));
         }
     }
 
@@ -302,19 +302,19 @@ internal partial class Module1
 
     internal static unsafe uint ConnectionAllocatorMaxSize(std.allocator_connection* self)
     {
-        uint num1;
+        uint elementLimit;
         // This is the largest element count the allocator reports for 8-byte connections. The
         // check against 1 guarantees a maximum of at least 1.
-        uint num2 = 536870911u;
-        if (num2 <= 1u)
+        uint limitCount = 536870911u;
+        if (limitCount <= 1u)
         {
-            num1 = 1u;
+            elementLimit = 1u;
         }
         else
         {
-            num1 = num2;
+            elementLimit = limitCount;
         }
-        return num1;
+        return elementLimit;
     }
 
     internal static unsafe boost.signals2.detail.grouped_list* GetGroupedList(boost.shared_ptr_grouped_list* self)
@@ -351,21 +351,21 @@ internal partial class Module1
     {
         // Capacity in elements is the span from first to capacity end divided by the 136-byte
         // element size.
-        uint num = (uint)((*(int*)((long)self + (long)8) - *(int*)self) / 136);
-        return num;
+        uint menuCapacity = (uint)((*(int*)((long)self + (long)8) - *(int*)self) / 136);
+        return menuCapacity;
     }
 
     internal static unsafe uint MenuVectorSize(std.vector_menu_item* self)
     {
         // Size in elements is the span from first to last divided by 136.
-        uint num = (uint)((*(int*)((long)self + (long)4) - *(int*)self) / 136);
-        return num;
+        uint menuCount = (uint)((*(int*)((long)self + (long)4) - *(int*)self) / 136);
+        return menuCount;
     }
 
     internal static unsafe uint MenuVectorMaxSize(std.vector_menu_item* self)
     {
-        uint num = Module1.MenuAllocatorMaxSize((std.allocator_menu_item*)((long)self + (long)12));
-        return num;
+        uint menuMaxSize = Module1.MenuAllocatorMaxSize((std.allocator_menu_item*)((long)self + (long)12));
+        return menuMaxSize;
     }
 
     /// <summary>
@@ -374,22 +374,22 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint MenuVectorGrowTo(std.vector_menu_item* self, uint _Count)
     {
-        uint num = Module1.MenuVectorCapacity(self);
-        int num1;
-        if (Module1.MenuVectorMaxSize(self) - (num / 2u) >= num)
+        uint newCapacity = Module1.MenuVectorCapacity(self);
+        int grownCapacity;
+        if (Module1.MenuVectorMaxSize(self) - (newCapacity / 2u) >= newCapacity)
         {
-            num1 = (int)(num + (num / 2u));
+            grownCapacity = (int)(newCapacity + (newCapacity / 2u));
         }
         else
         {
-            num1 = 0;
+            grownCapacity = 0;
         }
-        num = (uint)num1;
-        if (num < _Count)
+        newCapacity = (uint)grownCapacity;
+        if (newCapacity < _Count)
         {
-            num = _Count;
+            newCapacity = _Count;
         }
-        return num;
+        return newCapacity;
     }
 
     internal static unsafe std.tree_group_map_iterator* GroupMapLowerBound(std.tree_group_map* self, std.tree_group_map_iterator* result, std.pair_slot_meta_group_optional_int* _Keyval)
@@ -429,12 +429,12 @@ internal partial class Module1
         // When the slot at offset 16 reports itself expired, the connected flag at offset 4 is
         // cleared, so the connection is treated as disconnected from then on. The expired result
         // is returned either way.
-        bool flag1 = Module1.SlotExpired((boost.signals2.slot_base*)((long)self + (long)16));
-        if (flag1 == flag)
+        bool slotExpired = Module1.SlotExpired((boost.signals2.slot_base*)((long)self + (long)16));
+        if (slotExpired == flag)
         {
             *(sbyte*)((long)self + (long)4) = 0;
         }
-        return flag1;
+        return slotExpired;
     }
 
     internal static unsafe std.tree_group_map_iterator* InitGroupMapIterator(std.tree_group_map_iterator* self)
@@ -456,18 +456,18 @@ internal partial class Module1
 
     internal static unsafe uint MenuAllocatorMaxSize(std.allocator_menu_item* self)
     {
-        uint num1;
+        uint elementLimit;
         // This is the largest element count for 136-byte menu items, with the same floor of 1.
-        uint num2 = 31580641u;
-        if (num2 <= 1u)
+        uint limitCount = 31580641u;
+        if (limitCount <= 1u)
         {
-            num1 = 1u;
+            elementLimit = 1u;
         }
         else
         {
-            num1 = num2;
+            elementLimit = limitCount;
         }
-        return num1;
+        return elementLimit;
     }
 
     [SpecialName]
@@ -611,16 +611,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool MenuAllocatorsNotEqual(std.allocator_menu_item* _Left, std.allocator_menu_item* _Right)
     {
-        int num;
+        int notEqualFlag;
         if (!Module1.MenuAllocatorsEqual(_Left, _Right))
         {
-            num = 1;
+            notEqualFlag = 1;
         }
         else
         {
-            num = 0;
+            notEqualFlag = 0;
         }
-        bool flag = num != 0;
+        bool flag = notEqualFlag != 0;
         return flag;
     }
 
@@ -758,8 +758,8 @@ internal partial class Module1
 
     internal static unsafe uint GroupMapMaxSize(std.tree_group_map* self)
     {
-        uint num = Module1.GroupMapAllocatorMaxSize((std.allocator_pair_group_key_list_iterator*)((long)self + (long)13));
-        return num;
+        uint maxEntries = Module1.GroupMapAllocatorMaxSize((std.allocator_pair_group_key_list_iterator*)((long)self + (long)13));
+        return maxEntries;
     }
 
     /// <summary>
@@ -803,18 +803,18 @@ internal partial class Module1
 
     internal static unsafe uint GroupMapAllocatorMaxSize(std.allocator_pair_group_key_list_iterator* self)
     {
-        uint num1;
+        uint elementLimit;
         // This is the largest node count for the tree allocator, again with a floor of 1.
-        uint num2 = 268435455u;
-        if (num2 <= 1u)
+        uint limitCount = 268435455u;
+        if (limitCount <= 1u)
         {
-            num1 = 1u;
+            elementLimit = 1u;
         }
         else
         {
-            num1 = num2;
+            elementLimit = limitCount;
         }
-        return num1;
+        return elementLimit;
     }
 
     internal static unsafe boost.signals2.connection* ForwardConnectionArg(boost.signals2.connection* _Arg)
